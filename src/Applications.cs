@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyronexXML;
 
 /// <summary>
 /// Starts the Cyronex and Kakao SDKs once and keeps this object alive across scene loads.

@@ -1831,7 +1831,7 @@ public class CAniComponent
 			// A looping animation would keep cycling after its stop, so it drops back to idle
 			// instead.
 			if( script.IsLoopAni(script.GetLastAniTag())) {
-				script.StartAnimation(enAniCode.Ready_Stand, 0.0f);
+				script.StartAnimation(enAniCode.Ready_Stand, 0.0f, false, false);
 			}	
 			
 			script.SetCurAniSpeed(1.0f, 0.0f); //스탑 후 재시작 시간			

@@ -3,7 +3,6 @@ using Protocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using FTNet;
 
 /// <summary>
 /// Combo Key Cmd : Queue(Array) -> Icon show, Key Press

@@ -100,7 +100,7 @@ public class ChSelectUI : MonoBehaviour {
 			else
 			{
 				int m_LadderPlayCount = 0;
-				foreach(KeyValuePair<short, char_info> Info in MyInfoMgr.instance.CharList)
+				foreach(KeyValuePair<short, Protocol.char_info> Info in MyInfoMgr.instance.CharList)
 				{
 					if(Info.Value.m_LadderPlayCount != 0)
 					{

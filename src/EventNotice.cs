@@ -5,7 +5,6 @@ using System;
 using UnityEngine;
 
 using Protocol;
-using GameDBProtocol;
 
 public class EventNotice : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using System.Collections;
 
 using UnityEngine;
 using Protocol;
-using GameDBProtocol;
 
 using System;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Protocol;
-using LBackEnd;
 
 /// <summary>
 /// List row for one guild member's contribution: rank digits, grade name, points and a photo that

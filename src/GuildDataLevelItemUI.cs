@@ -1,6 +1,5 @@
 using UnityEngine;
 using Protocol;
-using LBackEnd;
 
 /// <summary>
 /// Row in the guild member level list showing rank digits, name and total points.

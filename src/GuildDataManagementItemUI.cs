@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Protocol;
-using LBackEnd;
 
 /// <summary>
 /// Member row in the management list: selection highlight, photo loaded while visible, and an expel

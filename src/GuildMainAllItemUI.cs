@@ -1,6 +1,5 @@
 using UnityEngine;
 using Protocol;
-using LBackEnd;
 
 /// <summary>
 /// Guild ranking row; clicking it requests that guild's details by key and highlights this row.

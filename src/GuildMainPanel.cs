@@ -23,6 +23,7 @@ public class GuildMainPanel : MonoBehaviour
 		ePopup_RequestJoinList = 3,
 		ePopup_AcceptUserInfo = 4,
 		ePopup_Max = 5,
+		ePopup_Detail = 6,
 	}
 
 	public UIInput 							m_InputSearch;

@@ -302,7 +302,7 @@ public class GuildPopupDataPanel : MonoBehaviour
 			// camera plus one unit forward.
 			m_ObjEditPopup.transform.localPosition = (Vector3.forward * 2 + Vector3.back * Camera.mainCamera.transform.parent.GetComponent<UIRoot>().manualHeight) / 2;
 
-			m_ObjEditPopup.GetComponent<GuildDataEditPopupPanel>().SetEdtitInfo(eGuildDataEditPopupPanel.eEditModeTab.eTab_Notice);
+			m_ObjEditPopup.GetComponent<GuildDataEditPopupPanel>().SetEdtitInfo((int)eGuildDataEditPopupPanel.eEditModeTab.eTab_Notice);
 		}
     }
 
@@ -322,7 +322,7 @@ public class GuildPopupDataPanel : MonoBehaviour
 			m_ObjEditPopup.transform.localScale = Vector3.one;
 			m_ObjEditPopup.transform.localPosition = (Vector3.forward * 2 + Vector3.back * Camera.mainCamera.transform.parent.GetComponent<UIRoot>().manualHeight) / 2;
 
-            m_ObjEditPopup.GetComponent<GuildDataEditPopupPanel>().SetEdtitInfo(eGuildDataEditPopupPanel.eEditModeTab.eTab_Report);
+            m_ObjEditPopup.GetComponent<GuildDataEditPopupPanel>().SetEdtitInfo((int)eGuildDataEditPopupPanel.eEditModeTab.eTab_Report);
 		}
     }
 

@@ -20,6 +20,13 @@ public class GuildPopupPanel : MonoBehaviour
 	public UILabel[] m_TextCreate = new UILabel[4];
 	public UILabel[] m_textWithdrawal = new UILabel[2];
 
+	public enum ePopupType
+	{
+		eTypeCreate = 0,
+		eTypeWithdrawal = 2,
+		eTypeRequestAccept = 3,
+	}
+
 	[HideInInspector]
 	public int m_iCurrObjectPopup = 4;
 	private string m_strValue;

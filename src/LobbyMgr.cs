@@ -55,6 +55,10 @@ public class LobbyMgr : MonoBehaviour {
 	public AudioClip BGM;
 
 	public GameObject[]	m_PanelList = new GameObject[ 19 ];
+	public enum enLobbyPanel
+	{
+		CHINVEN = 14,
+	}
 	public UILabel m_CashLabel;
 	public UILabel m_PointLabel;
 	public UILabel m_BadgeLabel;

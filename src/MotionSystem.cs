@@ -41,6 +41,7 @@ public enum enDirect
 	/// clockwise, TL (7) wrapping round to T (0).
 	/// </summary>
 	T = 0,
+	F = T,
 	TR,	
 	R,	
 	BR,	
@@ -82,6 +83,7 @@ public enum enActionKey
 public enum enEffectTarget
 {
 	my = 0,
+	mine = my,
 	opponent,
 }
 
@@ -94,6 +96,7 @@ public enum enAttackType
 	trample,
 	holdStand,	
 	holdLie,
+	none,
 }
 
 public enum enAttackProperty
@@ -125,6 +128,8 @@ public enum enReactType
 	fall,
 	liebreak,
 	defence,
+	none,
+	normal = none,
 }
 
 public enum enDamType
@@ -153,6 +158,7 @@ public enum enLinkType
 public enum enAniType
 {
 	none = 0,
+	_none = none,
 	block,
 	jump,
 	attack,

@@ -7,85 +7,6 @@ using Nettention;
 using Nettention.Proud;
 using Protocol;
 
-/// <summary>
-/// One pending reward popup entry, queued in m_ListRewardPopup.
-/// </summary>
-public struct RewardPopupInfo
-{
-	public string	m_strState;
-	public int		m_iEventTextIndex;
-	public int		m_ItemType;
-	public int		m_ItemCount;
-
-	// 길드 보상
-	public bool		m_bGuild;
-	public bool		m_bGuildTournament;
-	public Int32	m_iGuildRankRank;
-
-	// 티켓 구매 보상
-	public bool		m_bPrevent;
-	public bool		m_bPointCharge;
-	public bool		m_bDoublePoint;
-}
-
-
-// 이게 플레이어가 쥬 게임데이터
-public class MyInfo
-{
-	public string  m_BattleUserName;
-	public bool    m_bBattleWin;
-
-	// InGame
-	public float m_fMyCurrHp;
-	public float m_fMyCurrSp;
-	public byte m_byLevel;
-
-	// InGameScore
-	public int m_iHpUseCount;
-	public int m_iSpUseCount;
-
-	// User Info
-	public user_info m_Myinfo = new user_info();
-
-	// Stage Info
-	public int m_iStageLevel;
-	public int m_StageCount;
-	public int m_iTotalScore;
-	public int m_iTotalTime;
-	public short m_iCurrCharacter;
-
-	// Battle Info
-	public EquipItem_stat m_stat;
-	public float m_fDefense; 
-	public float m_fPower;
-	public float m_fPowerBuff;
-
-	// InGame Network Sync
-	public uint		m_EnemyKey;		
-	public match_info m_MymatchInfo;
-	public match_info m_EnemyInfo;
-	public current_match_info	m_MatchInfo;
-	public int	 m_iGameCount;
-
-	// Shop Info
-	public bool		m_bOpenBuySale;
-	public bool		m_bMonthPay;
-	public bool		m_bEventProduct;
-	public int		m_iEventProductItem;
-
-	// 핵 체크
-	public bool m_bRootingMy;
-	public bool m_bRootingEnemy;
-	public int m_iMaxDamageTargetRecv;
-	public int m_iMaxDamageTargetMy;
-	public enAniCode m_eAniCodeRecv;
-	public int m_iMissileCountRecv;
-	public int m_iMissileCountMy;
-	public enAniCode m_eRecvProjAni; //마지막으로 보낸 공격
-	public uint m_iRecvProjIndex;
-}
-
-
 public class MyInfoMgr : MonoBehaviour
 {
 	public MyInfo m_MyInfoAll = new MyInfo();
@@ -169,6 +90,12 @@ public class MyInfoMgr : MonoBehaviour
 	/// </summary>		
 	
 	public MyMode m_GameMode;
+	// SaveOption bits, as eSaveOption: match off and heart off
+	public enum OPTION
+	{
+		BLOCKMATCH = 0x04,
+		BLOCKMESSAGE = 0x08,
+	}
 	public int m_iMatchType;
 	public bool m_bGamePlay;		// Playing Game
 	public bool m_bUseAIInLadderMode;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using Nettention.Proud;
 using Protocol;
-using ServerShared;
 
 [RequireComponent(typeof(CharacterController))]
 public class PlayerScript : MonoBehaviour
@@ -1726,7 +1725,7 @@ public class PlayerScript : MonoBehaviour
     }
 
     private int nLastAniLoopCnt = -1;
-    public void StartLoopAnimation(enAniCode anitag, float fadetime, bool bStop, bool bViaNet)
+    public void StartLoopAnimation(enAniCode anitag, float fadetime = 0.1f, bool bStop = true, bool bViaNet = false)
     {
         if (IsDead() == true)
         {

@@ -124,7 +124,7 @@ public class ProjectileScript : MonoBehaviour
 	{
 		// In network play only the controlling side tests hits on the player, so a hit is not
 		// applied twice. Clashes with projectiles are still tested on both sides.
-		if (!MyInfoMgr.instance.IsNetworkMode() || m_ScrMy.bControl)
+		if (!MyInfoMgr.instance.IsNetworkPlay() || m_ScrMy.bControl)
 		{
 			if (_Collision (m_ObjTarget, false))
 			{
@@ -189,7 +189,7 @@ public class ProjectileScript : MonoBehaviour
 			m_ScrTarget.RecvBlock (tagAttackProperty, tmAniStop);
 
 			// send projectile block msg
-			if (MyInfoMgr.instance.IsNetworkMode () && m_ScrMy.bControl)
+			if (MyInfoMgr.instance.IsNetworkPlay () && m_ScrMy.bControl)
 				SendPacket.instance.SendMsg_ProjectileBlock (
 					m_ObjTarget.transform.position.x,
 					m_ObjTarget.transform.position.y,
@@ -203,17 +203,17 @@ public class ProjectileScript : MonoBehaviour
 			// A negative damage keeps the damage given at setup. CollisionTarget passes -1 for
 			// this.
 			fDamVal = fDam < 0f ? fDamVal : fDam;
-			enAniCode hitCode = m_ScrTarget.RecvHit(m_damtype, fDamVal, tagSpecialReact, tagAttackProperty, tmAniStop, enAniCode.Ready_Stand, 0f, Sound_Hit);
+			enAniCode hitCode = m_ScrTarget.RecvHit(m_damtype, fDamVal, 0f, tagSpecialReact, tagAttackProperty, tmAniStop, enAniCode.Ready_Stand, 0f, Sound_Hit);
 
 			// send projectile hit msg
-			if (MyInfoMgr.instance.IsNetworkMode () && m_ScrMy.bControl)
+			if (MyInfoMgr.instance.IsNetworkPlay () && m_ScrMy.bControl)
 				SendPacket.instance.SendMsg_ProjectileHit (
 					m_damtype,
-					fDamVal,
+					fDamVal, 0f,
 					(uint)hitCode,
 					m_ObjTarget.transform.position.x,
 					m_ObjTarget.transform.position.y,
-					m_ScrMy.f_verticalSpeed );
+					m_ScrMy.f_verticalSpeed, m_ScrTarget.IsDead() );
 		}
 		
 		// Every block or hit ends this projectile. It is only deactivated so it can be reused.

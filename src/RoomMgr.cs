@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Security.Variable;
 using Protocol;
 using System.Linq;
 using System.Collections.Generic;

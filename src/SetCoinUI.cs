@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Nettention.Proud;
-using Message;
 
 /// <summary>
 /// One shop row. Exactly one of SetGold, SetCash or SetBadge picks the row type that BuyBtn acts

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Nettention.Proud;
-using Message;
 
 /// <summary>
 /// Item icon that shows a live count for consumables and sends taps to lobby shop actions.

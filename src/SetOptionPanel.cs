@@ -2,7 +2,6 @@ using UnityEngine;
 
 
 using Nettention.Proud;
-using Message;
 
 /// <summary>
 /// Settings panel. Bits 1, 2, 4 and 8 of SaveOption back checkboxes 0 to 3; graphics quality lives

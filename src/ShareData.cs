@@ -11,6 +11,7 @@ public class Ranking_score
     public short ChIndex;
 }
 
+// 이게 플레이어가 쥬 게임데이터
 public class MyInfo
 {
     // 현재 스테이지 레벨
@@ -52,6 +53,7 @@ public class MyInfo
     public short m_iCurrCharacter;
     public float m_fDefense;
     public float m_fPower;
+    public EquipItem_stat m_stat;
 
     // 버프 상태
     public float m_fPowerBuff;
@@ -146,10 +148,27 @@ public class MyInfo
     }
 }
 
+/// <summary>
+/// One pending reward popup entry, queued in m_ListRewardPopup.
+/// </summary>
 public class RewardPopupInfo
 {
     public int m_iType;
     public int m_iRankRewardKey;
+    public string m_strState;
+    public int m_iEventTextIndex;
+    public int m_ItemType;
+    public int m_ItemCount;
+
+    // 길드 보상
+    public bool m_bGuild;
+    public bool m_bGuildTournament;
+    public System.Int32 m_iGuildRankRank;
+
+    // 티켓 구매 보상
+    public bool m_bPrevent;
+    public bool m_bPointCharge;
+    public bool m_bDoublePoint;
     public RewardPopupInfo()
     {
         m_iType = 0;

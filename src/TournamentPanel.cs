@@ -39,6 +39,7 @@ public class TournamentPanel : MonoBehaviour {
 		eTUI_WaitingRoon,
 		eTUI_Reward,
 		eTUI_Max,
+		eTUI_Ranking_Week = eTUI_WeekRanking,
 	}
 
 	public enum eTournament

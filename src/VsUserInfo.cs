@@ -9,7 +9,7 @@ public class VsUserInfo : MonoBehaviour
 	{
 		// The opponent is looked up by BattleUserName among the friend records, and the result is
 		// used without a null check.
-		FriendsInfo Friend = MyInfoMgr.instance.GetFriendInfo( MyInfoMgr.instance.BattleUserName );
+		Protocol.neighbor_info Friend = MyInfoMgr.instance.GetFriendInfo( MyInfoMgr.instance.BattleUserName );
 		
 		m_Text[0].text = Friend.m_Nickname;
 	}

@@ -6,7 +6,7 @@ using Nettention.Proud;
 namespace C2S
 {
 	///*! \brief Enum containing RMI name list */
-	public enum RmiID : System.UInt16
+	public enum RmiIDList : System.UInt16
 	{
 		/// <summary>
 		/// Rmi_First and Rmi_Last bracket the real ids: every call lies strictly between 1000 and

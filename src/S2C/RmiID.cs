@@ -7,7 +7,7 @@ namespace S2C
 {
 ///*! \brief Enum containing RMI name list */
 
-		public enum RmiID : System.UInt16
+		public enum RmiIDList : System.UInt16
 	{
 		  /// <summary>
 		  /// Server-to-client ids start at 2000, apart from the client-to-server range 1000 to

@@ -1,0 +1,6 @@
+/// <summary>
+/// Battle stats of the equipped items (MyInfo.m_stat).
+/// </summary>
+public class EquipItem_stat
+{
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// The kind of game being played (MyInfoMgr.m_GameMode).
+/// </summary>
+public enum MyMode
+{
+	NONE_MODE,
+	AI_MODE,
+	AIMATCH_MODE,
+	TIMEATK_MODE,
+	NETWORK_MODE,
+	LADDERMATCH_MODE,
+	PRACTICE_MODE,
+	SIMULATION_MODE,
+}

@@ -1,0 +1,168 @@
+// Stand-in game server: login, refresh, friends, options, memos (gift box), hearts and invites.
+using System;
+using System.Linq;
+using Nettention.Proud;
+using Protocol;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		void SetupLogin()
+		{
+			stub.TestPingPacket = (h, c, text) => s2c.TestPingPacket(h, R, text);
+			stub.RequestPrepare = (h, c, ver) => s2c.ResultPrepare(h, R);
+			// The login server points the client at the game server: this same server.
+			stub.RequestServer = (h, c, id, ver) => s2c.ResultServer(h, R, ver == Vars.m_ServerVersion ? 0 : 1, id, m_IP, (ushort)m_Port);
+			stub.RequestRegister = (h, c, id, pw, nick) => { Login(h, id, nick, string.Empty); return s2c.ResultRegister(h, R, 0, id); };
+			stub.RequestCert = (h, c, info) => SendLogin(Login(h, info.m_ID, info.m_Nickname, info.m_PhotoUrl));
+			stub.RequestLogin = (h, c, id, pw, nick, photo) => SendLogin(Login(h, id, nick, photo));
+			stub.ReportRefresh = (h, c, scene) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				s2c.InformPoint(h, R, a.Info.m_Point); s2c.InformMedal(h, R, a.Info.m_Medal); s2c.InformBadge(h, R, a.Info.m_Badge);
+				Hearts(a, 0);
+				s2c.InformMemoCount(h, R, a.Memos.Count);
+				return s2c.InformRefresh(h, R);
+			};
+			stub.RequestNeighborInfo = (h, c, ids, begin, end) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				a.Info.m_ConfirmTerms = true;
+				var nlist = new FastArray<neighbor_info>();
+				var slist = new FastArray<neighbor_score_info>();
+				foreach (string id in ids)
+				{
+					m_Accounts.TryGetValue(id, out Account f);
+					nlist.Add(new neighbor_info { m_ID = id, m_Nickname = f != null ? f.Info.m_Nickname : id, m_Image_url = f != null ? f.Info.m_Image_url : string.Empty,
+						m_Online = f != null && f.Host != None, m_SaveOption = f != null ? f.Info.m_SaveOption : 0, m_CurrTime = DateTime.Now });
+					slist.Add(NeighborScore(f, id));
+				}
+				s2c.InformAddNeighbor(h, R, nlist, end);
+				s2c.InformNeighborScore(h, R, slist, end);
+				if (end) s2c.InformUserScore(h, R, Scores(a));
+				return true;
+			};
+			stub.RequestChangeNick = (h, c, nick) =>
+			{
+				Account a = Acc(h);
+				bool taken = string.IsNullOrEmpty(nick) || m_Accounts.Values.Any(x => x != a && x.Info.m_Nickname == nick);
+				if (a != null && !taken) a.Info.m_Nickname = nick;
+				return s2c.ResultChangeNickName(h, R, a != null && !taken ? 0 : 1, nick);
+			};
+			stub.RequestWithdrawal = (h, c) =>
+			{
+				Account a = Acc(h);
+				if (a != null) { m_Accounts.Remove(a.Info.m_ID); m_Sessions.Remove(h); }
+				return s2c.ResultWithdrawal(h, R, 0);
+			};
+			stub.RequestCharInfo = (h, c) => { Account a = Acc(h); return a == null || s2c.InformAddChar(h, R, Arr(a.Chars.Values)); };
+			stub.RequestItemInfo = (h, c) => { Account a = Acc(h); return a == null || s2c.InformAddItem(h, R, Arr(a.Items.Values)); };
+			stub.ReportConfirmWithdrawal = (h, c, confirm) => true;
+			stub.RequestClientLoginError = (h, c, log) => { Console.Error.WriteLine("client login error: " + log); return true; };
+			stub.ReportPingTest = (h, c, time) => s2c.InformUserPing(h, R, 0);
+			stub.RequestHackMissileLog = (h, c, report) => true;
+			stub.RequestHackTime = (h, c) => true;
+			stub.RequestRooting = (h, c, rooting) => true;
+			stub.ReportCPI = (h, c, id) => true;
+			stub.ReportPopupConfirmed = (h, c, key) => true;
+			stub.RequestCrossPromotion = (h, c) => { Account a = Acc(h); if (a != null) a.Info.m_IsCrossPromotion = true; return true; };
+			stub.RequestSaveOption = (h, c, option) =>
+			{
+				Account a = Acc(h);
+				if (a != null) a.Info.m_SaveOption = option;
+				return s2c.ResultSaveOption(h, R, a != null ? 0 : 1, option);
+			};
+			stub.RequestReview = (h, c) => { Account a = Acc(h); if (a != null) a.Info.m_IsReview = true; return s2c.ResultReview(h, R, 0); };
+			// No coupon and no event prize is registered on this server.
+			stub.RequestCoupon = (h, c, id) => s2c.ResultCoupon(h, R, 1, id);
+			stub.RequestEventPrize = (h, c, name) => s2c.ResultEventPrize(h, R, 1, 0, string.Empty);
+
+			// gift box: memos of type 0 carry a heart
+			stub.RequestGiftHeartList = (h, c) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				s2c.ResultGiftHeartList(h, R, 0, a.Memos.Count);
+				var l = new FastArray<memo_info>();
+				foreach (var m in a.Memos.Values) l.Add(m);
+				return s2c.InformGiftHeartList(h, R, l, true);
+			};
+			stub.RequestReadGiftHeart = (h, c, all, memos, end) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				for (int i = 0; i < memos.Count; i++)
+				{
+					if (!a.Memos.TryGetValue(memos[i].m_MemoDBKey, out memo_info m)) continue;
+					a.Memos.Remove(m.m_MemoDBKey);
+					if (m.m_MemoType == 0) Hearts(a, 1);
+					s2c.ResultReadGiftHeart(h, R, 0, all, m.m_MemoDBKey, end && i == memos.Count - 1);
+				}
+				return s2c.InformMemoCount(h, R, a.Memos.Count);
+			};
+			stub.RequestMemoTakeItem = (h, c, memokey, itemkey) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && a.Memos.Remove(memokey);
+				s2c.ResultMemoTakeItem(h, R, ok ? 0 : 1, memokey, itemkey);
+				if (ok) s2c.InformMemoCount(h, R, a.Memos.Count);
+				return true;
+			};
+			stub.RequestGiveHeart = (h, c, id, boast, noscore) =>
+			{
+				Account a = Acc(h);
+				if (a != null && m_Accounts.TryGetValue(id, out Account f))
+				{
+					var m = new memo_info { m_MemoDBKey = ++m_NextKey, m_ID = a.Info.m_ID, m_Memo = a.Info.m_Nickname, m_MemoType = 0 };
+					f.Memos[m.m_MemoDBKey] = m;
+					if (f.Host != None) s2c.InformMemoAlter(f.Host, R, 1);
+				}
+				return s2c.ResultGiveHeart(h, R, a != null ? 0 : 1, id, 3600);
+			};
+			stub.RequestInviteList = (h, c) => s2c.InformInviteList(h, R, new FastArray<invite_info>(), true);
+			stub.RequestAddInvite = (h, c, id) => { s2c.ResultAddInvite(h, R, 0, id, 30 * 24 * 3600); return true; };
+		}
+
+		bool SendLogin(Account a)
+		{
+			HostID h = a.Host;
+			int toWeekEnd = (int)(DateTime.Today.AddDays(7 - (int)DateTime.Today.DayOfWeek) - DateTime.Now).TotalSeconds;
+			s2c.ResultLogin(h, R, 0, a.Info, false, toWeekEnd);
+			s2c.InformAddChar(h, R, Arr(a.Chars.Values));
+			s2c.InformAddItem(h, R, Arr(a.Items.Values));
+			s2c.InformAllQuest(h, R, Arr(a.Quests.Values), 0);
+			s2c.InformUserScore(h, R, Scores(a));
+			s2c.InformRewardStage(h, R, 1, a.Info.m_WSRewardStage);
+			s2c.InformRewardStage(h, R, 2, a.Info.m_TARewardStage);
+			s2c.InformUserLadder(h, R, a.Ladder.m_iMaxLadderRank, a.Ladder, 0f);
+			s2c.InformLadderSeason(h, R, 1, DateTime.Today.AddDays(28).ToString("yyyy-MM-dd"));
+			s2c.InformLadderMatchOnOff(h, R, a.LadderOn);
+			s2c.InformRevengeList(h, R, new FastArray<revenge_info>());
+			s2c.InformEventProductList(h, R, false, false);
+			s2c.InformLimitItem(h, R, new FastArray<limit_item_info>());
+			Hearts(a, 0);
+			s2c.InformPunchCount(h, R, 0, a.Punches, 0);
+			s2c.InformMemoCount(h, R, a.Memos.Count);
+			if (a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild g))
+				s2c.ResultUserGuildInfo(h, R, g.Info.m_GuildDBKey, g.Info.m_strGuildName, a.Info.m_GuildMemberRank);
+			s2c.InformSendDataComplete(h, R);
+			return s2c.InformRefresh(h, R);
+		}
+
+		FastArray<score_info> Scores(Account a) => Arr(a.Scores.Values);
+
+		neighbor_score_info NeighborScore(Account f, string id)
+		{
+			var n = new neighbor_score_info { m_ID = id, m_CharScoreList = f != null ? Scores(f) : new FastArray<score_info>() };
+			if (f != null)
+			{
+				n.m_LadderRank = f.Ladder.m_iMaxLadderRank; n.m_MaxWinningStreak = f.Ladder.m_iMaxWinningStreak; n.m_ThisWeekWin = f.Ladder.m_iThisWeekWin;
+				n.m_Score = f.Ladder.m_iScore; n.m_Region = f.Ladder.m_iRegion; n.m_MaxLadderRank = f.Ladder.m_iMaxLadderRank;
+			}
+			return n;
+		}
+	}
+}

@@ -1,0 +1,246 @@
+// Stand-in game server: matches (AI stage, time attack, practice, user, ladder, revenge, tournament). In user, ladder and
+// tournament matches it stands in for the other player (HostID StandIn) with the peer reports the client waits for.
+using System;
+using System.Linq;
+using Nettention.Proud;
+using Protocol;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		void SetupMatch()
+		{
+			stub.RequestCurrentAIMatch = (h, c) =>
+			{
+				Account a = Acc(h);
+				return a == null || s2c.InformCurrentAIMatch(h, R, false, new current_match_info(), MatchInfo(a, a.Chars.Keys.FirstOrDefault()));
+			};
+			// AI stage (mode 1) and time attack (mode 2): a heart per game
+			stub.RequestAIMatch = (h, c, charkey, mode, level) =>
+			{
+				Account a = Acc(h);
+				if (a == null || a.Hearts <= 0 || !a.Chars.ContainsKey(charkey)) return s2c.ResultAIMatch(h, R, 1, new match_info { m_EquipList = new FastArray<item_info>() });
+				Hearts(a, -1);
+				a.Mode = mode; a.Stage = level; a.Char = charkey; a.Score = 0;
+				return s2c.ResultAIMatch(h, R, 0, MatchInfo(a, charkey));
+			};
+			stub.RequestAIMatchRound = (h, c, mode, stage, score, hp, sp, time) =>
+			{
+				Account a = Acc(h);
+				if (a != null) a.Score = score;
+				return s2c.ResultAIMatchRound(h, R, a != null ? 0 : 1, stage);
+			};
+			stub.ReportAIMatchReward = (h, c, win, mode, score, buff) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				int point = score / 100 + (win ? 50 : 10), badge = win ? 1 : 0;
+				Give(a, "Point", point); Give(a, "Badge", badge);
+				SetScore(a, mode, a.Stage, score, win);
+				return s2c.InformAIMatchReward(h, R, point, badge);
+			};
+			stub.ReportAIMatchResult = (h, c, win, mode, score, charkey, equip, buff) => { Account a = Acc(h); if (a != null) a.Mode = 0; return true; };
+			stub.RequestAINextStage = (h, c, win, mode, level, score, charkey, equip, buff) =>
+			{
+				Account a = Acc(h);
+				if (a == null || a.Hearts <= 0) return s2c.ResultAINextStage(h, R, 1);
+				Hearts(a, -1);
+				a.Stage = level; a.Score = 0;
+				return s2c.ResultAINextStage(h, R, 0);
+			};
+			// practice against an NPC the client picks
+			stub.RequestExMatch = (h, c, charkey) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				a.Mode = 3; a.Char = charkey;
+				return s2c.ResultExMatch(h, R, 0, MatchInfo(a, charkey));
+			};
+
+			// user match against a friend: the stand-in accepts for the friend at once
+			stub.RequestUserMatch = (h, c, id, type, nick, charkey, dress, sub) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				a.Mode = 4; a.Char = charkey;
+				s2c.ResultUserMatch(h, R, 0, id, charkey, dress, sub);
+				return InformMatch(a, id, false);
+			};
+			stub.RequestConfirmUserMatch = (h, c, id, confirm, charkey, dress, sub) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				s2c.ResultConfirmUserMatch(h, R, confirm ? 0 : 1, id, charkey, dress, sub);
+				if (!confirm) return true;
+				a.Mode = 4; a.Char = charkey;
+				return InformMatch(a, id, false);
+			};
+			stub.ReportUserMatchPickChar = (h, c, charkey, equip, sub) => { Account a = Acc(h); if (a != null) a.Char = charkey; return s2c.InformUserMatchPickChar(h, R, m_StandInChar, StandInInfo(m_StandInChar).m_EquipItemRecKey, 1, 0); };
+			stub.RequestUserMatchSelectChar = (h, c, charkey, equip, sub) => { Account a = Acc(h); if (a != null) a.Char = charkey; return s2c.InformUserMatchStart(h, R); };
+			stub.ReportUserMatchReady = (h, c) => s2c.InformUserMatchStart(h, R);
+			stub.ReportUserMatchWaitTimeOut = (h, c) => s2c.InformMatchCancel(h, R);
+			stub.ReportUserPause = (h, c, pause) => true;
+			stub.ReportGiveupMatch = (h, c) => { Account a = Acc(h); if (a != null) { if (a.Mode == 5) LadderResult(a, false, 0); a.Mode = 0; } return true; };
+			stub.ReportUserMatchResult = (h, c, win, wins, score, maxhp, hp, time) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				if (a.Mode == 6) return TournamentResult(a, win);
+				if (a.Mode == 5) return LadderResult(a, win, score);
+				int point = win ? 100 : 20;
+				Give(a, "Point", point);
+				a.Mode = 0;
+				return s2c.InformMatchEnd(h, R, point, 0, false, 1, score, 0, 0, 0, 0, 1);
+			};
+			stub.ReportLadderMatchResult = (h, c, win, maxhp, hp) => { Account a = Acc(h); return a == null || LadderResult(a, win, 0); };
+
+			// ladder (world league) and revenge: a heart per game; the stand-in is found at once
+			stub.RequestLadderMatch = (h, c, revenge, id, charkey, dress, sub) =>
+			{
+				Account a = Acc(h);
+				if (a == null || a.Hearts <= 0 || !a.LadderOn) return s2c.ResultLadderMatch(h, R, 1, false, revenge, charkey, dress, sub);
+				Hearts(a, -1);
+				a.Mode = 5; a.Char = charkey;
+				s2c.ResultLadderMatch(h, R, 0, false, revenge, charkey, dress, sub);
+				s2c.InformLadderMatchUserID(h, R, string.IsNullOrEmpty(id) ? "standin" : id);
+				return InformMatch(a, string.IsNullOrEmpty(id) ? "standin" : id, true);
+			};
+			stub.RequestConfirmLadderMatch = (h, c, id, confirm, charkey, dress, sub) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				s2c.ResultConfirmLadderMatch(h, R, confirm ? 0 : 1, id, false, charkey, dress, sub);
+				if (!confirm) return true;
+				a.Mode = 5; a.Char = charkey;
+				return InformMatch(a, id, true);
+			};
+			stub.RequestLadderMatchCancel = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 5) { a.Mode = 0; Hearts(a, 1); } return s2c.InformMatchCancel(h, R); };
+			stub.RequestLadderMatchOnOff = (h, c, on) => { Account a = Acc(h); if (a != null) a.LadderOn = on; return s2c.InformLadderMatchOnOff(h, R, on); };
+			stub.RequestConfirmRegion = (h, c, region) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && a.Ladder.m_iRegion == 0;
+				if (ok) a.Ladder.m_iRegion = region;
+				return s2c.ResultConfirmRegion(h, R, ok ? 0 : 1, ok ? region : a?.Ladder.m_iRegion ?? 0);
+			};
+			stub.RequestChangeRegion = (h, c, region, reckey) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && Use(a, reckey) == 0;
+				if (ok) a.Ladder.m_iRegion = region;
+				return s2c.ResultChangeRegion(h, R, ok ? 0 : 1, a?.Ladder.m_iRegion ?? 0);
+			};
+			stub.RequestWorldGetMedal = (h, c) => GetMedal(Acc(h), true);
+			stub.RequestRegionGetMedal = (h, c) => GetMedal(Acc(h), false);
+			stub.RequestRevengeRemove = (h, c, id) => { s2c.InformDeleteRevenge(h, R, id); return s2c.ResultRevengeRemove(h, R, 0); };
+			stub.RequestRevengeTakeHeart = (h, c, id) => { Account a = Acc(h); if (a != null) Hearts(a, 1); return s2c.ResultRevengeTakeHeart(h, R, a != null ? 0 : 1, id, true); };
+
+			// tournament: a punch per entry; the room fills with the stand-in at once
+			stub.RequestOpenTournament = (h, c, league) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				s2c.InformMyTournamentInfo(h, R, 0, a.Tour);
+				s2c.InformTournamentRankerInfo(h, R, 0, List(new tournament_info { m_strNickName = a.Info.m_Nickname, m_UserDBKey = a.DBKey, m_strPhotoUrl = a.Info.m_Image_url, m_ID = a.Info.m_ID,
+					m_iWeekScore = a.Tour.m_iWeekScore, m_iWeekRanking = 1, m_iTotalWin = a.Tour.m_iTotalWin, m_iWeekWin = a.Tour.m_iWeekWin, m_iReague = league }));
+				return s2c.InformPunchCount(h, R, 0, a.Punches, 0);
+			};
+			stub.RequestSearchTournament = (h, c, charkey, dress, sub) =>
+			{
+				Account a = Acc(h);
+				if (a == null || a.Punches <= 0) return s2c.ResultSearchTournament(h, R, 1);
+				Punch(a, -1);
+				a.Mode = 6; a.Char = charkey;
+				s2c.ResultSearchTournament(h, R, 0);
+				s2c.InformTournamentReadyCount(h, R, 2, 2);
+				s2c.InformTournamentRoom(h, R, 0, List(new tournament_match_info { m_UserDBKey = a.DBKey, m_strPhotoUrl = a.Info.m_Image_url, m_iSlot = 0, m_ID = a.Info.m_ID },
+					new tournament_match_info { m_UserDBKey = (long)StandIn, m_iSlot = 1, m_ID = "standin" }), 5);
+				s2c.InformTournamentConfirm(h, R, 0, 5, (long)StandIn);
+				s2c.ResultConfirmTournament(h, R, 0, "standin", false, charkey, dress, sub);
+				return InformMatch(a, "standin", true);
+			};
+			stub.RequestSearchTournamentCancle = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 6) { a.Mode = 0; Punch(a, 1); } return s2c.ResultSearchTournamentCancle(h, R, 0); };
+
+			// peer reports the client sends to the other player: the stand-in answers the start, the rest it takes
+			stub.ReportVSStart = (h, c) => peer.ReportVSStart(h, R);
+			stub.ReportCurrentAni = (h, c, ani) => true;
+			stub.ReportAnimation = (h, c, ani) => true;
+			stub.ReportAttack = (h, c, ani, x, y, t) => true;
+			stub.ReportAttackHit = (h, c, ani, hit, react, mx, my, mair, tx, ty, tair, dam, kill) => true;
+			stub.ReportDelayAttack = (h, c, ani, hit) => true;
+			stub.ReportDelayHit = (h, c, kill) => true;
+			stub.ReportAttackBlock = (h, c, ani, hit) => true;
+			stub.ReportProjStart = (h, c, ani, proj, x, y) => true;
+			stub.ReportProjHit = (h, c, type, dam, cubic, react, tx, ty, tair, kill) => true;
+			stub.ReportProjBlock = (h, c, tx, ty, tair) => true;
+			stub.ReportPreBlock = (h, c, type) => true;
+			stub.ReportUseItem = (h, c, reckey) => true;
+		}
+
+		short m_StandInChar;
+
+		// Tells the client who fights whom: the player on the left, the stand-in on the right.
+		bool InformMatch(Account a, string otherId, bool ladder)
+		{
+			m_StandInChar = RandomChar();
+			match_info other = StandInInfo(m_StandInChar);
+			other.m_UserID = otherId;
+			if (m_Accounts.TryGetValue(otherId, out Account f)) { other.m_Nickname = f.Info.m_Nickname; other.m_PhotoUrl = other.m_Image_url = f.Info.m_Image_url; }
+			Guild g = a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild gg) ? gg : null;
+			return s2c.InformUserMatch(a.Host, R, a.Info.m_ID, (uint)a.Host, MatchInfo(a, a.Char), otherId, (uint)StandIn, m_Rnd.Next(1, 9), other,
+				ladder ? a.Ladder.m_iRegion : 0, 0, 0, string.Empty, 0, false);
+		}
+
+		bool LadderResult(Account a, bool win, int score)
+		{
+			var l = a.Ladder;
+			int add = win ? 10 : 0;
+			l.m_iScore += add; l.m_iLadderPoint += add;
+			if (win) { l.m_iWinCount++; l.m_iThisWeekWin++; l.m_iCurrWinningStreak++; l.m_iMaxWinningStreak = Math.Max(l.m_iMaxWinningStreak, l.m_iCurrWinningStreak); }
+			else l.m_iCurrWinningStreak = 0;
+			if (l.m_iMaxLadderRank == 0) l.m_iMaxLadderRank = 1;
+			int point = win ? 100 : 20;
+			Give(a, "Point", point);
+			a.Mode = 0;
+			if (a.Chars.TryGetValue(a.Char, out char_info ch)) { ch.m_LadderPlayCount++; s2c.InformLadderPlayCount(a.Host, R, a.Char, ch.m_LadderPlayCount); }
+			s2c.InformMatchEnd(a.Host, R, point, 0, true, 1, l.m_iScore, add, 0, 0, 0, 1);
+			return s2c.InformUserLadder(a.Host, R, l.m_iMaxLadderRank, l, 0f);
+		}
+
+		bool TournamentResult(Account a, bool win)
+		{
+			a.Mode = 0;
+			if (win) { a.Tour.m_iTotalWin++; a.Tour.m_iWeekWin++; }
+			var r = Table("TournamentRewardTable").FirstOrDefault(x => I(x, "WinNumber") == (win ? 1 : 0));
+			a.Tour.m_iWeekScore += I(r, "TournamentScore");
+			if (r != null) { Reward(a, S(r, "RewardID1"), I(r, "RewardNumber1")); Reward(a, S(r, "RewardID2"), I(r, "RewardNumber2")); }
+			s2c.ResultTournamentEnd(a.Host, R, win, win ? 1 : 0);
+			s2c.InformTournamentScore(a.Host, R, a.Tour.m_iWeekScore);
+			if (r != null) s2c.InformTournamentReward(a.Host, R, 0, (short)I(r, "ID"));
+			return s2c.InformMyTournamentInfo(a.Host, R, 0, a.Tour);
+		}
+
+		bool GetMedal(Account a, bool world)
+		{
+			if (a == null) return true;
+			if (world) a.Ladder.m_iWorldGetMedal = 1; else a.Ladder.m_iRegionGetMedal = 1;
+			return s2c.InformUserLadder(a.Host, R, a.Ladder.m_iMaxLadderRank, a.Ladder, 0f);
+		}
+
+		// Keeps the best score per stage and, on a win, the stage-clear bit.
+		void SetScore(Account a, int mode, int stage, int score, bool win)
+		{
+			if (!a.Scores.TryGetValue(mode, out score_info s) || stage < 1) return;
+			while (s.m_ScoreList.Count < stage) { s.m_ScoreList.Add(0); s.m_CharList.Add(0); }
+			if (score > s.m_ScoreList[stage - 1])
+			{
+				s.m_ScoreList[stage - 1] = score; s.m_CharList[stage - 1] = a.Char;
+				s2c.InformScore(a.Host, R, mode, stage, score);
+			}
+			if (!win || stage > 32) return;
+			if (mode == 2) { a.Info.m_TARewardStage |= 1u << (stage - 1); s2c.InformRewardStage(a.Host, R, 2, a.Info.m_TARewardStage); }
+			else { a.Info.m_WSRewardStage |= 1u << (stage - 1); s2c.InformRewardStage(a.Host, R, 1, a.Info.m_WSRewardStage); }
+		}
+	}
+}

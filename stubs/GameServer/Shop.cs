@@ -1,0 +1,289 @@
+// Stand-in game server: shop buys (items, costumes, characters, hearts, punches, gold, badges), inventory, enchants and quests.
+// Prices and amounts come from the client's own tables. Item types: 0 consumable, 1 costume, 2 accessory, 3 cubic, 4 etc, 5 spirit;
+// inventory types: 0 owned, 1 random-box result not yet kept.
+using System;
+using System.Linq;
+using Nettention.Proud;
+using Protocol;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		Random m_Rnd = new Random();
+
+		void SetupShop()
+		{
+			stub.RequestAddItem = (h, c, reckey, type, medal) =>
+			{
+				Account a = Acc(h);
+				var r = Row(type == 1 ? "DressTable" : "ConsumeTable", reckey);
+				bool owned = type == 1 && a != null && a.Items.Values.Any(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
+				if (a == null || owned || !PayRow(a, r, medal)) return s2c.ResultAddItem(h, R, 1, reckey, type);
+				AddItem(a, reckey, type, type == 1 ? 1 : Math.Max(1, I(r, "Count")));
+				return s2c.ResultAddItem(h, R, 0, reckey, type);
+			};
+			stub.RequestAddHeartItem = (h, c, reckey, type, medal) =>
+			{
+				Account a = Acc(h);
+				var r = Row("ConsumeTable", reckey);
+				if (a == null || !PayRow(a, r, medal)) return s2c.ResultAddHeartItem(h, R, 1);
+				Hearts(a, Math.Max(1, I(r, "Count")));
+				return s2c.ResultAddHeartItem(h, R, 0);
+			};
+			stub.RequestAddPunch = (h, c, reckey, type, medal) =>
+			{
+				Account a = Acc(h);
+				var r = Row("ConsumeTable", reckey);
+				if (a == null || !PayRow(a, r, medal)) return s2c.ResultAddPunch(h, R, 1);
+				Punch(a, Math.Max(1, I(r, "Count")));
+				return s2c.ResultAddPunch(h, R, 0);
+			};
+			// gold, badges and hearts are bought with medals: BuyMedal -> ChargeCount
+			stub.RequestAddPoint = (h, c, reckey) => s2c.ResultAddPoint(h, R, Charge(Acc(h), "GoldTable", reckey, (a, n) => Give(a, "Point", n)));
+			stub.RequestAddBadge = (h, c, reckey) => s2c.ResultAddBadge(h, R, Charge(Acc(h), "BadgeTable", reckey, (a, n) => Give(a, "Badge", n)));
+			stub.RequestAddHeart = (h, c, reckey) => s2c.ResultAddHeart(h, R, Charge(Acc(h), "HeartTable", reckey, (a, n) => Hearts(a, n)));
+			// Real-money purchase: the attempt is registered, but no receipt is ever paid, so RequestAddCash is refused.
+			stub.RequestTryCash = (h, c, reckey) => s2c.ResultTryCash(h, R, Row("CashTable", reckey) != null ? 0 : 1, reckey, ++m_NextKey);
+			stub.RequestAddCash = (h, c, billing) => s2c.ResultAddCash(h, R, 1, 0, 0);
+			stub.RequestAddChar = (h, c, reckey, medal) =>
+			{
+				Account a = Acc(h);
+				var r = Row("CharacterTable", reckey);
+				if (a == null || a.Chars.ContainsKey(reckey) || !PayRow(a, r, medal)) return s2c.ResultAddChar(h, R, 1, reckey);
+				s2c.ResultAddChar(h, R, 0, reckey);
+				return s2c.InformAddChar(h, R, List(AddChar(a, reckey)));
+			};
+			stub.RequestReinforceChar = (h, c, reckey, body) =>
+			{
+				Account a = Acc(h);
+				if (a == null || !a.Chars.TryGetValue(reckey, out char_info ch)) return s2c.ResultReinforceChar(h, R, 1, reckey, 0, 0);
+				byte lv = body == 0 ? ch.m_byUpperReinforceLv : ch.m_byLowerReinforceLv;
+				if (lv >= 35 || !Pay(a, "Point", I(Row("CharExtraUpgradeTable", lv), "Cost"))) return s2c.ResultReinforceChar(h, R, 1, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
+				if (body == 0) ch.m_byUpperReinforceLv++; else ch.m_byLowerReinforceLv++;
+				return s2c.ResultReinforceChar(h, R, 0, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
+			};
+			stub.RequestReinforceItem = (h, c, reckey) =>
+			{
+				Account a = Acc(h);
+				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
+				var d = Row("DressTable", reckey);
+				if (it == null || (I(d, "MaxUpgrade") > 0 && it.m_byReinforceLv >= I(d, "MaxUpgrade"))
+					|| !Pay(a, "Point", I(Row(I(d, "DressType") == 1 ? "DressUpgreadeTable" : "SubDressUpgradeTable", it.m_byReinforceLv + 1), "Cost")))
+					return s2c.ResultReinforceItem(h, R, 1, reckey, false, it != null ? it.m_byReinforceLv : (byte)0);
+				it.m_byReinforceLv++;
+				return s2c.ResultReinforceItem(h, R, 0, reckey, true, it.m_byReinforceLv);
+			};
+			stub.RequestEquipItem = (h, c, reckey, equip) =>
+			{
+				Account a = Acc(h);
+				var d = Row("DressTable", reckey);
+				if (a == null || d == null || !a.Chars.TryGetValue((short)I(d, "CharRecKey"), out char_info ch)) return s2c.ResultEquipItem(h, R, 1, reckey, equip);
+				short key = equip ? reckey : (short)0;
+				if (I(d, "DressType") == 1) ch.m_EquipItemRecKey = key; else ch.m_EquipItemRecKey2 = key;
+				return s2c.ResultEquipItem(h, R, 0, reckey, equip);
+			};
+			stub.RequestEquipInvenItem = (h, c, dbkey, charkey, equip, slot) =>
+			{
+				Account a = Acc(h);
+				if (a == null || !a.Items.TryGetValue(dbkey, out item_info it)) return s2c.ResultEquipInvenItem(h, R, 1, dbkey, charkey, equip, slot);
+				it.m_EquipRecKey = equip ? charkey : (short)0;
+				it.m_SlotNum = equip ? slot : 0;
+				return s2c.ResultEquipInvenItem(h, R, 0, dbkey, charkey, equip, slot);
+			};
+			stub.RequestEquipSpirit = (h, c, dbkey, equip, slot) => stub.RequestEquipInvenItem(h, c, dbkey, Acc(h)?.Char ?? 0, equip, slot);
+			stub.RequestSellInvenItem = (h, c, dbkey) =>
+			{
+				Account a = Acc(h);
+				if (a == null || !a.Items.TryGetValue(dbkey, out item_info it) || it.m_EquipRecKey != 0) return s2c.ResultSellInvenItem(h, R, 1, dbkey);
+				Sell(a, it);
+				return s2c.ResultSellInvenItem(h, R, 0, dbkey);
+			};
+			stub.RequestSellAllInvenItem = (h, c) =>
+			{
+				Account a = Acc(h);
+				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 1).ToList()) Sell(a, it);
+				return s2c.ResultSellAllInvenItem(h, R, a != null ? 0 : 1);
+			};
+			stub.RequestMoveItem = (h, c, dbkey) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && a.Items.TryGetValue(dbkey, out item_info it) && Keep(a, it);
+				return s2c.ResultMoveItem(h, R, ok ? 0 : 1, dbkey);
+			};
+			stub.RequestMoveAllItem = (h, c) =>
+			{
+				Account a = Acc(h);
+				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 1).ToList()) s2c.ResultMoveItem(h, R, Keep(a, it) ? 0 : 1, it.m_ItemDBKey);
+				return true;
+			};
+			// Random box: ten accessories/cubics drawn from their tables, held apart until kept or sold.
+			stub.RequestOpenGachaBox = (h, c, boxkey) =>
+			{
+				Account a = Acc(h);
+				var pool = Table("AccessaryTable").Select(r => (I(r, "Key"), 2)).Concat(Table("CubicTable").Select(r => (I(r, "Key"), 3))).ToList();
+				if (a == null || pool.Count == 0 || !PayRow(a, Row("ConsumeTable", boxkey), false)) return s2c.ResultOpenGachaBox(h, R, 1);
+				var got = new FastArray<item_info>();
+				for (int i = 0; i < 10; i++)
+				{
+					var p = pool[m_Rnd.Next(pool.Count)];
+					item_info it = AddItem(a, (short)p.Item1, p.Item2, 1, false);
+					it.m_InvenType = 1;
+					got.Add(it);
+				}
+				s2c.ResultOpenGachaBox(h, R, 0);
+				return s2c.InformAddItem(h, R, got);
+			};
+			stub.RequestIncreaseInvenCount = (h, c) =>
+			{
+				Account a = Acc(h);
+				var r = a != null ? Row("InvenCount", a.Info.m_InvenCount) : null;
+				if (r == null || I(r, "InvenCount") <= a.Info.m_InvenCount || !PayRow(a, r, false)) return s2c.ResultIncreaseInvenCount(h, R, 1, a != null ? a.Info.m_InvenCount : 0);
+				a.Info.m_InvenCount = I(r, "InvenCount");
+				return s2c.ResultIncreaseInvenCount(h, R, 0, a.Info.m_InvenCount);
+			};
+			// Enchant: the material is used up and its exp goes to the target; a spirit at its max exp with an
+			// upgrade is mixed into the upgrade.
+			stub.RequestEnchantItem = (h, c, target, material) => Enchant(h, target, material);
+			stub.RequestEnchantSpirit = (h, c, target, material) => Enchant(h, target, material);
+			stub.RequestMixSpirit = (h, c, target, material) => Enchant(h, target, material);
+			stub.RequestDressOption = (h, c, charkey, dresskey, index) =>
+			{
+				Account a = Acc(h);
+				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
+				var opts = Table("DressOptionTable").Where(r => I(r, "chakey") == 0 || I(r, "chakey") == charkey).ToList();
+				int cost = I(Row("DressTable", dresskey), "OptionCost");
+				if (it != null && index < it.m_OptionList.Count && it.m_OptionList[index].m_Option != 0) cost = cost * 40 / 100;
+				if (it == null || opts.Count == 0 || index < 0 || !Pay(a, "Point", cost)) return s2c.ResultDressOption(h, R, 1, dresskey, index, new option_info());
+				var o = new option_info { m_Option = (short)I(opts[m_Rnd.Next(opts.Count)], "Key"), m_iStep = m_Rnd.Next(1, 11) };
+				while (it.m_OptionList.Count <= index) it.m_OptionList.Add(new option_info());
+				it.m_OptionList[index] = o;
+				return s2c.ResultDressOption(h, R, 0, dresskey, index, o);
+			};
+			stub.RequestDressSocket = (h, c, dresskey, charkey) =>
+			{
+				Account a = Acc(h);
+				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
+				var opts = Table("SubDressOptionTable");
+				if (it == null || opts.Count == 0 || !Pay(a, "Medal", I(Row("DressTable", dresskey), "SpecialSocketCost"))) return s2c.ResultDressSocket(h, R, 1, dresskey, 0, new option_info());
+				var o = new option_info { m_Option = (short)I(opts[m_Rnd.Next(opts.Count)], "Key"), m_iStep = 1 };
+				it.m_OptionList.Add(o);
+				return s2c.ResultDressSocket(h, R, 0, dresskey, it.m_OptionList.Count - 1, o);
+			};
+			stub.RequestUseItemCheck = (h, c, reckey) => s2c.ResultUseItemCheck(h, R, Use(Acc(h), reckey), reckey);
+			stub.RequestUseItem = (h, c, reckey) => s2c.ResultUseItem(h, R, Use(Acc(h), reckey), reckey);
+			stub.RequestRandomItem = (h, c, reckey, type, buffset) =>
+			{
+				Account a = Acc(h);
+				var buffs = Table("BuffTable");
+				if (a == null || buffs.Count == 0 || !PayRow(a, Row("ConsumeTable", reckey), false)) return s2c.ResultRandomItem(h, R, 1, buffset);
+				a.Info.m_BuffSet = 1u << (I(buffs[m_Rnd.Next(buffs.Count)], "Key") % 32);
+				return s2c.ResultRandomItem(h, R, 0, a.Info.m_BuffSet);
+			};
+
+			// quests: 1 in progress, 2 complete (reward waiting), 3 rewarded
+			stub.RequestQuestUpdate = (h, c, id, value, gem) =>
+			{
+				Account a = Acc(h);
+				var q = Row("QuestTable", id, "Index");
+				if (a == null || !a.Quests.TryGetValue(id, out quest_info qi) || qi.m_iQuestCompleteType != 1) return true;
+				int need = Math.Max(1, I(q, "Value2"));
+				if (gem && !Pay(a, "Medal", I(q, "CompleteGem"))) return s2c.InformQuest(h, R, qi, 1);
+				qi.m_iValue = gem ? need : Math.Min(value, need);
+				if (qi.m_iValue >= need) qi.m_iQuestCompleteType = 2;
+				return s2c.InformQuest(h, R, qi, 0);
+			};
+			stub.RequestQuestReward = (h, c, id) =>
+			{
+				Account a = Acc(h);
+				var q = Row("QuestTable", id, "Index");
+				if (a == null || !a.Quests.TryGetValue(id, out quest_info qi) || qi.m_iQuestCompleteType != 2) return true;
+				qi.m_iQuestCompleteType = 3;
+				for (int i = 1; i <= 3; i++) Reward(a, S(q, "RewardID" + i), I(q, "RewardCount" + i));
+				s2c.InformQuest(h, R, qi, 0);
+				foreach (var n in Table("QuestTable").Where(r => I(r, "BeforeQuest") == id && !a.Quests.ContainsKey((short)I(r, "Index"))))
+				{
+					var nq = new quest_info { m_RecKey = (short)I(n, "Index"), m_iQuestCompleteType = 1 };
+					a.Quests[nq.m_RecKey] = nq;
+					s2c.InformQuest(h, R, nq, 0);
+				}
+				return true;
+			};
+		}
+
+		int Charge(Account a, string table, short reckey, Action<Account, int> give)
+		{
+			var r = Row(table, reckey);
+			if (a == null || r == null || !Pay(a, "Medal", I(r, "BuyMedal"))) return 1;
+			give(a, I(r, "ChargeCount"));
+			return 0;
+		}
+
+		void Punch(Account a, int add)
+		{
+			a.Punches = Math.Max(0, a.Punches + add);
+			a.Tour.m_iPunchCount = a.Punches;
+			s2c.InformPunchCount(a.Host, R, 0, a.Punches, 0);
+		}
+
+		static readonly string[] ItemTables = { "ConsumeTable", "DressTable", "AccessaryTable", "CubicTable", "EtcTable", "SpiritTable" };
+
+		void Sell(Account a, item_info it)
+		{
+			DeleteItem(a, it);
+			Give(a, "Point", I(Row(ItemTables[Math.Min(it.m_ItemType, 5)], it.m_RecKey), "SellCost") * Math.Max(1, it.m_iCount));
+		}
+
+		bool Keep(Account a, item_info it)
+		{
+			if (it.m_InvenType != 1 || a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) >= a.Info.m_InvenCount) return false;
+			it.m_InvenType = 0;
+			return true;
+		}
+
+		int Use(Account a, short reckey)
+		{
+			item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 0 && x.m_RecKey == reckey && x.m_iCount > 0);
+			if (it == null) return 1;
+			it.m_iCount--;
+			s2c.InformItemCount(a.Host, R, reckey, 0, it.m_iCount);
+			return 0;
+		}
+
+		bool Enchant(HostID h, long target, long material)
+		{
+			Account a = Acc(h);
+			if (a == null || target == material || !a.Items.TryGetValue(target, out item_info t) || !a.Items.TryGetValue(material, out item_info m))
+				return s2c.ResultEnchantItem(h, R, 1, target, 0);
+			var tr = Row(ItemTables[Math.Min(t.m_ItemType, 5)], t.m_RecKey);
+			if (t.m_ItemType == 5 && !Pay(a, "Point", I(tr, "ReinforceCost"))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
+			DeleteItem(a, m);
+			var mr = Row(ItemTables[Math.Min(m.m_ItemType, 5)], m.m_RecKey);
+			t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp") : I(Row(t.m_ItemType == 3 ? "CubicEnchantTable" : "AccessaryEnchantTable", I(mr, "Grade")), "UpgradePoint"));
+			s2c.ResultEnchantItem(h, R, 0, target, 0);
+			var up = t.m_ItemType == 5 && I(tr, "MaxExp") > 0 && t.m_Exp >= I(tr, "MaxExp") ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null;
+			if (up != null)
+			{
+				t.m_RecKey = (short)I(up, "Key"); t.m_Exp = 0;
+				return s2c.InformChangeItemRecord(h, R, target, material, t.m_RecKey, true);
+			}
+			return s2c.InformChangeItemExp(h, R, target, material, t.m_Exp);
+		}
+
+		// Gives a table reward named by ID (or a currency word) to the account.
+		void Reward(Account a, string id, int count)
+		{
+			if (string.IsNullOrEmpty(id) || count <= 0) return;
+			string l = id.ToLowerInvariant();
+			if (l.Contains("gold") || l.Contains("point")) { Give(a, "Point", count); return; }
+			if (l.Contains("gem") || l.Contains("medal") || l.Contains("cash")) { Give(a, "Medal", count); return; }
+			if (l.Contains("badge")) { Give(a, "Badge", count); return; }
+			if (l.Contains("heart")) { Hearts(a, count); return; }
+			for (int type = 0; type < ItemTables.Length; type++)
+			{
+				var r = Table(ItemTables[type]).FirstOrDefault(x => S(x, "ID") == id);
+				if (r != null) { AddItem(a, (short)I(r, "Key"), type, type == 0 ? count : 1); return; }
+			}
+		}
+	}
+}

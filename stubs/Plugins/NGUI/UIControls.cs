@@ -1,0 +1,172 @@
+// Stands in for NGUI's controls (UIInput, UICheckbox, UICheckboxControlledComponent, UIGrid, UIDraggablePanel,
+// UIDragPanelContents, UIImageButton, UIButtonMessage, UIPanel, UIRoot). A tap reaches them as an OnClick message.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public class UIInput : MonoBehaviour
+{
+	public UILabel label;
+	string mText = string.Empty;
+
+	public string text
+	{
+		get { return mText; }
+		set
+		{
+			mText = value ?? string.Empty;
+			if (label != null)
+				label.text = mText;
+		}
+	}
+
+	/// <summary>Typed characters are added to the text.</summary>
+	void OnInput(string input)
+	{
+		text = mText + input;
+	}
+}
+
+/// <summary>
+/// Each change of state sends OnActivate(state) to its own object and functionName(state) to eventReceiver; Start sends
+/// the starting state unless the code set one first. Checking a box unchecks the other boxes under the same radioButtonRoot.
+/// </summary>
+public class UICheckbox : MonoBehaviour
+{
+	public UISprite checkSprite;
+	public bool startsChecked;
+	public Transform radioButtonRoot;
+	public GameObject eventReceiver;
+	public string functionName = "OnActivate";
+
+	bool mChecked;
+	bool mSet;
+
+	public bool isChecked
+	{
+		get { return mChecked; }
+		set { Set(value); }
+	}
+
+	void Start()
+	{
+		if (mSet)
+			return;
+		mChecked = !startsChecked;
+		Set(startsChecked);
+	}
+
+	void OnClick()
+	{
+		if (enabled)
+			isChecked = radioButtonRoot != null || !mChecked;
+	}
+
+	public void SetState(bool state)
+	{
+		Set(state);
+	}
+
+	void Set(bool state)
+	{
+		mSet = true;
+		if (mChecked == state)
+			return;
+		mChecked = state;
+		if (checkSprite != null)
+			checkSprite.alpha = state ? 1f : 0f;
+		if (state && radioButtonRoot != null)
+		{
+			foreach (UICheckbox other in radioButtonRoot.GetComponentsInChildren<UICheckbox>())
+			{
+				if (other != this)
+					other.Set(false);
+			}
+		}
+		gameObject.SendMessage("OnActivate", state, SendMessageOptions.DontRequireReceiver);
+		if (eventReceiver != null && !string.IsNullOrEmpty(functionName))
+			eventReceiver.SendMessage(functionName, state, SendMessageOptions.DontRequireReceiver);
+	}
+}
+
+public class UICheckboxControlledComponent : MonoBehaviour
+{
+	public GameObject target;
+	public bool inverse;
+
+	void OnActivate(bool isActive)
+	{
+		if (enabled && target != null)
+			target.SetActive(inverse ? !isActive : isActive);
+	}
+}
+
+/// <summary>Lays out its active children in name order, one cell apart.</summary>
+public class UIGrid : MonoBehaviour
+{
+	public bool vertical = true;
+	public float cellWidth = 200f;
+	public float cellHeight = 200f;
+
+	public void Reposition()
+	{
+		List<Transform> children = new List<Transform>();
+		for (int i = 0; i < transform.childCount; ++i)
+		{
+			Transform child = transform.GetChild(i);
+			if (child.gameObject.activeSelf)
+				children.Add(child);
+		}
+		children = children.OrderBy(t => t.name, System.StringComparer.Ordinal).ToList();
+		for (int i = 0; i < children.Count; ++i)
+			children[i].localPosition = vertical ? new Vector3(0f, -cellHeight * i, 0f) : new Vector3(cellWidth * i, 0f, 0f);
+	}
+}
+
+public class UIDraggablePanel : MonoBehaviour
+{
+	public void ResetPosition() { }
+}
+
+public class UIDragPanelContents : MonoBehaviour
+{
+	public UIDraggablePanel draggablePanel;
+}
+
+public class UIImageButton : MonoBehaviour
+{
+	public UISprite target;
+	public string normalSprite;
+	public string hoverSprite;
+	public string pressedSprite;
+}
+
+/// <summary>On a tap, plays Sound/m_SoundName (when set) and sends functionName to target.</summary>
+public class UIButtonMessage : MonoBehaviour
+{
+	public GameObject target;
+	public string functionName;
+	public string m_SoundName = string.Empty;
+
+	void OnClick()
+	{
+		if (!string.IsNullOrEmpty(m_SoundName))
+			NGUITools.PlaySound(Resources.Load("Sound/" + m_SoundName) as AudioClip);
+		if (target != null && !string.IsNullOrEmpty(functionName))
+			target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
+	}
+}
+
+/// <summary>Nothing is clipped: every point is visible.</summary>
+public class UIPanel : MonoBehaviour
+{
+	public bool IsVisible(Vector3 worldPos)
+	{
+		return true;
+	}
+}
+
+public class UIRoot : MonoBehaviour
+{
+	public int manualHeight = 720;
+}
