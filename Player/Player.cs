@@ -41,6 +41,7 @@ public static class Player
 		{ "Applications", new Dictionary<string, object> {
 			{ "cyronexObjectName_", "CyronexObject" }, { "serverZone_", "kr_real" }, { "gameCode_", "GAME" }, { "domain_", "" },
 			{ "gameVersion_", "2014.06.24.1" }, { "store_", "google" }, { "kakao_clientId_", "" }, { "kakao_clientSecret_", "" } } },
+		{ "LobbyMgr", new Dictionary<string, object> { { "m_PanelList", new GameObject[21] } } },   // the lobby scene's panels 0..20
 	};
 
 	public static int Main(string[] args)
@@ -143,7 +144,8 @@ public static class Player
 			foreach (var v in values) {
 				FieldInfo f = type.GetField(v.Key);
 				if (f == null) Debug.Log("Player: no field " + typeName + "." + v.Key);
-				else f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, (string)v.Value) : v.Value);
+				else f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, (string)v.Value)
+					: v.Value is Array a ? Array.CreateInstance(a.GetType().GetElementType(), a.Length) : v.Value);
 			}
 		});
 	}

@@ -26,13 +26,13 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> SceneObjects { get { return objects.Where(g => g.transform.parent == null).SelectMany(g => g.Tree(false)).ToList(); } }   // active ones, in hierarchy order
 
-		// A scene's root object with its script: placeholders for what the scene would hold, then the inspector settings, then Awake.
+		// A scene's root object with its script: the inspector settings, then placeholders for the rest the scene would hold, then Awake.
 		public static Component AddToScene(string objectName, Type type, Action<Component> settings)
 		{
 			var go = new GameObject(objectName) { placeholder = true };
 			Component c = go.Add(type, false);
-			Placeholders.Fill(c);
 			settings?.Invoke(c);
+			Placeholders.Fill(c);
 			Wake(go);
 			return c;
 		}
