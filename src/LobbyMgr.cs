@@ -519,7 +519,7 @@ public class LobbyMgr : MonoBehaviour {
 		if( a.Value.m_LastWeekScore > b.Value.m_LastWeekScore )
 			return -1;
 		
-		if( b.Value.m_LastWeekScore < a.Value.m_LastWeekScore )
+		if( b.Value.m_LastWeekScore > a.Value.m_LastWeekScore )
 			return 1;
 		
 		return 0;		

@@ -5,7 +5,7 @@ public enum MyMode
 {
 	NONE_MODE,
 	AI_MODE,
-	AIMATCH_MODE,
+	AIMATCH_MODE = AI_MODE,	// the AI stage match that IsAiMode tests
 	TIMEATK_MODE,
 	NETWORK_MODE,
 	LADDERMATCH_MODE,

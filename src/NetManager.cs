@@ -404,6 +404,7 @@ public class NetManager : MonoBehaviour
     {
         if (MainGameObject.Instance.m_bSendErrorLog == true)
         {
+            Connected = info.errorType == ErrorType.Ok;
             SendPacket.instance.RequestClientLoginError(MainGameObject.Instance.m_strSendErrorLog);
             Close();
             return;

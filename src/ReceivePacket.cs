@@ -40,6 +40,9 @@ public class ReceivePacket : MonoBehaviour
 	void Awake()
 	{
 		DontDestroyOnLoad (this);
+		// The store's answer to the purchase started in ResultTryCash: a paid receipt goes to the server, a refusal is shown.
+		GoogleIAB.purchaseSucceededEvent = (signature, signedData) => SendPacket.instance.RequestAddCash(signature, signedData);
+		GoogleIAB.purchaseFailedEvent = error => MessageBox.CallMessageBox(MessageBoxType.OK, error);
 	}
 
 	bool IsLobby()
@@ -75,6 +78,12 @@ public class ReceivePacket : MonoBehaviour
 			LobbyMgr.instance.m_CashLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Medal);
 			LobbyMgr.instance.m_PointLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Point);
 			LobbyMgr.instance.m_BadgeLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Badge);
+		}
+		else if( IsRoom() && null != RoomMgr.instance.m_CashLabel )
+		{
+			RoomMgr.instance.m_CashLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Medal);
+			RoomMgr.instance.m_PointLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Point);
+			RoomMgr.instance.m_BadgeLabel.text = string.Format("{0:#,###,###0}", MyInfoMgr.instance.Badge);
 		}
 	}
 
@@ -137,6 +146,8 @@ public class ReceivePacket : MonoBehaviour
 
 		if( bFirst && "Login" == Application.loadedLevelName )
 		{
+			// An account without a nickname picks one before the lobby.
+			TitleMgr.instance.m_bChangeNickname = string.Empty == userinfo.m_Nickname;
 			if( !MyInfoMgr.instance.ConfirmTerms )
 				TitleMgr.instance.StartTerms();
 			else
@@ -482,7 +493,11 @@ public class ReceivePacket : MonoBehaviour
 			MyInfoMgr.instance.App_FriendList[neighborid].m_GiftHeartRemainTime = remainsecond;
 			MyInfoMgr.instance.App_FriendList[neighborid].m_CurrTime = DateTime.Now;
 			if( IsLobby() )
+			{
 				LobbyMgr.instance.ReSetFriendList();
+				foreach( ScoreListItem row in LobbyMgr.instance.m_WeekListPanel.GetComponentsInChildren<ScoreListItem>() )
+					if( row.m_Score_info.strID == neighborid ) row.StartTimeCheck();
+			}
 		}
 		return true;
 	}
@@ -589,7 +604,7 @@ public class ReceivePacket : MonoBehaviour
 	public bool InformGiftHeartList(HostID remote, RmiContext rmiContext, FastArray<memo_info> memolist, bool bEnd)
 	{
 		for( int i = 0; i < memolist.Count; ++i )
-			MyInfoMgr.instance.MemoList[memolist[i].m_MemoDBKey] = memolist[i];
+			MyInfoMgr.instance.MemoList[memolist[i].m_MemoDBKey] = MyInfoMgr.instance.MemoInfoList[memolist[i].m_MemoDBKey] = memolist[i];
 
 		if( bEnd && IsLobby() )
 			LobbyMgr.instance.SetMemoList();
@@ -665,6 +680,8 @@ public class ReceivePacket : MonoBehaviour
 
 		if( IsRoom() )
 			RoomMgr.instance.ChReSet();
+		else if( IsLobby() && LobbyMgr.instance.m_PanelList[14].activeInHierarchy )
+			LobbyMgr.instance.m_PanelList[14].GetComponent<ChInvenInfo>().SetChInfo();
 		return true;
 	}
 
@@ -997,6 +1014,8 @@ public class ReceivePacket : MonoBehaviour
 		if( MyInfoMgr.instance.InvenItemList.ContainsKey(itemdbkey) )
 			MyInfoMgr.instance.InvenItemList[itemdbkey].m_RecKey = changereckey;
 		MyInfoMgr.instance.InvenItemList.Remove(subitemdbkey);
+		if( IsLobby() )
+			LobbyMgr.instance.SetInvenCount();
 		return true;
 	}
 
@@ -1009,6 +1028,8 @@ public class ReceivePacket : MonoBehaviour
 			MyInfoMgr.instance.InvenItemList[itemdbkey].m_byReinforceLv = (byte)grade;
 		}
 		MyInfoMgr.instance.InvenItemList.Remove(subitemdbkey);
+		if( IsLobby() )
+			LobbyMgr.instance.SetInvenCount();
 		return true;
 	}
 
@@ -1017,6 +1038,8 @@ public class ReceivePacket : MonoBehaviour
 		if( MyInfoMgr.instance.InvenItemList.ContainsKey(itemdbkey) )
 			MyInfoMgr.instance.InvenItemList[itemdbkey].m_Exp = exp;
 		MyInfoMgr.instance.InvenItemList.Remove(subitemdbkey);
+		if( IsLobby() )
+			LobbyMgr.instance.SetInvenCount();
 		return true;
 	}
 	#endregion
@@ -1024,6 +1047,8 @@ public class ReceivePacket : MonoBehaviour
 	#region Quest
 	public bool InformQuest(HostID remote, RmiContext rmiContext, quest_info QuestInfo, int result)
 	{
+		// the gem complete and the reward claim wait for this answer
+		MyInfoMgr.instance.m_bLoading = false;
 		if( !MyInfoMgr.instance.QuestList.ContainsKey(QuestInfo.m_RecKey) )
 		{
 			QuestMgr.instance.m_NewQuest.Add(QuestInfo.m_RecKey);
@@ -1644,7 +1669,9 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool ResultCreateGuild(HostID remote, RmiContext rmiContext, int result)
 	{
-		GuildResult(result, 78);
+		GuildResult(result, 2 == result ? 712 : 78);	// 2: too few points
+		if( 0 == result )
+			GuildChanged(MyInfoMgr.instance.GuildName, 1);
 		return true;
 	}
 
@@ -1660,11 +1687,9 @@ public class ReceivePacket : MonoBehaviour
 	{
 		GuildResult(result, 0);
 		if( 0 == result )
-		{
 			MyInfoMgr.instance.GuildMemberRank = 4;
-			if( IsLobby() && null != LobbyMgr.instance.GetGuildMainPanel() )
-				LobbyMgr.instance.GetGuildMainPanel().UpdateBtnJoin();
-		}
+		if( IsLobby() && null != LobbyMgr.instance.GetGuildMainPanel() )
+			LobbyMgr.instance.GetGuildMainPanel().UpdateBtnJoin();
 		return true;
 	}
 
@@ -1719,6 +1744,7 @@ public class ReceivePacket : MonoBehaviour
 			LobbyMgr.instance.m_GuildMyMemberList[username] = MemberInfo;
 			LobbyMgr.instance.SortMemberList();
 			LobbyMgr.instance.GetGuildMainPanel().CloseRequestAcceptPopup();
+			LobbyMgr.instance.GetGuildMainPanel().OpenJoinRequestListPopup();
 			LobbyMgr.instance.GetGuildMainPanel().UpdateMemberList();
 		}
 		return true;
@@ -1726,7 +1752,7 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool ResultInviteGuild(HostID remote, RmiContext rmiContext, int result, string strUserName)
 	{
-		GuildResult(result, 0);
+		GuildResult(result, 2145);
 		return true;
 	}
 
@@ -1745,6 +1771,8 @@ public class ReceivePacket : MonoBehaviour
 	public bool ResultInviteGuildConfirm(HostID remote, RmiContext rmiContext, int result, string strGuildName)
 	{
 		GuildResult(result, 0);
+		if( 0 == result )
+			GuildChanged(strGuildName, 3);
 		return true;
 	}
 
@@ -1939,9 +1967,17 @@ public class ReceivePacket : MonoBehaviour
 		return true;
 	}
 
+	// A claimed medal's reward (RankRewardTable ID) waits in the lobby's reward-popup queue as type 2.
 	public bool ResultMedalSpiritReward(HostID remote, RmiContext rmiContext, int result, int SpiritMedalReward)
 	{
 		CloseMessageBox();
+		if( 0 != result )
+			return true;
+
+		RewardPopupInfo Info = new RewardPopupInfo();
+		Info.m_iType = 2;
+		Info.m_iRankRewardKey = SpiritMedalReward;
+		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
 		return true;
 	}
 
@@ -1967,7 +2003,6 @@ public class ReceivePacket : MonoBehaviour
 		if( IsLobby() )
 		{
 			LobbyMgr.instance.SetResultSpiritPopup(SpiritRecKey, bSpirit);
-			LobbyMgr.instance.m_PanelList[13].GetComponent<ItemShopPanel>().ItemRefresh();
 			LobbyMgr.instance.SetInvenCount();
 		}
 		return true;
@@ -1999,7 +2034,7 @@ public class ReceivePacket : MonoBehaviour
 		{
 			MyInfoMgr.instance.TournamentRankingList.Add(TRList[i]);
 			if( TRList[i].m_ID == MyInfoMgr.instance.ID )
-				MyInfoMgr.instance.m_eTournamentMyReague = (eTournamentReague)TRList[i].m_iReague;
+				MyInfoMgr.instance.m_eTournamentMyReague = (eTournamentReague)(TRList[i].m_iReague - 1);	// 1 first league
 		}
 		if( IsLobby() )
 			LobbyMgr.instance.OpenTournamentWeekRanking();
@@ -2142,7 +2177,7 @@ public class ReceivePacket : MonoBehaviour
 	public bool InformTournamentSeasonReward(HostID remote, RmiContext rmiContext, short RecKey)
 	{
 		RewardPopupInfo Info = new RewardPopupInfo();
-		Info.m_iType = 5;
+		Info.m_iType = 3;	// ePT_MEDAL_TOURNAMENT: its OK asks for the season reward's eggs
 		Info.m_iRankRewardKey = RecKey;
 		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
 		return true;

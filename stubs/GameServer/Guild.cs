@@ -12,26 +12,75 @@ namespace GameServer
 	{
 		public guild_info Info = new guild_info();
 		public List<Account> Members = new List<Account>(), Waiting = new List<Account>();
+		public Dictionary<Account, int[]> Points = new Dictionary<Account, int[]>();	// a member's season and total contribution
 	}
 
 	public partial class Server
 	{
 		Dictionary<long, Guild> m_Guilds = new Dictionary<long, Guild>();
+		// what waits for a player's next login: an invitation (guild name, master key) and a guild season reward (RankRewardTable ID)
+		Dictionary<Account, Tuple<string, long>> m_Invites = new Dictionary<Account, Tuple<string, long>>();
+		Dictionary<Account, int> m_RankRewards = new Dictionary<Account, int>();
+
+		// Other players and guilds held here, so lists have more than one entry (sign in as one with --user <nickname in lower case>).
+		void SeedGuilds()
+		{
+			Guild tigers = SeedGuild("Tigers", 1, 2, 2500, 900, true, "Train at nine.", "Strong fighters wanted.", "Tora", "Kenji", "Mina");
+			SeedGuild("Falcons", 2, 2, 1200, 600, true, "Fly high.", "Join the Falcons.", "Hawk", "Lena");
+			SeedGuild("Wolves", 3, 1, 300, 200, false, "Closed for now.", "Not recruiting.", "Grey");
+			foreach (string nick in new[] { "Nova", "Pico" }) Join(tigers, SeedAccount(nick), 4);
+			m_Invites[SeedAccount("Rookie")] = Tuple.Create(tigers.Info.m_strGuildName, tigers.Info.m_GuildMasterDBkey);
+			SeedAccount("Zed");
+			m_RankRewards[AccByNick("Mina")] = 1;
+		}
+
+		Account SeedAccount(string nick)
+		{
+			var a = NewAccount(nick.ToLower(), nick);
+			a.Ladder.m_iMaxLadderRank = (int)(a.DBKey % 7) + 1; a.Ladder.m_iRegion = 101;
+			return a;
+		}
+
+		// The first nickname is the master; members' contribution falls in list order.
+		Guild SeedGuild(string name, int rank, int level, int levelPoint, int rankPoint, bool open, string notice, string ad, params string[] members)
+		{
+			var g = new Guild();
+			g.Info = new guild_info { m_GuildDBKey = ++m_NextKey, m_strGuildName = name, m_eGuildRank = rank, m_iGuildLevel = level, m_iGuildLevelPoint = levelPoint,
+				m_iGuildRankPoint = rankPoint, m_bGuildJoinOnOff = open, m_strGuildNotice = notice, m_strGuildAD = ad };
+			m_Guilds[g.Info.m_GuildDBKey] = g;
+			for (int i = 0; i < members.Length; i++)
+			{
+				Account a = SeedAccount(members[i]);
+				if (i == 0) { g.Info.m_GuildMasterDBkey = a.DBKey; g.Info.m_strGuildMasterNick = a.Info.m_Nickname; }
+				Join(g, a, i == 0 ? 1 : 3);
+				g.Points[a] = new[] { 100 - i * 30, 900 - i * 200 };
+			}
+			return g;
+		}
+
+		// At login: the guild the player belongs to, an invitation and a season reward that waited.
+		void GuildLogin(Account a)
+		{
+			if (GuildOf(a) != null) s2c.ResultUserGuildInfo(a.Host, R, a.Info.m_GuildDBKey, a.Info.m_GuildName, a.Info.m_GuildMemberRank);
+			if (m_Invites.TryGetValue(a, out var inv)) { m_Invites.Remove(a); s2c.ResultInviteGuildToUser(a.Host, R, inv.Item1, inv.Item2); }
+			if (m_RankRewards.TryGetValue(a, out int reward)) { m_RankRewards.Remove(a); a.EggRewards.Add(reward); s2c.InformRankReward(a.Host, R, reward); }
+		}
 
 		Guild GuildOf(Account a) => a != null && a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild g) ? g : null;
 
 		void SetupGuild()
 		{
+			SeedGuilds();
 			stub.RequestCreateGuild = (h, c, name) =>
 			{
 				Account a = Acc(h);
 				if (a == null || GuildOf(a) != null || string.IsNullOrEmpty(name) || m_Guilds.Values.Any(x => x.Info.m_strGuildName == name)) return s2c.ResultCreateGuild(h, R, 1);
+				if (!Pay(a, "Point", I(Row("StringTable", 1042, "Index"), "Text"))) return s2c.ResultCreateGuild(h, R, 2);	// the price that string 1042 shows
 				var g = new Guild();
 				g.Info = new guild_info { m_GuildDBKey = ++m_NextKey, m_strGuildName = name, m_GuildMasterDBkey = a.DBKey, m_strGuildMasterNick = a.Info.m_Nickname, m_iGuildLevel = 1, m_bGuildJoinOnOff = true };
 				m_Guilds[g.Info.m_GuildDBKey] = g;
 				Join(g, a, 1);
-				s2c.ResultCreateGuild(h, R, 0);
-				return s2c.ResultMyGuildInfo(h, R, 0, g.Info);
+				return s2c.ResultCreateGuild(h, R, 0);
 			};
 			stub.RequestDeleteGuild = (h, c) =>
 			{
@@ -64,6 +113,7 @@ namespace GameServer
 				if (u == null) return s2c.ResultJoinGuildAccept(h, R, 1, string.Empty, new guild_member_info());
 				Join(g, u, 3);
 				if (u.Host != None) s2c.ResultJoinGuildAcceptToUser(u.Host, R, 0, g.Info.m_strGuildName);
+				s2c.ResultMyGuildInfo(h, R, 0, g.Info);
 				return s2c.ResultJoinGuildAccept(h, R, 0, u.Info.m_Nickname, Member(g, u));
 			};
 			stub.RequestJoinGuildCancleToMaster = (h, c, userkey) =>
@@ -90,17 +140,21 @@ namespace GameServer
 				if (u == null) return s2c.ResultLeaveGuildToMaster(h, R, 1, string.Empty);
 				Leave(g, u);
 				if (u.Host != None) s2c.ResultLeaveGuildToUser(u.Host, R, 0, g.Info.m_strGuildName);
+				s2c.ResultMyGuildInfo(h, R, 0, g.Info);
 				return s2c.ResultLeaveGuildToMaster(h, R, 0, u.Info.m_Nickname);
 			};
 			stub.RequestOpenGuildUI = (h, c) =>
 			{
 				Account a = Acc(h);
 				Guild g = GuildOf(a);
-				s2c.ResultOpenGuildUI(h, R, 0);
-				if (g == null) return true;
-				s2c.ResultMyGuildInfo(h, R, 0, g.Info);
-				s2c.ResultGuildMemberList(h, R, 0, Arr(g.Members.Select(m => Member(g, m))));
-				return s2c.ResultUserGuildLobbyInfo(h, R, g.Info.m_iGuildLevel, g.Info.m_eGuildRank, g.Waiting.Count, g.Info.m_strGuildNotice);
+				// the guild's data first: the client opens the panel on ResultOpenGuildUI and draws what it holds
+				if (g != null)
+				{
+					s2c.ResultMyGuildInfo(h, R, 0, g.Info);
+					s2c.ResultGuildMemberList(h, R, 0, Arr(g.Members.Select(m => Member(g, m))));
+					s2c.ResultUserGuildLobbyInfo(h, R, g.Info.m_iGuildLevel, g.Info.m_eGuildRank, g.Waiting.Count, g.Info.m_strGuildNotice);
+				}
+				return s2c.ResultOpenGuildUI(h, R, 0);
 			};
 			stub.RequestMyGuildUI = (h, c) =>
 			{
@@ -113,9 +167,9 @@ namespace GameServer
 			{
 				var all = m_Guilds.Values.OrderByDescending(g => g.Info.m_iGuildRankPoint).ToList();
 				int max = Math.Max(1, (all.Count + 9) / 10), p = Math.Min(Math.Max(page, 1), max);
-				s2c.ResultOpenGuildListUI(h, R, 0);
-				return s2c.ResultGuildList(h, R, 0, Arr(all.Skip((p - 1) * 10).Take(10).Select((g, i) => new guild_list_info { m_iNumber = (p - 1) * 10 + i + 1,
+				s2c.ResultGuildList(h, R, 0, Arr(all.Skip((p - 1) * 10).Take(10).Select((g, i) => new guild_list_info { m_iNumber = (p - 1) * 10 + i + 1,
 					m_GuildDBKey = g.Info.m_GuildDBKey, m_strGuildName = g.Info.m_strGuildName, m_strMasterNickName = g.Info.m_strGuildMasterNick, m_eGuildRank = g.Info.m_eGuildRank, m_iGuildPoint = g.Info.m_iGuildRankPoint })), max);
+				return s2c.ResultOpenGuildListUI(h, R, 0);
 			};
 			stub.RequestOpenGuildWaitUser = (h, c) =>
 			{
@@ -152,6 +206,7 @@ namespace GameServer
 				Account u = AccByNick(nick);
 				if (g == null || u == null || GuildOf(u) != null) return s2c.ResultInviteGuild(h, R, 1, nick);
 				if (u.Host != None) s2c.ResultInviteGuildToUser(u.Host, R, g.Info.m_strGuildName, a.DBKey);
+				else m_Invites[u] = Tuple.Create(g.Info.m_strGuildName, a.DBKey);
 				return s2c.ResultInviteGuild(h, R, 0, nick);
 			};
 			stub.RequestInviteGuildConfirm = (h, c, name, confirm, masterkey) =>
@@ -184,17 +239,30 @@ namespace GameServer
 				item_info sp = AddItem(a, (short)I(spirits[m_Rnd.Next(spirits.Count)], "Key"), 5, 1);
 				return s2c.ResultSpiritOpen(h, R, 0, sp.m_RecKey, true);
 			};
-			stub.RequestSpiritMedalGacha = (h, c, key) => s2c.ResultSpiritMedalGacha(h, R, 0, GiveEgg(Acc(h)));
-			stub.RequestSpiritRankGacha = (h, c) => s2c.ResultSpiritRankGacha(h, R, 0, GiveEgg(Acc(h)));
-			stub.RequestTournamentSeasonReward = (h, c) => s2c.ResultTournamentSeasonReward(h, R, 0, GiveEgg(Acc(h)));
+			// a player whose last week's ladder earned medals not yet claimed: region gold, world bronze (--user ace)
+			var ace = SeedAccount("Ace").Ladder;
+			ace.m_iRegion = 101; ace.m_iRegionRanking = 1; ace.m_iAddRegionGoldMedal = 1; ace.m_iAddWorldBronzeMedal = 1;
+			// a medal or rank reward is drawn once: the eggs of a reward that doesn't wait are refused
+			stub.RequestSpiritMedalGacha = (h, c, key) => { Account a = Acc(h); bool ok = a != null && a.EggRewards.Remove(key); return s2c.ResultSpiritMedalGacha(h, R, ok ? 0 : 1, ok ? GiveEgg(a, key) : new FastArray<string>()); };
+			stub.RequestSpiritRankGacha = (h, c) => { Account a = Acc(h); int key = a?.EggRewards.FirstOrDefault() ?? 0; bool ok = a != null && a.EggRewards.Remove(key); return s2c.ResultSpiritRankGacha(h, R, ok ? 0 : 1, ok ? GiveEgg(a, key) : new FastArray<string>()); };
+			stub.RequestTournamentSeasonReward = (h, c) => { Account a = Acc(h); bool ok = a != null && a.EggRewards.Remove(SeasonReward); return s2c.ResultTournamentSeasonReward(h, R, ok ? 0 : 1, ok ? GiveEgg(a, SeasonReward) : new FastArray<string>()); };
 		}
 
-		// An egg reward: the first EggTable egg, as the consumable of the same ID.
-		FastArray<string> GiveEgg(Account a)
+		// The eggs of a RankRewardTable reward: its Number of eggs, each drawn by the row's chances (one of the first
+		// EggTable egg without a row), given as the consumable of the egg's ID.
+		FastArray<string> GiveEgg(Account a, int key)
 		{
-			string id = S(Table("EggTable").FirstOrDefault(), "ID");
-			if (a != null && id.Length > 0) Reward(a, id, 1);
-			return id.Length > 0 ? List(id) : new FastArray<string>();
+			var r = Row("RankRewardTable", key);
+			var kinds = new[] { "Gold", "Silver", "Bronze", "Nomal" }.Where(k => I(r, k + "RateChance") > 0).ToList();
+			var eggs = new FastArray<string>();
+			for (int n = 0; n < Math.Max(1, I(r, "Number")); n++)
+			{
+				int roll = m_Rnd.Next(Math.Max(1, kinds.Sum(k => I(r, k + "RateChance")))), i = 0;
+				while (i < kinds.Count - 1 && (roll -= I(r, kinds[i] + "RateChance")) >= 0) i++;
+				string id = S(kinds.Count > 0 ? Row("EggTable", I(r, kinds[i] + "EggID")) : Table("EggTable").FirstOrDefault(), "ID");
+				if (a != null && id.Length > 0) { Reward(a, id, 1); eggs.Add(id); }
+			}
+			return eggs;
 		}
 
 		void Join(Guild g, Account a, int rank)
@@ -203,7 +271,10 @@ namespace GameServer
 			if (rank == 4) g.Waiting.Add(a); else if (!g.Members.Contains(a)) g.Members.Add(a);
 			a.Info.m_GuildDBKey = g.Info.m_GuildDBKey; a.Info.m_GuildName = g.Info.m_strGuildName; a.Info.m_GuildMemberRank = rank;
 			g.Info.m_iGuildMemberCount = g.Members.Count; g.Info.m_iGuildWaitMemberCount = g.Waiting.Count;
-			if (a.Host != None) s2c.ResultUserGuildInfo(a.Host, R, g.Info.m_GuildDBKey, g.Info.m_strGuildName, rank);
+			if (a.Host == None) return;
+			s2c.ResultUserGuildInfo(a.Host, R, g.Info.m_GuildDBKey, g.Info.m_strGuildName, rank);
+			// a new member gets the guild's data before the result that shows it
+			if (rank != 4) { s2c.ResultMyGuildInfo(a.Host, R, 0, g.Info); s2c.ResultGuildMemberList(a.Host, R, 0, Arr(g.Members.Select(m => Member(g, m)))); }
 		}
 
 		void Leave(Guild g, Account a)
@@ -215,7 +286,7 @@ namespace GameServer
 		}
 
 		guild_member_info Member(Guild g, Account m) => new guild_member_info { m_MemberDBKey = m.DBKey, m_GuildDBKey = g.Info.m_GuildDBKey, m_eGuildMemberRank = m.Info.m_GuildMemberRank,
-			m_strMemberNickName = m.Info.m_Nickname, m_strGuildName = g.Info.m_strGuildName, m_strMemberID = m.Info.m_ID, m_strPhotoUrl = m.Info.m_Image_url, m_bOnLine = m.Host != None,
+			m_iGuildMemberPoint = g.Points.TryGetValue(m, out int[] p) ? p[0] : 0, m_iGuildMemberTotalPoint = p != null ? p[1] : 0, m_strMemberNickName = m.Info.m_Nickname, m_strGuildName = g.Info.m_strGuildName, m_strMemberID = m.Info.m_ID, m_strPhotoUrl = m.Info.m_Image_url, m_bOnLine = m.Host != None,
 			m_iRegion = m.Ladder.m_iRegion, m_iLadderRank = m.Ladder.m_iMaxLadderRank, m_iGoldMedal = m.Ladder.m_iGoldMedal, m_iSilverMedal = m.Ladder.m_iSilverMedal, m_iBronzeMedal = m.Ladder.m_iBronzeMedal };
 	}
 }

@@ -24,6 +24,9 @@ namespace GameServer
 				s2c.InformPoint(h, R, a.Info.m_Point); s2c.InformMedal(h, R, a.Info.m_Medal); s2c.InformBadge(h, R, a.Info.m_Badge);
 				Hearts(a, 0);
 				s2c.InformMemoCount(h, R, a.Memos.Count);
+				s2c.RequestPingTest(h, R, Environment.TickCount64);
+				// the client drops its ranking on entering from the title: the friends' and own scores come again
+				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); }
 				return s2c.InformRefresh(h, R);
 			};
 			stub.RequestNeighborInfo = (h, c, ids, begin, end) =>
@@ -36,8 +39,15 @@ namespace GameServer
 				foreach (string id in ids)
 				{
 					m_Accounts.TryGetValue(id, out Account f);
+					if (!a.Neighbors.Contains(id))
+					{
+						a.Neighbors.Add(id);
+						// a friend who never signed in here stands in: it has sent one heart
+						if (f == null) { var m = new memo_info { m_MemoDBKey = ++m_NextKey, m_ID = id, m_MemoType = 0 }; a.Memos[m.m_MemoDBKey] = m; }
+					}
+					// a friend with no account here is played by the stand-in (user matches), which is always online
 					nlist.Add(new neighbor_info { m_ID = id, m_Nickname = f != null ? f.Info.m_Nickname : id, m_Image_url = f != null ? f.Info.m_Image_url : string.Empty,
-						m_Online = f != null && f.Host != None, m_SaveOption = f != null ? f.Info.m_SaveOption : 0, m_CurrTime = DateTime.Now });
+						m_Online = f == null || f.Host != None, m_SaveOption = f != null ? f.Info.m_SaveOption : 0, m_CurrTime = DateTime.Now });
 					slist.Add(NeighborScore(f, id));
 				}
 				s2c.InformAddNeighbor(h, R, nlist, end);
@@ -62,7 +72,8 @@ namespace GameServer
 			stub.RequestItemInfo = (h, c) => { Account a = Acc(h); return a == null || s2c.InformAddItem(h, R, Arr(a.Items.Values)); };
 			stub.ReportConfirmWithdrawal = (h, c, confirm) => true;
 			stub.RequestClientLoginError = (h, c, log) => { Console.Error.WriteLine("client login error: " + log); return true; };
-			stub.ReportPingTest = (h, c, time) => s2c.InformUserPing(h, R, 0);
+			// ping: the client echoes the server's clock (ms) back, and is told the round trip
+			stub.ReportPingTest = (h, c, time) => s2c.InformUserPing(h, R, Environment.TickCount64 - time);
 			stub.RequestHackMissileLog = (h, c, report) => true;
 			stub.RequestHackTime = (h, c) => true;
 			stub.RequestRooting = (h, c, rooting) => true;
@@ -76,8 +87,14 @@ namespace GameServer
 				return s2c.ResultSaveOption(h, R, a != null ? 0 : 1, option);
 			};
 			stub.RequestReview = (h, c) => { Account a = Acc(h); if (a != null) a.Info.m_IsReview = true; return s2c.ResultReview(h, R, 0); };
-			// No coupon and no event prize is registered on this server.
-			stub.RequestCoupon = (h, c, id) => s2c.ResultCoupon(h, R, 1, id);
+			// One coupon is registered on this server (1000 gold, once per account); no event prize.
+			stub.RequestCoupon = (h, c, id) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && id == Coupon && a.Coupons.Add(id);
+				if (ok) Give(a, "Point", 1000);
+				return s2c.ResultCoupon(h, R, ok ? 0 : 1, id);
+			};
 			stub.RequestEventPrize = (h, c, name) => s2c.ResultEventPrize(h, R, 1, 0, string.Empty);
 
 			// gift box: memos of type 0 carry a heart
@@ -106,9 +123,12 @@ namespace GameServer
 			stub.RequestMemoTakeItem = (h, c, memokey, itemkey) =>
 			{
 				Account a = Acc(h);
-				bool ok = a != null && a.Memos.Remove(memokey);
+				// the post's item moves to the inventory while it has room
+				item_info it = null;
+				bool ok = a != null && a.Items.TryGetValue(itemkey, out it) && it.m_InvenType == 1
+					&& a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) < a.Info.m_InvenCount && a.Memos.Remove(memokey);
 				s2c.ResultMemoTakeItem(h, R, ok ? 0 : 1, memokey, itemkey);
-				if (ok) s2c.InformMemoCount(h, R, a.Memos.Count);
+				if (ok) { it.m_InvenType = 0; s2c.InformAddItem(h, R, List(it)); s2c.InformMemoCount(h, R, a.Memos.Count); }
 				return true;
 			};
 			stub.RequestGiveHeart = (h, c, id, boast, noscore) =>
@@ -138,6 +158,7 @@ namespace GameServer
 			s2c.InformRewardStage(h, R, 1, a.Info.m_WSRewardStage);
 			s2c.InformRewardStage(h, R, 2, a.Info.m_TARewardStage);
 			s2c.InformUserLadder(h, R, a.Ladder.m_iMaxLadderRank, a.Ladder, 0f);
+			LadderRanking(a);
 			s2c.InformLadderSeason(h, R, 1, DateTime.Today.AddDays(28).ToString("yyyy-MM-dd"));
 			s2c.InformLadderMatchOnOff(h, R, a.LadderOn);
 			s2c.InformRevengeList(h, R, new FastArray<revenge_info>());
@@ -145,9 +166,9 @@ namespace GameServer
 			s2c.InformLimitItem(h, R, new FastArray<limit_item_info>());
 			Hearts(a, 0);
 			s2c.InformPunchCount(h, R, 0, a.Punches, 0);
+			if (a.EggRewards.Contains(SeasonReward)) s2c.InformTournamentSeasonReward(h, R, SeasonReward);
 			s2c.InformMemoCount(h, R, a.Memos.Count);
-			if (a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild g))
-				s2c.ResultUserGuildInfo(h, R, g.Info.m_GuildDBKey, g.Info.m_strGuildName, a.Info.m_GuildMemberRank);
+			GuildLogin(a);
 			s2c.InformSendDataComplete(h, R);
 			return s2c.InformRefresh(h, R);
 		}
@@ -156,12 +177,14 @@ namespace GameServer
 
 		neighbor_score_info NeighborScore(Account f, string id)
 		{
-			var n = new neighbor_score_info { m_ID = id, m_CharScoreList = f != null ? Scores(f) : new FastArray<score_info>() };
+			var n = new neighbor_score_info { m_ID = id, m_CharScoreList = f != null ? Scores(f) : Arr(new[] { 1, 2 }.Select(mode => new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) })) };
 			if (f != null)
 			{
 				n.m_LadderRank = f.Ladder.m_iMaxLadderRank; n.m_MaxWinningStreak = f.Ladder.m_iMaxWinningStreak; n.m_ThisWeekWin = f.Ladder.m_iThisWeekWin;
 				n.m_Score = f.Ladder.m_iScore; n.m_Region = f.Ladder.m_iRegion; n.m_MaxLadderRank = f.Ladder.m_iMaxLadderRank;
 			}
+			// a friend who never signed in here stands in with this and last week's score read off its id (…02 -> 200)
+			else if (long.TryParse(id, out long k)) n.m_Score = n.m_LastWeekScore = (int)(k % 100) * 100;
 			return n;
 		}
 	}

@@ -102,9 +102,10 @@ namespace GameServer
 				if (a == null || a.Hearts <= 0 || !a.LadderOn) return s2c.ResultLadderMatch(h, R, 1, false, revenge, charkey, dress, sub);
 				Hearts(a, -1);
 				a.Mode = 5; a.Char = charkey;
-				s2c.ResultLadderMatch(h, R, 0, false, revenge, charkey, dress, sub);
+				// who fights whom first: the result takes the client to the pick room at once
+				InformMatch(a, string.IsNullOrEmpty(id) ? "standin" : id, true);
 				s2c.InformLadderMatchUserID(h, R, string.IsNullOrEmpty(id) ? "standin" : id);
-				return InformMatch(a, string.IsNullOrEmpty(id) ? "standin" : id, true);
+				return s2c.ResultLadderMatch(h, R, 0, false, revenge, charkey, dress, sub);
 			};
 			stub.RequestConfirmLadderMatch = (h, c, id, confirm, charkey, dress, sub) =>
 			{
@@ -121,14 +122,14 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				bool ok = a != null && a.Ladder.m_iRegion == 0;
-				if (ok) a.Ladder.m_iRegion = region;
+				if (ok) { a.Ladder.m_iRegion = region; LadderRanking(a); }
 				return s2c.ResultConfirmRegion(h, R, ok ? 0 : 1, ok ? region : a?.Ladder.m_iRegion ?? 0);
 			};
 			stub.RequestChangeRegion = (h, c, region, reckey) =>
 			{
 				Account a = Acc(h);
 				bool ok = a != null && Use(a, reckey) == 0;
-				if (ok) a.Ladder.m_iRegion = region;
+				if (ok) { a.Ladder.m_iRegion = region; LadderRanking(a); }
 				return s2c.ResultChangeRegion(h, R, ok ? 0 : 1, a?.Ladder.m_iRegion ?? 0);
 			};
 			stub.RequestWorldGetMedal = (h, c) => GetMedal(Acc(h), true);
@@ -141,9 +142,18 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				if (a == null) return true;
+				// the week ranking of the league asked for (1 the second; 0, or the client's 'not known yet', the player's own, the first):
+				// the player, who plays in the first (m_iReague 1), and a stand-in rival in each
+				int shown = league == 1 ? 2 : 1;
+				var rows = new[] { new tournament_info { m_strNickName = a.Info.m_Nickname, m_UserDBKey = a.DBKey, m_strPhotoUrl = a.Info.m_Image_url, m_ID = a.Info.m_ID,
+					m_iWeekScore = a.Tour.m_iWeekScore, m_iTotalWin = a.Tour.m_iTotalWin, m_iWeekWin = a.Tour.m_iWeekWin, m_iReague = 1 },
+					new tournament_info { m_strNickName = "Rival 1", m_UserDBKey = (long)StandIn, m_ID = "standin1", m_iWeekScore = 30, m_iReague = 1 },
+					new tournament_info { m_strNickName = "Rival 2", m_UserDBKey = (long)StandIn + 1, m_ID = "standin2", m_iWeekScore = 10, m_iReague = 2 } }
+					.Where(r => r.m_iReague == shown).OrderByDescending(r => r.m_iWeekScore).ToList();
+				for (int i = 0; i < rows.Count; i++) rows[i].m_iWeekRanking = i + 1;
+				a.Tour.m_iWeekRanking = rows.FirstOrDefault(r => r.m_ID == a.Info.m_ID)?.m_iWeekRanking ?? a.Tour.m_iWeekRanking;
 				s2c.InformMyTournamentInfo(h, R, 0, a.Tour);
-				s2c.InformTournamentRankerInfo(h, R, 0, List(new tournament_info { m_strNickName = a.Info.m_Nickname, m_UserDBKey = a.DBKey, m_strPhotoUrl = a.Info.m_Image_url, m_ID = a.Info.m_ID,
-					m_iWeekScore = a.Tour.m_iWeekScore, m_iWeekRanking = 1, m_iTotalWin = a.Tour.m_iTotalWin, m_iWeekWin = a.Tour.m_iWeekWin, m_iReague = league }));
+				s2c.InformTournamentRankerInfo(h, R, 0, Arr(rows));
 				return s2c.InformPunchCount(h, R, 0, a.Punches, 0);
 			};
 			stub.RequestSearchTournament = (h, c, charkey, dress, sub) =>
@@ -157,9 +167,12 @@ namespace GameServer
 				s2c.InformTournamentRoom(h, R, 0, List(new tournament_match_info { m_UserDBKey = a.DBKey, m_strPhotoUrl = a.Info.m_Image_url, m_iSlot = 0, m_ID = a.Info.m_ID },
 					new tournament_match_info { m_UserDBKey = (long)StandIn, m_iSlot = 1, m_ID = "standin" }), 5);
 				s2c.InformTournamentConfirm(h, R, 0, 5, (long)StandIn);
-				s2c.ResultConfirmTournament(h, R, 0, "standin", false, charkey, dress, sub);
-				return InformMatch(a, "standin", true);
+				// the waiting room counts down 5 s; then the pairing is confirmed (who fights whom first: the result takes the client to the pick room)
+				At(UnityEngine.Time.time + 5, () => { if (a.Mode == 6 && a.Host == h) { InformMatch(a, "standin", true); s2c.ResultConfirmTournament(h, R, 0, "standin", false, charkey, dress, sub); } });
+				return true;
 			};
+			// a player whose last tournament season earned the season reward, not yet drawn (--user champ)
+			SeedAccount("Champ").EggRewards.Add(SeasonReward);
 			stub.RequestSearchTournamentCancle = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 6) { a.Mode = 0; Punch(a, 1); } return s2c.ResultSearchTournamentCancle(h, R, 0); };
 
 			// peer reports the client sends to the other player: the stand-in answers the start, the rest it takes
@@ -179,6 +192,12 @@ namespace GameServer
 		}
 
 		short m_StandInChar;
+		const short SeasonReward = 4000;	// the tournament season reward (RankRewardTable ID) whose eggs wait to be drawn
+
+
+		// Runs a once the clock of the player in this process reaches time (seconds): the stand-in's timed steps.
+		void At(float time, Action a) =>
+			System.Threading.Tasks.Task.Run(() => { while (m_Net != null && UnityEngine.Time.time < time) System.Threading.Thread.Sleep(1); if (m_Net != null) a(); });
 
 		// Tells the client who fights whom: the player on the left, the stand-in on the right.
 		bool InformMatch(Account a, string otherId, bool ladder)
@@ -205,7 +224,21 @@ namespace GameServer
 			a.Mode = 0;
 			if (a.Chars.TryGetValue(a.Char, out char_info ch)) { ch.m_LadderPlayCount++; s2c.InformLadderPlayCount(a.Host, R, a.Char, ch.m_LadderPlayCount); }
 			s2c.InformMatchEnd(a.Host, R, point, 0, true, 1, l.m_iScore, add, 0, 0, 0, 1);
+			LadderRanking(a);
 			return s2c.InformUserLadder(a.Host, R, l.m_iMaxLadderRank, l, 0f);
+		}
+
+		// The world ladder ranking (region 0) and the player's region's: the accounts and two stand-in rivals of that region, best first.
+		void LadderRanking(Account a)
+		{
+			var rows = m_Accounts.Values.Select(x => new ladder_ranking_info { m_ID = x.Info.m_ID, m_NickName = x.Info.m_Nickname, m_PhotoUrl = x.Info.m_Image_url,
+				m_LadderPoint = x.Ladder.m_iScore, m_GoldMedal = x.Ladder.m_iGoldMedal, m_SilverMedal = x.Ladder.m_iSilverMedal, m_BronzeMedal = x.Ladder.m_iBronzeMedal,
+				m_LastWeekRanking = x.Ladder.m_iLastWeekRanking, m_Region = x.Ladder.m_iRegion })
+				.Concat(new[] { 30, 5 }.Select((p, i) => new ladder_ranking_info { m_ID = "standin" + (i + 1), m_NickName = "Rival " + (i + 1), m_LadderPoint = p, m_Region = a.Ladder.m_iRegion }))
+				.OrderByDescending(r => r.m_LadderPoint).ToList();
+			for (int i = 0; i < rows.Count; i++) rows[i].m_Rank = i + 1;
+			s2c.InformLadderRankingInfo(a.Host, R, 0, Arr(rows));
+			if (a.Ladder.m_iRegion != 0) s2c.InformLadderRankingInfo(a.Host, R, a.Ladder.m_iRegion, Arr(rows.Where(r => r.m_Region == a.Ladder.m_iRegion)));
 		}
 
 		bool TournamentResult(Account a, bool win)
@@ -221,26 +254,36 @@ namespace GameServer
 			return s2c.InformMyTournamentInfo(a.Host, R, 0, a.Tour);
 		}
 
+		// Claims last week's world or region medals; the best of them earns a medal reward (RankRewardTable ID:
+		// gold 100, silver 200, bronze 300 in the region, ten times that in the world) whose eggs wait to be drawn.
 		bool GetMedal(Account a, bool world)
 		{
 			if (a == null) return true;
-			if (world) a.Ladder.m_iWorldGetMedal = 1; else a.Ladder.m_iRegionGetMedal = 1;
-			return s2c.InformUserLadder(a.Host, R, a.Ladder.m_iMaxLadderRank, a.Ladder, 0f);
+			var l = a.Ladder;
+			int[] add = world ? new[] { l.m_iAddWorldGoldMedal, l.m_iAddWorldSilverMedal, l.m_iAddWorldBronzeMedal } : new[] { l.m_iAddRegionGoldMedal, l.m_iAddRegionSilverMedal, l.m_iAddRegionBronzeMedal };
+			if ((world ? l.m_iWorldGetMedal : l.m_iRegionGetMedal) != 0 || add.Sum() == 0) return s2c.ResultMedalSpiritReward(a.Host, R, 1, 0);
+			if (world) l.m_iWorldGetMedal = 1; else l.m_iRegionGetMedal = 1;
+			l.m_iGoldMedal += add[0]; l.m_iSilverMedal += add[1]; l.m_iBronzeMedal += add[2];
+			int key = (add[0] > 0 ? 100 : add[1] > 0 ? 200 : 300) * (world ? 10 : 1);
+			a.EggRewards.Add(key);
+			s2c.InformUserLadder(a.Host, R, l.m_iMaxLadderRank, l, 0f);
+			return s2c.ResultMedalSpiritReward(a.Host, R, 0, key);
 		}
 
-		// Keeps the best score per stage and, on a win, the stage-clear bit.
+		const int Stages = 15;	// stage levels 0..14 that the client lists
+
+		// Keeps the best score per stage level (0-based, as the client sends it) and, on a win, the stage-clear bit.
 		void SetScore(Account a, int mode, int stage, int score, bool win)
 		{
-			if (!a.Scores.TryGetValue(mode, out score_info s) || stage < 1) return;
-			while (s.m_ScoreList.Count < stage) { s.m_ScoreList.Add(0); s.m_CharList.Add(0); }
-			if (score > s.m_ScoreList[stage - 1])
+			if (!a.Scores.TryGetValue(mode, out score_info s) || stage < 0 || stage >= s.m_ScoreList.Count) return;
+			if (score > s.m_ScoreList[stage])
 			{
-				s.m_ScoreList[stage - 1] = score; s.m_CharList[stage - 1] = a.Char;
+				s.m_ScoreList[stage] = score; s.m_CharList[stage] = a.Char;
 				s2c.InformScore(a.Host, R, mode, stage, score);
 			}
-			if (!win || stage > 32) return;
-			if (mode == 2) { a.Info.m_TARewardStage |= 1u << (stage - 1); s2c.InformRewardStage(a.Host, R, 2, a.Info.m_TARewardStage); }
-			else { a.Info.m_WSRewardStage |= 1u << (stage - 1); s2c.InformRewardStage(a.Host, R, 1, a.Info.m_WSRewardStage); }
+			if (!win) return;
+			if (mode == 2) { a.Info.m_TARewardStage |= 1u << stage; s2c.InformRewardStage(a.Host, R, 2, a.Info.m_TARewardStage); }
+			else { a.Info.m_WSRewardStage |= 1u << stage; s2c.InformRewardStage(a.Host, R, 1, a.Info.m_WSRewardStage); }
 		}
 	}
 }

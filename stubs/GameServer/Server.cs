@@ -19,10 +19,13 @@ namespace GameServer
 		public Dictionary<long, memo_info> Memos = new Dictionary<long, memo_info>();
 		public Dictionary<short, quest_info> Quests = new Dictionary<short, quest_info>();
 		public Dictionary<int, score_info> Scores = new Dictionary<int, score_info>();
+		public List<string> Neighbors = new List<string>();
+		public List<int> EggRewards = new List<int>();	// rank and medal rewards (RankRewardTable IDs) whose eggs wait to be drawn
 		public ladder_info Ladder = new ladder_info();
 		public my_tournament_info Tour = new my_tournament_info();
 		public int Hearts = Server.StartHearts, Punches = Server.StartPunches;
 		public bool LadderOn = true;
+		public HashSet<string> Coupons = new HashSet<string>();	// coupons used
 		public HostID Host = Server.None;
 		// current match: mode (1 AI survival, 2 time attack, 3 practice, 4 user, 5 ladder, 6 tournament), stage, char, score
 		public int Mode, Stage, Score;
@@ -32,6 +35,7 @@ namespace GameServer
 	public partial class Server
 	{
 		public const int StartPoint = 10000, StartMedal = 50, StartBadge = 10, StartHearts = 5, StartPunches = 5, MaxHearts = 5, StartInven = 20;
+		public const string Coupon = "GIFT2014FIGHTER1";
 		public const HostID None = (HostID)0, StandIn = (HostID)1000;	// the other player the stand-in plays in user/ladder/tournament matches
 
 		NetServer m_Net;
@@ -95,28 +99,39 @@ namespace GameServer
 
 		Account Login(HostID h, string id, string nick, string photo)
 		{
-			if (!m_Accounts.TryGetValue(id, out Account a))
-			{
-				a = new Account { DBKey = ++m_NextKey };
-				a.Info.m_ID = id; a.Info.m_Nickname = nick ?? string.Empty; a.Info.m_Image_url = photo ?? string.Empty;
-				a.Info.m_Point = StartPoint; a.Info.m_Medal = StartMedal; a.Info.m_Badge = StartBadge; a.Info.m_InvenCount = StartInven;
-				a.Info.m_PlayerKey = a.DBKey.ToString();
-				// the first character a new player owns: a free one from CharacterTable, else the lowest key
-				var chars = Table("CharacterTable");
-				var free = chars.FirstOrDefault(r => I(r, "BuyPoint") == 0 && I(r, "BuyMedal") == 0) ?? chars.OrderBy(r => I(r, "Key")).FirstOrDefault();
-				AddChar(a, (short)(free != null ? I(free, "Key") : 1));
-				foreach (var q in Table("QuestTable").Where(r => I(r, "BeforeQuest") == 0 && I(r, "NotIssue") == 0))
-					a.Quests[(short)I(q, "Index")] = new quest_info { m_RecKey = (short)I(q, "Index") };
-				for (int mode = 1; mode <= 2; mode++)
-					a.Scores[mode] = new score_info { m_GameMode = mode, m_ScoreList = new FastArray<int>(), m_CharList = new FastArray<short>() };
-				a.Tour.m_iPunchCount = a.Punches;
-				m_Accounts[id] = a;
-			}
+			if (!m_Accounts.TryGetValue(id, out Account a)) a = NewAccount(id, nick);
 			if (a.Host != None) m_Sessions.Remove(a.Host);
 			a.Host = h;
 			m_Sessions[h] = a;
 			if (!string.IsNullOrEmpty(photo)) a.Info.m_Image_url = photo;
 			return a;
+		}
+
+		Account NewAccount(string id, string nick)
+		{
+			var a = new Account { DBKey = ++m_NextKey };
+			a.Info.m_ID = id; a.Info.m_Nickname = nick ?? string.Empty; a.Info.m_Image_url = string.Empty;
+			a.Info.m_Point = StartPoint; a.Info.m_Medal = StartMedal; a.Info.m_Badge = StartBadge; a.Info.m_InvenCount = StartInven;
+			a.Info.m_PlayerKey = a.DBKey.ToString();
+			// the first character a new player owns: a free one from CharacterTable, else the lowest key
+			var chars = Table("CharacterTable");
+			var free = chars.FirstOrDefault(r => I(r, "BuyPoint") == 0 && I(r, "BuyMedal") == 0) ?? chars.OrderBy(r => I(r, "Key")).FirstOrDefault();
+			AddChar(a, (short)(free != null ? I(free, "Key") : 1));
+			foreach (var q in Table("QuestTable").Where(r => I(r, "BeforeQuest") == 0 && I(r, "NotIssue") == 0))
+				a.Quests[(short)I(q, "Index")] = new quest_info { m_RecKey = (short)I(q, "Index"), m_iQuestCompleteType = 1 };
+			for (int mode = 1; mode <= 2; mode++)
+				a.Scores[mode] = new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) };
+			a.Tour.m_iPunchCount = a.Punches;
+			// a new account's gift box holds a welcome post with the first accessory (inventory type 1: post)
+			var acc = Table("AccessaryTable").FirstOrDefault();
+			if (acc != null)
+			{
+				item_info post = AddItem(a, (short)I(acc, "Key"), 2, 1, false);
+				post.m_InvenType = 1;
+				var m = new memo_info { m_MemoDBKey = ++m_NextKey, m_ID = "Welcome", m_Memo = "Welcome gift", m_MemoType = 3, m_ItemDBKey = post.m_ItemDBKey };
+				a.Memos[m.m_MemoDBKey] = m;
+			}
+			return m_Accounts[id] = a;
 		}
 
 		char_info AddChar(Account a, short key)
@@ -136,7 +151,8 @@ namespace GameServer
 				if (inform) s2c.InformItemCount(a.Host, R, reckey, type, it.m_iCount);
 				return it;
 			}
-			it = new item_info { m_ItemDBKey = ++m_NextKey, m_RecKey = reckey, m_ItemType = type, m_iCount = count, m_OptionList = new FastArray<option_info>() };
+			it = new item_info { m_ItemDBKey = ++m_NextKey, m_RecKey = reckey, m_ItemType = type, m_iCount = count, m_OptionList = new FastArray<option_info>(),
+				m_byReinforceLv = (byte)(type == 3 ? 1 : 0) };	// a cubic starts at level 1
 			a.Items[it.m_ItemDBKey] = it;
 			if (inform) s2c.InformAddItem(a.Host, R, List(it));
 			return it;
@@ -178,7 +194,7 @@ namespace GameServer
 		void Hearts(Account a, int add)
 		{
 			a.Hearts = Math.Max(0, a.Hearts + add);
-			s2c.InformHeartCount(a.Host, R, 0, a.Hearts, a.Hearts >= MaxHearts ? 0 : 600);
+			s2c.InformHeartCount(a.Host, R, add < 0 ? 1 : 0, a.Hearts, a.Hearts >= MaxHearts ? 0 : 600);	// type 1: a heart was spent
 		}
 
 		static FastArray<T> List<T>(params T[] items) => Arr(items);
@@ -196,7 +212,7 @@ namespace GameServer
 			var m = new match_info { m_UserID = a.Info.m_ID, m_Nickname = a.Info.m_Nickname, m_PhotoUrl = a.Info.m_Image_url, m_Image_url = a.Info.m_Image_url,
 				m_CharRecKey = charKey, m_EquipItemRecKey = c.m_EquipItemRecKey, m_EquipItemRecKey2 = c.m_EquipItemRecKey2, m_CurrTime = DateTime.Now,
 				m_UpperLevel = c.m_byUpperReinforceLv, m_LowerLevel = c.m_byLowerReinforceLv, m_LadderRank = a.Ladder.m_iMaxLadderRank, m_EquipList = new FastArray<item_info>() };
-			foreach (var it in a.Items.Values.Where(x => x.m_EquipRecKey == charKey && x.m_ItemType != 0 && x.m_ItemType != 1)) m.m_EquipList.Add(it);
+			foreach (var it in a.Items.Values.Where(x => (x.m_EquipRecKey == charKey || x.m_EquipRecKey == 1000) && x.m_ItemType != 0 && x.m_ItemType != 1)) m.m_EquipList.Add(it);
 			return m;
 		}
 

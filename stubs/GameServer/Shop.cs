@@ -1,6 +1,6 @@
 // Stand-in game server: shop buys (items, costumes, characters, hearts, punches, gold, badges), inventory, enchants and quests.
 // Prices and amounts come from the client's own tables. Item types: 0 consumable, 1 costume, 2 accessory, 3 cubic, 4 etc, 5 spirit;
-// inventory types: 0 owned, 1 random-box result not yet kept.
+// inventory types (as the client sorts them): 0 owned, 1 post box, 2 random-box result not yet kept.
 using System;
 using System.Linq;
 using Nettention.Proud;
@@ -51,15 +51,15 @@ namespace GameServer
 				Account a = Acc(h);
 				var r = Row("CharacterTable", reckey);
 				if (a == null || a.Chars.ContainsKey(reckey) || !PayRow(a, r, medal)) return s2c.ResultAddChar(h, R, 1, reckey);
-				s2c.ResultAddChar(h, R, 0, reckey);
-				return s2c.InformAddChar(h, R, List(AddChar(a, reckey)));
+				s2c.InformAddChar(h, R, List(AddChar(a, reckey)));
+				return s2c.ResultAddChar(h, R, 0, reckey);
 			};
 			stub.RequestReinforceChar = (h, c, reckey, body) =>
 			{
 				Account a = Acc(h);
 				if (a == null || !a.Chars.TryGetValue(reckey, out char_info ch)) return s2c.ResultReinforceChar(h, R, 1, reckey, 0, 0);
 				byte lv = body == 0 ? ch.m_byUpperReinforceLv : ch.m_byLowerReinforceLv;
-				if (lv >= 35 || !Pay(a, "Point", I(Row("CharExtraUpgradeTable", lv), "Cost"))) return s2c.ResultReinforceChar(h, R, 1, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
+				if (lv >= 35 || !Pay(a, "Point", I(Row("CharExtraUpgradeTable", lv + 1), "Cost"))) return s2c.ResultReinforceChar(h, R, 1, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
 				if (body == 0) ch.m_byUpperReinforceLv++; else ch.m_byLowerReinforceLv++;
 				return s2c.ResultReinforceChar(h, R, 0, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
 			};
@@ -87,6 +87,7 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				if (a == null || !a.Items.TryGetValue(dbkey, out item_info it)) return s2c.ResultEquipInvenItem(h, R, 1, dbkey, charkey, equip, slot);
+				if (it.m_ItemType == 5) charkey = 1000;	// a spirit is worn by every character
 				it.m_EquipRecKey = equip ? charkey : (short)0;
 				it.m_SlotNum = equip ? slot : 0;
 				return s2c.ResultEquipInvenItem(h, R, 0, dbkey, charkey, equip, slot);
@@ -102,7 +103,7 @@ namespace GameServer
 			stub.RequestSellAllInvenItem = (h, c) =>
 			{
 				Account a = Acc(h);
-				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 1).ToList()) Sell(a, it);
+				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 2).ToList()) Sell(a, it);
 				return s2c.ResultSellAllInvenItem(h, R, a != null ? 0 : 1);
 			};
 			stub.RequestMoveItem = (h, c, dbkey) =>
@@ -114,7 +115,7 @@ namespace GameServer
 			stub.RequestMoveAllItem = (h, c) =>
 			{
 				Account a = Acc(h);
-				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 1).ToList()) s2c.ResultMoveItem(h, R, Keep(a, it) ? 0 : 1, it.m_ItemDBKey);
+				if (a != null) foreach (var it in a.Items.Values.Where(x => x.m_InvenType == 2).ToList()) s2c.ResultMoveItem(h, R, Keep(a, it) ? 0 : 1, it.m_ItemDBKey);
 				return true;
 			};
 			// Random box: ten accessories/cubics drawn from their tables, held apart until kept or sold.
@@ -128,7 +129,7 @@ namespace GameServer
 				{
 					var p = pool[m_Rnd.Next(pool.Count)];
 					item_info it = AddItem(a, (short)p.Item1, p.Item2, 1, false);
-					it.m_InvenType = 1;
+					it.m_InvenType = 2;
 					got.Add(it);
 				}
 				s2c.ResultOpenGachaBox(h, R, 0);
@@ -142,8 +143,8 @@ namespace GameServer
 				a.Info.m_InvenCount = I(r, "InvenCount");
 				return s2c.ResultIncreaseInvenCount(h, R, 0, a.Info.m_InvenCount);
 			};
-			// Enchant: the material is used up and its exp goes to the target; a spirit at its max exp with an
-			// upgrade is mixed into the upgrade.
+			// Enchant: the material is used up and its exp goes to the target; a spirit reaching its max exp becomes
+			// its upgrade, and one with no exp to gain (max exp 0) is mixed with the material into its upgrade.
 			stub.RequestEnchantItem = (h, c, target, material) => Enchant(h, target, material);
 			stub.RequestEnchantSpirit = (h, c, target, material) => Enchant(h, target, material);
 			stub.RequestMixSpirit = (h, c, target, material) => Enchant(h, target, material);
@@ -236,7 +237,7 @@ namespace GameServer
 
 		bool Keep(Account a, item_info it)
 		{
-			if (it.m_InvenType != 1 || a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) >= a.Info.m_InvenCount) return false;
+			if (it.m_InvenType != 2 || a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) >= a.Info.m_InvenCount) return false;
 			it.m_InvenType = 0;
 			return true;
 		}
@@ -256,12 +257,13 @@ namespace GameServer
 			if (a == null || target == material || !a.Items.TryGetValue(target, out item_info t) || !a.Items.TryGetValue(material, out item_info m))
 				return s2c.ResultEnchantItem(h, R, 1, target, 0);
 			var tr = Row(ItemTables[Math.Min(t.m_ItemType, 5)], t.m_RecKey);
-			if (t.m_ItemType == 5 && !Pay(a, "Point", I(tr, "ReinforceCost"))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
+			bool mix = t.m_ItemType == 5 && I(tr, "MaxExp") == 0;
+			if (t.m_ItemType == 5 && !Pay(a, "Point", I(tr, mix ? "MixCost" : "ReinforceCost"))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
 			DeleteItem(a, m);
 			var mr = Row(ItemTables[Math.Min(m.m_ItemType, 5)], m.m_RecKey);
 			t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp") : I(Row(t.m_ItemType == 3 ? "CubicEnchantTable" : "AccessaryEnchantTable", I(mr, "Grade")), "UpgradePoint"));
-			s2c.ResultEnchantItem(h, R, 0, target, 0);
-			var up = t.m_ItemType == 5 && I(tr, "MaxExp") > 0 && t.m_Exp >= I(tr, "MaxExp") ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null;
+			s2c.ResultEnchantItem(h, R, 0, target, (short)(mix ? 6 : 0));
+			var up = t.m_ItemType == 5 && (mix || t.m_Exp >= I(tr, "MaxExp")) ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null;
 			if (up != null)
 			{
 				t.m_RecKey = (short)I(up, "Key"); t.m_Exp = 0;
@@ -274,7 +276,7 @@ namespace GameServer
 		void Reward(Account a, string id, int count)
 		{
 			if (string.IsNullOrEmpty(id) || count <= 0) return;
-			string l = id.ToLowerInvariant();
+			string l = (S(Table("EtcTable").FirstOrDefault(x => S(x, "ID") == id), "OriginalID") is string o && o != "" ? o : id).ToLowerInvariant();	// an etc reward names its currency
 			if (l.Contains("gold") || l.Contains("point")) { Give(a, "Point", count); return; }
 			if (l.Contains("gem") || l.Contains("medal") || l.Contains("cash")) { Give(a, "Medal", count); return; }
 			if (l.Contains("badge")) { Give(a, "Badge", count); return; }

@@ -30,6 +30,7 @@ namespace Nettention.Proud
 		/// Starts connecting and joining; the outcome arrives through JoinServerCompleteHandler in FrameMove.
 		public bool Connect(NetConnectionParam param)
 		{
+			Interlocked.Increment(ref Frame.Pending);
 			tcp = new TcpClient { NoDelay = true, SendBufferSize = NetConfig.TcpSendBufferLength };
 			TcpClient socket = tcp;
 			new Thread(() => Run(socket, param)) { IsBackground = true }.Start();
@@ -47,20 +48,32 @@ namespace Nettention.Proud
 				ErrorType result = reply != null && reply[0] == 1 ? ErrorType.Ok : ErrorType.ProtocolVersionMismatch;
 				joined = result == ErrorType.Ok;
 				events.Enqueue(() => { if (JoinServerCompleteHandler != null) JoinServerCompleteHandler(new ErrorInfo(result), new ByteArray()); });
+				Interlocked.Add(ref Frame.Pending, -2);	// the join reply and the connect
 				if (!joined) { socket.Close(); return; }
 				for (byte[] data = Frame.Read(stream); data != null; data = Frame.Read(stream))
 				{
 					byte[] frame = data;
 					events.Enqueue(() => RmiStub.Dispatch(stubs, frame, HostID.HostID_Server));
+					Interlocked.Decrement(ref Frame.Pending);
 				}
 			}
 			catch (Exception)
 			{
 				if (!joined && !closed)
 					events.Enqueue(() => { if (JoinServerCompleteHandler != null) JoinServerCompleteHandler(new ErrorInfo(ErrorType.TCPConnectFailure), new ByteArray()); });
+				if (!joined) Interlocked.Decrement(ref Frame.Pending);
 			}
 			if (joined && !closed)
 				events.Enqueue(() => { if (LeaveServerHandler != null) LeaveServerHandler(new ErrorInfo(ErrorType.DisconnectFromRemote)); });
+		}
+
+		/// Waits (up to timeoutMs of real time) until every frame written on any connection and every connect has been taken up
+		/// by the other side, so that a clock that does not follow real time sees the answers on the next frame. A frame lost
+		/// to a closed connection is written off at the timeout.
+		public static void WaitQuiet(int timeoutMs)
+		{
+			for (var t = System.Diagnostics.Stopwatch.StartNew(); Volatile.Read(ref Frame.Pending) > 0; Thread.Sleep(1))
+				if (t.ElapsedMilliseconds > timeoutMs) { Volatile.Write(ref Frame.Pending, 0); break; }
 		}
 
 		public void FrameMove()
@@ -90,12 +103,17 @@ namespace Nettention.Proud
 
 	static class Frame
 	{
+		// frames written and not yet taken up by the reader (client: queued for FrameMove; server: handled), and connects under way
+		public static int Pending;
+
 		public static void Write(Stream s, byte[] data)
 		{
 			byte[] frame = new byte[4 + data.Length];
 			BitConverter.TryWriteBytes(frame, data.Length);
 			data.CopyTo(frame, 4);
-			s.Write(frame, 0, frame.Length);
+			Interlocked.Increment(ref Pending);
+			try { s.Write(frame, 0, frame.Length); }
+			catch (Exception) { Interlocked.Decrement(ref Pending); throw; }
 		}
 
 		/// The next frame, or null when the peer closed the connection.

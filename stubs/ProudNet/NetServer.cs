@@ -73,11 +73,12 @@ namespace Nettention.Proud
 					Post(() => { if (ClientJoinHandler != null) ClientJoinHandler(host); });
 				}
 				lock (c) Frame.Write(stream, new byte[] { (byte)(ok ? 1 : 0) });
+				Interlocked.Decrement(ref Frame.Pending);
 				if (!ok) { c.Close(); return; }
 				for (byte[] data = Frame.Read(stream); data != null; data = Frame.Read(stream))
 				{
 					byte[] frame = data;
-					Post(() => RmiStub.Dispatch(stubs, frame, host));
+					Post(() => { try { RmiStub.Dispatch(stubs, frame, host); } finally { Interlocked.Decrement(ref Frame.Pending); } });
 				}
 			}
 			catch (Exception) { }

@@ -12,14 +12,14 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static string loadedLevelName { get; internal set; } = "";
-		public static bool isLoadingLevel { get { return Host.pendingLevel != null; } }
+		public static bool isLoadingLevel { get { return Host.pendingLevels.Count > 0; } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static string persistentDataPath { get { return Host.PersistentDataPath; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 		public static int targetFrameRate { get; set; } = -1;
 
-		public static void LoadLevel(string name) { Host.pendingLevel = name; Host.pendingAdditive = false; }
-		public static void LoadLevelAdditive(string name) { Host.pendingLevel = name; Host.pendingAdditive = true; }
+		public static void LoadLevel(string name) { Host.pendingLevels.Enqueue(new KeyValuePair<string, bool>(name, false)); }
+		public static void LoadLevelAdditive(string name) { Host.pendingLevels.Enqueue(new KeyValuePair<string, bool>(name, true)); }
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 		public static void Quit() { Debug.Log("Application.Quit"); Host.QuitRequested = true; }
 	}
@@ -92,7 +92,7 @@ namespace UnityEngine
 		public Vector2 position { get; internal set; }
 	}
 
-	// No device: nothing is ever pressed or touched.
+	// No device: nothing is touched; a key is released only by the player's `key` command.
 	public static class Input
 	{
 		public static int touchCount { get { return 0; } }
@@ -100,7 +100,8 @@ namespace UnityEngine
 		public static float GetAxisRaw(string axisName) { return 0f; }
 		public static bool GetButton(string buttonName) { return false; }
 		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
+		public static bool GetKeyUp(KeyCode key) { return key != KeyCode.None && key == KeyUp; }
+		public static KeyCode KeyUp;   // the device key released this frame (the player's `key` command)
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]

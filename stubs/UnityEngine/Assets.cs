@@ -54,12 +54,18 @@ namespace UnityEngine
 	{
 		// A file <data>/Resources/<path>.<ext> gives an asset by its extension (.txt/.xml/.bytes a TextAsset, .png/.jpg a Texture2D,
 		// .mat a Material, .wav/.ogg an AudioClip); without one the path stands for a prefab: a blank placeholder GameObject.
+		// A .prefab file names the scripts on the prefab's root, one a line.
 		public static Object Load(string path)
 		{
 			string file = Data.Find(Path.Combine(Host.DataPath, "Resources", path));
 			path = Path.GetFileName(path);
 			switch (file == null ? "" : Path.GetExtension(file).ToLowerInvariant()) {
-				case "": case ".prefab": return Placeholders.Asset(path, typeof(GameObject));
+				case "": return Placeholders.Asset(path, typeof(GameObject));
+				case ".prefab":
+					var prefab = (GameObject)Placeholders.Asset(path, typeof(GameObject));
+					foreach (string script in File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0))
+						prefab.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).First(t => t != null));
+					return prefab;
 				case ".png": case ".jpg": var t = new Texture2D(2, 2) { name = path }; t.LoadImage(File.ReadAllBytes(file)); return t;
 				case ".mat": return Placeholders.Asset(path, typeof(Material));
 				case ".wav": case ".ogg": case ".mp3": return Placeholders.Asset(path, typeof(AudioClip));

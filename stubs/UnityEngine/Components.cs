@@ -100,8 +100,9 @@ namespace UnityEngine
 
 	public class CharacterController : Collider
 	{
+		// The stage's floor (scene art) is at y = 0.
 		public bool isGrounded { get { return transform.position.y <= 0f; } }
-		public void Move(Vector3 motion) { transform.position += motion; }
+		public void Move(Vector3 motion) { Vector3 p = transform.position + motion; transform.position = new Vector3(p.x, Mathf.Max(p.y, 0f), p.z); }
 	}
 
 	public class AudioSource : Behaviour

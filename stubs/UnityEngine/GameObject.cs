@@ -56,6 +56,9 @@ namespace UnityEngine
 				if (placeholder) Placeholders.Fill(c);
 				Host.Wake(c);
 			}
+			if (placeholder && Host.Companions.TryGetValue(type, out Type[] more))
+				foreach (Type t in more) if (!components.Any(t.IsInstanceOfType)) Add(t, wake);
+			if (placeholder) Host.Placed?.Invoke(c);
 			return c;
 		}
 
@@ -100,9 +103,12 @@ namespace UnityEngine
 				Debug.Log("SendMessage " + methodName + " has no receiver! (" + name + ")");
 		}
 
+		// A name with '/' is a path: the object's own name last, its parents before it.
 		public static GameObject Find(string name)
 		{
-			return Host.objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+			string[] path = name.Trim('/').Split('/');
+			return Host.objects.FirstOrDefault(g => g.activeInHierarchy && Enumerable.Range(0, path.Length)
+				.All(i => { Transform t = g.transform; for (int k = 0; k < i && t != null; k++) t = t.parent; return t != null && t.name == path[path.Length - 1 - i]; }));
 		}
 		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)

@@ -16,13 +16,15 @@ namespace UnityEngine
 		public static TextWriter Out = Console.Out;            // Debug.Log
 		public static readonly List<string> Scenes = new List<string>();   // level indexes for OnLevelWasLoaded
 		public static Action<string> BuildScene;                // asked by LoadLevel/LoadLevelAdditive at the end of the frame
+		public static readonly Dictionary<Type, Type[]> Companions = new Dictionary<Type, Type[]>();   // scripts that a scene/prefab object holding a script also holds
+		public static Action<Component> Placed;                 // a script added to a scene/prefab object: the player sets its inspector wiring
 		public static bool QuitRequested;                       // Application.Quit was called
+		public static readonly HashSet<string> RuntimeFields = new HashSet<string>();   // "Type.field" links the code sets at run time: no placeholder
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
-		internal static string pendingLevel;
-		internal static bool pendingAdditive;
+		internal static readonly Queue<KeyValuePair<string, bool>> pendingLevels = new Queue<KeyValuePair<string, bool>>();   // level, additive: in call order
 
 		public static IEnumerable<GameObject> SceneObjects { get { return objects.Where(g => g.transform.parent == null).SelectMany(g => g.Tree(false)).ToList(); } }   // active ones, in hierarchy order
 
@@ -54,16 +56,16 @@ namespace UnityEngine
 				if (Live(m)) Call(m, "LateUpdate", null, false);
 			foreach (var d in doomed.ToList())
 				if (d.Value <= Time.time) { doomed.Remove(d); DestroyNow(d.Key); }
-			if (pendingLevel != null) LoadPendingLevel();
+			while (pendingLevels.Count > 0) LoadPendingLevel();
 		}
 
 		static bool Live(MonoBehaviour m) { return !m.destroyed && m.enabled && m.gameObject.activeInHierarchy; }
 
 		static void LoadPendingLevel()
 		{
-			string level = pendingLevel;
-			pendingLevel = null;
-			if (!pendingAdditive) {
+			var pending = pendingLevels.Dequeue();
+			string level = pending.Key;
+			if (!pending.Value) {
 				foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) DestroyNow(g);
 				Application.loadedLevelName = level;
 			}
@@ -80,9 +82,9 @@ namespace UnityEngine
 		// Forget every object and clock (for a new run in the same process).
 		public static void Reset()
 		{
-			foreach (GameObject g in objects.ToList()) g.destroyed = true;
+			foreach (GameObject g in objects.ToList()) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }   // singletons' held scripts read as null
 			objects.Clear(); coroutines.Clear(); doomed.Clear();
-			pendingLevel = null; QuitRequested = false;
+			pendingLevels.Clear(); QuitRequested = false;
 			Time.time = Time.deltaTime = 0; Time.frameCount = 0; Time.timeScale = 1;
 			Application.loadedLevelName = "";
 			PlayerPrefs.loadedFrom = null;
@@ -106,7 +108,12 @@ namespace UnityEngine
 		internal static void ActiveChanged(GameObject go, bool nowActive)
 		{
 			var tree = new[] { go }.Concat(go.transform.children.ToList().SelectMany(t => t.gameObject.Tree(false))).ToList();
-			if (nowActive) { foreach (GameObject g in tree) Wake(g); return; }
+			if (nowActive) {
+				foreach (MonoBehaviour m in tree.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+					if (!m.awoken) Wake(m);
+					else if (m.enabled && !m.destroyed) Call(m, "OnEnable", null, false);   // OnEnable each time it is shown again
+				return;
+			}
 			foreach (MonoBehaviour m in tree.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList()) {
 				if (m.awoken && m.enabled) Call(m, "OnDisable", null, false);
 				StopCoroutines(m, null);
@@ -241,12 +248,13 @@ namespace UnityEngine
 			foreach (FieldInfo f in SerializedFields(c.GetType())) Fill(c, f, c.gameObject, 0);
 		}
 
-		static bool IsObject(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) || t == typeof(AnimationClip); }
+		static bool IsObject(Type t) { return t == typeof(GameObject) || t == typeof(Object) || typeof(Component).IsAssignableFrom(t) || t == typeof(AnimationClip); }
 
 		static void Fill(object target, FieldInfo f, GameObject owner, int nesting)
 		{
 			Type t = f.FieldType;
 			object v = f.GetValue(target);
+			if (Host.RuntimeFields.Contains(f.DeclaringType.Name + "." + f.Name)) return;
 			if (t == typeof(string)) {
 				if (v == null) f.SetValue(target, "");
 			}
@@ -275,7 +283,7 @@ namespace UnityEngine
 			if (owner.depth >= MaxDepth || t.IsAbstract) return null;
 			var go = new GameObject(name, owner.asset) { placeholder = true, depth = owner.depth + 1 };
 			go.transform.parent = owner.transform;
-			if (t == typeof(GameObject)) return go;
+			if (t == typeof(GameObject) || t == typeof(Object)) return go;	// an Object field holds a prefab
 			return go.GetComponent(t);
 		}
 

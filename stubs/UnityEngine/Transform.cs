@@ -31,7 +31,15 @@ namespace UnityEngine
 		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
-		public Transform Find(string name) { return children.FirstOrDefault(c => c.name == name); }
+		// A placeholder (art not written) has each child asked for: a blank placeholder child of that name.
+		public Transform Find(string name)
+		{
+			Transform t = children.FirstOrDefault(c => c.name == name);
+			if (t != null || !gameObject.placeholder) return t;
+			t = new GameObject(name, gameObject.asset) { placeholder = true, depth = gameObject.depth + 1 }.transform;
+			t.parent = this;
+			return t;
+		}
 		public Transform FindChild(string name) { return Find(name); }
 
 		Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); } }

@@ -53,7 +53,7 @@ public static class KaKaoMgr
 	public static void getGCMRegId() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.GCMRegIdEvent, string.Empty); }
 	public static void GetPhoneModel() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.PhoneModelEvent, "Android-Model"); }
 	public static void GetPhoneVersion() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.PhoneVersionEvent, "4.4.2"); }
-	public static void CheckRooting() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.RootingEvent, "false"); }
+	public static void CheckRooting() { Debug.Log("KaKaoMgr.CheckRooting: not rooted"); KaKaoEventMgr.Raise(() => KaKaoEventMgr.RootingEvent, "false"); }
 	public static void KaKaoLocalUser() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.KaKaoLocalUserEvent, JsonSerializer.Serialize(KakaoManager.LocalUser())); }
 	public static void KaKaoFriendInfo() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.KaKaoFriendInfoEvent, JsonSerializer.Serialize(KakaoManager.Friends())); }
 

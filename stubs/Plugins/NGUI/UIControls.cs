@@ -20,10 +20,11 @@ public class UIInput : MonoBehaviour
 		}
 	}
 
-	/// <summary>Typed characters are added to the text.</summary>
+	/// <summary>Typed characters are added to the text; a backspace ('\b') takes the last one away.</summary>
 	void OnInput(string input)
 	{
-		text = mText + input;
+		foreach (char c in input)
+			text = c != '\b' ? mText + c : mText.Length > 0 ? mText.Substring(0, mText.Length - 1) : mText;
 	}
 }
 
@@ -139,6 +140,8 @@ public class UIImageButton : MonoBehaviour
 	public string normalSprite;
 	public string hoverSprite;
 	public string pressedSprite;
+
+	void Awake() { if (target == null) target = GetComponent<UISprite>(); }	// the button's own sprite when none is set
 }
 
 /// <summary>On a tap, plays Sound/m_SoundName (when set) and sends functionName to target.</summary>

@@ -119,8 +119,10 @@ public class CyronexManager : SignInStandIn
 	public string gameId() { return JsonSerializer.Serialize(new { gameId = gameId_ }); }
 	public string isAllowPushMessage() { return JsonSerializer.Serialize(new { allow = allowPush_ }); }
 
+	// The login rests on the Kakao sign-in's authData: without one it is refused.
 	public void login(string data, Action<string> handler)
 	{
+		if (string.IsNullOrEmpty(data)) { Answer(handler, Error("no authData")); return; }
 		authorized_ = true;
 		authData_ = string.IsNullOrEmpty(data) ? "{}" : data;
 		Answer(handler, Success);
@@ -134,6 +136,7 @@ public class CyronexManager : SignInStandIn
 
 	public void withdraw(Action<string> handler)
 	{
+		Debug.Log("CyronexManager.withdraw");
 		authorized_ = false;
 		Answer(handler, Success);
 	}
@@ -200,7 +203,7 @@ public class KakaoManager : SignInStandIn
 		}
 	}
 
-	static bool authorized_ = true;
+	public static bool authorized_ = true;	// the phone is signed in to Kakao (set by the player)
 
 	public static bool isKakaoError(string result)
 	{
@@ -244,6 +247,7 @@ public class KakaoManager : SignInStandIn
 
 	public void unregster(Action<string> handler)
 	{
+		Debug.Log("KakaoManager.unregster");
 		authorized_ = false;
 		Answer(handler, Success);
 	}

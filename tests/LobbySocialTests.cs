@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Lobby jobs B18-B33: quests, ranking and friends, hearts, gift box, options. Each plays the Player from the start.
+public class LobbySocialTests
+{
+	// The title into the lobby, past the tutorial and the event notice, with two friends signed in.
+	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3");
+
+	static string Run(params string[] more) => RunWithFriends(Lobby.Then(more));
+
+	// As Play.Run, signed in with two friends.
+	static string RunWithFriends(string[] lines)
+	{
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		var output = new StringWriter();
+		try {
+			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, Friends = "2000001,2000002" }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
+		}
+		finally {
+			Directory.Delete(persistent, true);
+		}
+		return output.ToString();
+	}
+
+	// What each `show` printed, in order.
+	static string[] Shows(string output) => output.Split("\nscene ").Skip(1).ToArray();
+
+	// What the shown lines ending in the object path hold, in order (in the last `show`).
+	static string[] Labels(string output, string path) =>
+		Shows(output).LastOrDefault()?.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray() ?? new string[0];
+
+	[Fact]
+	public void B18_QuestRewardClaimPaysAndIssuesTheNextQuest()
+	{
+		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+			"send m_QuestListItem(Clone) OnClickQuestRewardBtn", "wait 1", "send m_QuestBox OkBtn", "wait 2", "show");
+		Assert.Contains("UILabel.text=\"10,500\"", Labels(o, "m_PointLabel"));	// 500 gold
+		Assert.Contains("UILabel.text=\"Keep Going\"", Labels(o, "m_QuestBox/m_QuestNameText"));	// the new quest's popup
+		Assert.Equal(new[] { "UILabel.text=\"First Win\"", "UILabel.text=\"Keep Going\"", "UILabel.text=\"Round Two\"", "UILabel.text=\"Step Forward\"" },
+			Labels(o, "m_QuestListItem(Clone)/m_QuestNameText"));
+	}
+
+	[Fact]
+	public void B19_GemCompleteSpendsMedalsAndRefusesWhenShort()
+	{
+		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone)#2 CashCompleteBtn", "wait 1", "show");
+		Assert.Contains("UILabel.text=\"Message 713.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));	// 60 gems, 50 held
+		o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show");
+		Assert.Contains("UILabel.text=\"40\"", Labels(o, "m_CashLabel"));
+		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(o, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
+	}
+
+	[Fact]
+	public void B20_QuestCountsOnlyItsOwnAction()
+	{
+		string o = Run("send QuestMgr ControlAction Move_Forward", "wait 1", "send QuestMgr ControlAction Move_Back", "wait 1", "send QuestMgr ModeStagePoint", "wait 1",
+			"send LobbyMgr QuestBtn", "wait 2", "show");
+		Assert.Equal(new[] { "( 0/1 )", "( 0/1 )", "( 1/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
+		o = Run("send QuestMgr ControlAction Move_Forward", "wait 1", "send QuestMgr ControlAction Move_Forward", "wait 1", "send LobbyMgr QuestBtn", "wait 2", "show");
+		Assert.Contains("UILabel.text=\"( 2/2 )\"", Labels(o, "m_QuestListItem(Clone)/m_QuestCountText"));
+	}
+
+	[Fact]
+	public void B21_WeeklyAndLastWeekRankingsOrderFriendsByScore()
+	{
+		string[] shows = Shows(Run("show", "send LobbyMgr WeekTab false", "send LobbyMgr LastWeekTab true", "wait 3", "show",
+			"send LobbyMgr LastWeekTab false", "send LobbyMgr VsTab true", "wait 3", "show"));
+		Assert.Equal(new[] { "2000002", "2000001", "Player" }, new[] { "1", "2", "100002" }.Select(row => Labels("\nscene " + shows[0], "m_WeekListPanel/" + row + "/m_NameText")[0].Split('"')[1]));
+		Assert.Equal(new[] { "200", "100" }, Labels("\nscene " + shows[1], "LastScoreListItem(Clone)/m_ScoreText").Select(l => l.Split('"')[1]));	// the player's 0 is left out
+		Assert.Equal(2, Labels("\nscene " + shows[2], "FriendListUI(Clone)/m_NameText").Length);
+		Assert.Contains("m_VsListPanel/ZListUI(Clone)", shows[2]);
+	}
+
+	[Fact]
+	public void B22_UserInfoPopupShowsTheSelectedFriend()
+	{
+		string o = Run("send m_WeekListPanel/2 OnClick", "wait 2", "send m_UserInfoPanel TabBtn2 true", "wait 1", "show");
+		Assert.Contains("UILabel.text=\"2000001\"", Labels(o, "m_UserInfoPanel/m_NickNameText"));
+		Assert.Contains("UILabel.text=\"100\"", Labels(o, "m_UserInfoPanel/m_TotalScoreText"));
+		Assert.Contains("UISprite.spriteName=\"game_string_timeattack\"", Labels(o, "m_UserInfoPanel/m_ModeTextImage"));
+	}
+
+	[Fact]
+	public void B25_HeartGiftStartsTheCooldownAndASecondTapIsIgnored()
+	{
+		string o = Run("send m_WeekListPanel/1 HeartBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "send m_WeekListPanel/1 HeartBtn", "wait 1", "show");
+		Assert.Contains("UISprite.spriteName=\"coin_wait\"", Labels(o, "m_WeekListPanel/1/m_HeartBtn"));
+		Assert.Empty(Labels(o, "MessageBoxA(Clone)/m_Text"));
+	}
+
+	[Fact]
+	public void B28_B29_GiftBoxHeartsAndPostItem()
+	{
+		string o = Run("send LobbyMgr MessageBtn", "wait 3", "send LobbyMgr AllMemo", "wait 3", "show");
+		Assert.Equal(7, o.Substring(o.LastIndexOf("\nscene ")).Split('\n').Count(l => l.StartsWith("LobbyMgr/m_HeartList")));	// 5 + two friends' hearts
+		Assert.Equal(new[] { "UILabel.text=\"Welcome\"" }, Labels(o, "FriendMessage(Clone)/m_NameText"));	// read-all keeps the accessory post
+		o = Run("send LobbyMgr MessageBtn", "wait 3", "send FriendMessage(Clone) AddCoinBtn", "wait 1", "send m_PanelList17 SendGiveItem", "wait 2", "show");
+		Assert.Contains("UILabel.text=\"Iron Ring\"", Labels(o, "m_PanelList17/m_ItemCountText"));
+		Assert.Contains("UILabel.text=\"1/20\"", Labels(o, "m_InvenCountText"));
+		Assert.Contains("UILabel.text=\"2\"", Labels(o, "m_MessageCountText"));
+	}
+
+	[Fact]
+	public void B30_OptionTogglesAreKeptWhenThePanelOpensAgain()
+	{
+		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn0 OnClick", "send m_CheckBtn3 OnClick", "wait 1",
+			"send LobbyMgr OptionBtn", "wait 1", "send LobbyMgr OptionBtn", "wait 1", "show");
+		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn0"));
+		Assert.Empty(Labels(o, "m_PanelList0/m_CheckBtn1"));
+		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn3"));
+	}
+
+	[Fact]
+	public void B31_GraphicsQualityCancelKeepsItAndConfirmRestarts()
+	{
+		string[] high = Lobby.Select(l => l == "send MessageLowType(Clone) Btn1" ? "send MessageLowType(Clone) Btn2" : l).ToArray();
+		string o = RunWithFriends(high.Then("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn2", "wait 1", "show",
+			"send m_CheckBtn4 OnClick", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
+		Assert.Contains("UILabel.text=\"Message 804.\"", Labels("\nscene " + Shows(o)[0], "MessageBoxA(Clone)/m_Text"));
+		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn4"));	// still high after the cancel
+		Assert.EndsWith("Application.Quit", o.Trim());
+	}
+
+	[Fact]
+	public void B32_LogoutAsksThenQuitsAndWithdrawalLeavesTheSignIn()
+	{
+		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_PanelList0 BtnSecession", "wait 3", "send m_PanelList0 LogOut", "wait 1", "show",
+			"send MessageBoxA(Clone) Btn1", "wait 3");
+		Assert.Contains("CyronexManager.withdraw", o);
+		Assert.Contains("UILabel.text=\"Message 510.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));
+		Assert.EndsWith("Application.Quit", o.Trim());
+	}
+}

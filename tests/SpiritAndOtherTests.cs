@@ -1,0 +1,219 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Spirit jobs G1-G5 and other jobs H1-H8: played from the start as a user taps through the lobby, read off what `show` prints.
+public class SpiritAndOtherTests
+{
+	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 3");
+	static readonly string[] EggSelected = Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
+	const string Row = "m_ItemUIList/InvenList(Clone)/m_InvenItem", Stuff = "m_StuffItemList/InvenList(Clone)/m_InvenItem";
+
+	// n eggs bought and hatched, each hatch popup closed, then the spirit tab.
+	static string[] Spirits(int n)
+	{
+		var lines = EggSelected.ToList();
+		for (int i = 0; i < n; i++) lines.AddRange(new[] { "send m_PanelList13 BuyBtn", "wait 1" });
+		for (int i = 0; i < n; i++) lines.AddRange(new[] { "send m_PanelList13 BtnHatch", "wait 3", "send PopupResultEggItem(Clone) BtnOk" });
+		lines.AddRange(new[] { "send m_PanelList13 SpiritOpen true", "wait 1" });
+		return lines.ToArray();
+	}
+
+	// A spirit chosen in the tab, the level-up panel opened on it, and a material fed to it.
+	static string[] Upgrade(string row) { return new[] { "send " + Row + row + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
+	static string[] Feed(string row) { return new[] { "send " + Stuff + row + " SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2" }; }
+
+	static string Screen(string output) { return output.Substring(output.LastIndexOf("scene ", StringComparison.Ordinal)); }
+	static string Shown(params string[] lines) { return Screen(Play.Run(lines.Then("show"))); }
+	static string[] Screens(string output) { return output.Split(new[] { "scene " }, StringSplitOptions.None).Skip(1).ToArray(); }
+
+	// As Play.Run, signed in as another player.
+	static string RunAs(string user, params string[] lines)
+	{
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		var output = new StringWriter();
+		try {
+			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
+		}
+		finally {
+			Directory.Delete(persistent, true);
+		}
+		return output.ToString();
+	}
+
+	// G1, G2: an egg bought in the shop hatches into a spirit (popup), and the spirit tab lists what hatched.
+	[Fact]
+	public void HatchedEggsFillTheSpiritTab()
+	{
+		string output = Play.Run(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1", "send m_PanelList13 BuyBtn", "wait 1",
+			"send m_PanelList13 BtnHatch", "wait 3", "show", "send PopupResultEggItem(Clone) BtnOk",
+			"send m_PanelList13 BtnHatch", "wait 3", "send PopupResultEggItem(Clone) BtnOk", "send m_PanelList13 SpiritOpen true", "wait 1", "show"));
+		string[] screens = Screens(output);
+		Assert.DoesNotContain("Exception", output);
+		Assert.Contains("PopupResultEggItem(Clone)/m_TextItemName  UILabel.text=\"Fire Spirit\"", screens[0]);
+		string tab = screens[1];
+		Assert.DoesNotContain("PopupResultEggItem", tab);
+		Assert.Contains("m_TitleImage  UISprite.spriteName=\"title_sprit\"", tab);
+		Assert.Contains("m_HelpText  UILabel.text=\"Message 2149.\"", tab);
+		Assert.Contains(Row + "0/m_ItemImage  UISprite.spriteName=\"spirit01\"", tab);
+		Assert.Contains(Row + "1/m_ItemImage  UISprite.spriteName=\"spirit01\"", tab);
+		Assert.DoesNotContain(Row + "2/m_ItemImage", tab);
+		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", tab);
+	}
+
+	// G2: the hatch button shows only while an egg is held.
+	[Fact]
+	public void HatchButtonNeedsAnEgg()
+	{
+		string none = Shown(EggSelected);
+		Assert.Contains("m_PanelList13/m_ImgDisableHatch", none);
+		Assert.DoesNotContain("m_PanelList13/m_BtnHatch", none);
+		string held = Shown(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1"));
+		Assert.Contains("m_PanelList13/m_BtnHatch", held);
+		Assert.DoesNotContain("m_PanelList13/m_ImgDisableHatch", held);
+	}
+
+	// G3: one spirit is worn by the character (its slot and hand damage show it); a second is refused while the slot is taken;
+	// taking the first off empties the slot.
+	[Fact]
+	public void SpiritEquipRefuseAndUnequip()
+	{
+		string[] start = Spirits(2).Then("send m_PanelList14 ChSelect 1", "wait 1", "send " + Row + "0 SelectItem true", "show", "send m_PanelList13 EquipInvenItem", "wait 1", "show");
+		string output = Play.Run(start.Then("send " + Row + "1 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show",
+			"send MessageBoxA(Clone) Btn1", "send " + Row + "0 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show"));
+		string[] screens = Screens(output);
+		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[0]);
+		Assert.Contains("m_EqitemList6  UISprite.spriteName=\"spirit01\"", screens[1]);
+		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55111Label 70\"", screens[1]);
+		Assert.Contains(Row + "0/m_EquipChImage", screens[1]);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 2148.\"", screens[2]);
+		Assert.DoesNotContain(Row + "1/m_EquipChImage", screens[2]);
+		Assert.DoesNotContain("m_EqitemList6  UISprite.spriteName=\"spirit01\"", screens[3]);
+		Assert.DoesNotContain(Row + "0/m_EquipChImage", screens[3]);
+		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[3]);
+	}
+
+	// G4: materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade; a tap without a material sends nothing.
+	[Fact]
+	public void SpiritLevelsUpWithMaterials()
+	{
+		string output = Play.Run(Spirits(3).Then(Upgrade("0")).Then("send m_PanelList10 UpgradeBtn", "wait 1", "show").Then(Feed("0")).Then("show").Then(Feed("0")).Then("show"));
+		string[] screens = Screens(output);
+		Assert.DoesNotContain("Exception", output);
+		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"0 / 100\"", screens[0]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"7,000\"", screens[0]);
+		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"50 / 100\"", screens[1]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"6,800\"", screens[1]);
+		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", screens[1]);
+		Assert.Contains("m_UpGradeItmeName  UILabel.text=\"Blaze Spirit\"", screens[2]);
+		Assert.Contains("m_UpGradeTitle  UILabel.text=\"Label 1045\"", screens[2]);   // now at its top level: mix
+		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[2]);
+	}
+
+	// G4: two spirits at their top level mix into the upgrade (result popup, panel closed, mix cost paid); only a top-level
+	// spirit of the same rate is offered as the other half.
+	[Fact]
+	public void TopLevelSpiritsMix()
+	{
+		string output = Play.Run(Spirits(6).Then(Upgrade("0")).Then(Feed("0")).Then(Feed("0"))
+			.Then("send m_PanelList10 CloseUpGradePanel", "send m_PanelList13 SpiritOpen true", "wait 1").Then(Upgrade("1")).Then(Feed("1")).Then(Feed("1"))
+			.Then("show").Then(Feed("0")).Then("show"));
+		string[] screens = Screens(output);
+		Assert.DoesNotContain("Exception", output);
+		Assert.Contains(Stuff + "0/m_ItemImage  UISprite.spriteName=\"spirit03\"", screens[0]);
+		Assert.DoesNotContain(Stuff + "1/m_ItemImage", screens[0]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"3,200\"", screens[0]);
+		Assert.Contains("PopupResultEggItem(Clone)/m_TextItemName  UILabel.text=\"Storm Spirit\"", screens[1]);
+		Assert.DoesNotContain("m_PanelList10/m_UpGradeItmeName", screens[1]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"2,900\"", screens[1]);
+		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[1]);
+	}
+
+	// G5: last week's medals claimed from the ladder panel each bring a reward popup whose eggs are drawn once.
+	[Fact]
+	public void MedalRewardsDrawEggs()
+	{
+		string output = RunAs("ace", Lobby.Then("send LobbyMgr GameStart", "wait 1", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
+			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
+			"send m_PanelList8 GetMedalBtn", "wait 2", "send PopupReward(Clone) BtnOk", "wait 2", "send PopupReward(Clone) BtnOk", "wait 1",
+			"send m_PanelList8 GetMedalBtn", "wait 2", "send LobbyMgr ShopBtn", "wait 1", "show"));
+		string[] screens = Screens(output);
+		Assert.DoesNotContain("Exception", output);
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", screens[0]);
+		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Region gold medal\"", screens[1]);
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", screens[1]);   // the world medal is next
+		Assert.Equal(3, screens[2].Split('\n').Count(l => l.Contains("PopupReward(Clone)/m_ImgEgg9") && l.Contains("\"egg02\"")));
+		string last = screens[3];
+		Assert.DoesNotContain("PopupReward", last);   // nothing left to claim
+		Assert.DoesNotContain("m_MedalInfoPanel\n", last.Replace("\r", ""));
+		Assert.Contains("/m_CountText  UILabel.text=\"3\"", last);   // the gold eggs, held in the shop
+		Assert.Contains("/m_CountText  UILabel.text=\"2\"", last);   // the spirit eggs
+	}
+	// H2: the back key in the lobby offers the cross promotion once (its page opens); afterwards the back key asks to quit.
+	[Fact]
+	public void BackKeyOffersCrossPromotionOnce()
+	{
+		string output = Play.Run(Lobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn1", "wait 1", "key Escape", "wait 1", "show"));
+		string[] screens = Screens(output);
+		Assert.Contains("MessageCrossPaltform(Clone)/m_Text  UILabel.text=\"Try our other test game!\"", screens[0]);
+		Assert.Contains("OpenURL http://localhost/", output);
+		Assert.DoesNotContain("MessageCrossPaltform", screens[1]);
+		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_game_exit\"", screens[1]);
+	}
+
+	// H4: free gems close the connection for the ad list (none is shown); the next request connects again and goes through.
+	[Fact]
+	public void FreeGemsShowNoAdAndTheGameReconnects()
+	{
+		string output = Play.Run(Lobby.Then("send LobbyMgr CashBtn", "wait 1", "send m_PanelList7 BtnFreeGem", "wait 3", "show",
+			"send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 1", "send m_PanelList13 BuyBtn", "wait 5", "show"));
+		string[] screens = Screens(output);
+		Assert.Contains("TnkAd.showAdList: no ads", output);
+		Assert.Contains("MessageBoxE(Clone)", screens[0]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"9,700\"", screens[1]);
+		Assert.DoesNotContain("MessageBoxE(Clone)", screens[1]);
+	}
+
+	// H5, H6: entering the lobby asks the store for what is owned (nothing) and the platform for promotions and ads (none);
+	// a medal pack bought with real money is refused unpaid.
+	[Fact]
+	public void StoreAndPromotionsAnswerNothing()
+	{
+		string output = Play.Run(Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
+		Assert.Contains("GoogleIAB.queryInventory: 3 products, none owned", output);
+		Assert.Single(output.Split('\n'), l => l.Contains("KaKaoMgr.ShowCaulyAd: no ads"));
+		Assert.Contains("UILabel.text=\"unpaid: ", Screen(output));
+		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", Screen(output));
+	}
+
+	// H7: the server's ping test is answered and the lobby shows the round trip (loopback: the best of three marks).
+	[Fact]
+	public void LobbyShowsThePing()
+	{
+		Assert.Contains("LobbyMgr/m_PingImage  UISprite.spriteName=\"ping_3\"", Shown(Lobby));
+	}
+
+	// H8: the game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,
+	// from where the next start shows them; the player's photo (none) loads a blank.
+	[Fact]
+	public void ModeBannerIsCachedAndShownFromTheCache()
+	{
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		string[] lines = Lobby.Then("send LobbyMgr GameStart", "wait 2", "show", "quit");
+		try {
+			foreach (int run in new[] { 1, 2 }) {
+				var output = new StringWriter();
+				Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "ace" }, new StringReader(string.Join("\n", lines)), output);
+				Assert.DoesNotContain("Exception", output.ToString());
+				Assert.Contains("m_PanelList8/m_BannerObj0\n", Screen(output.ToString()).Replace("\r", ""));
+				Assert.DoesNotContain("m_PanelList8/m_BannerObj1", Screen(output.ToString()));
+				Assert.Contains("m_PanelList8/m_Photo", Screen(output.ToString()));
+				Assert.True(File.Exists(Path.Combine(persistent, "ModeBanner0.png")));
+			}
+		}
+		finally {
+			Directory.Delete(persistent, true);
+		}
+	}
+}
