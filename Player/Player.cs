@@ -249,6 +249,7 @@ public static class Player
 			GameMode mode = lobby.m_PanelList[8].GetComponent<GameMode>();
 			Tab(mode.m_LadderStateBtn, mode.gameObject, "LadderStateChange");
 			mode.m_LadderStateBtn.radioButtonRoot = null;   // a switch, not one of a radio group
+			mode.m_MedalInfoPanel.SetActive(false);   // the medal popup shows when a medal waits
 			Tab(mode.m_BtnNormal, mode.gameObject, "BtnNormal");
 			Tab(mode.m_BtnGuild, mode.gameObject, "BtnGuild");
 		}

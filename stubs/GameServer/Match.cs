@@ -175,11 +175,12 @@ namespace GameServer
 			SeedAccount("Champ").EggRewards.Add(SeasonReward);
 			stub.RequestSearchTournamentCancle = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 6) { a.Mode = 0; Punch(a, 1); } return s2c.ResultSearchTournamentCancle(h, R, 0); };
 
-			// peer reports the client sends to the other player: the stand-in answers the start, the rest it takes
+			// peer reports the client sends to the other player: the stand-in answers the start and plays the other fighter by
+			// mirroring the player's moves back as its own (from where it stands: the sender's target x); the rest it takes
 			stub.ReportVSStart = (h, c) => peer.ReportVSStart(h, R);
-			stub.ReportCurrentAni = (h, c, ani) => true;
-			stub.ReportAnimation = (h, c, ani) => true;
-			stub.ReportAttack = (h, c, ani, x, y, t) => true;
+			stub.ReportCurrentAni = (h, c, ani) => peer.ReportCurrentAni(h, R, ani);
+			stub.ReportAnimation = (h, c, ani) => peer.ReportAnimation(h, R, ani);
+			stub.ReportAttack = (h, c, ani, x, y, t) => peer.ReportAttack(h, R, ani, y, x, t);
 			stub.ReportAttackHit = (h, c, ani, hit, react, mx, my, mair, tx, ty, tair, dam, kill) => true;
 			stub.ReportDelayAttack = (h, c, ani, hit) => true;
 			stub.ReportDelayHit = (h, c, kill) => true;
@@ -187,7 +188,7 @@ namespace GameServer
 			stub.ReportProjStart = (h, c, ani, proj, x, y) => true;
 			stub.ReportProjHit = (h, c, type, dam, cubic, react, tx, ty, tair, kill) => true;
 			stub.ReportProjBlock = (h, c, tx, ty, tair) => true;
-			stub.ReportPreBlock = (h, c, type) => true;
+			stub.ReportPreBlock = (h, c, type) => peer.ReportPreBlock(h, R, type);
 			stub.ReportUseItem = (h, c, reckey) => true;
 		}
 
