@@ -21,7 +21,7 @@ public static class Player
 		public string Data;                    // data folder (cdn/, Resources/, persistent/); found upward from here when not given
 		public string Persistent = Path.Combine(Path.GetTempPath(), "player-persistent");
 		public int Port = -1;                  // game server port; -1 = the one config.txt names, 0 = any free one
-		public string UserId = "1000001", Nickname = "Player", Friends = "";
+		public string UserId = "1000001", Nickname = "Player", Friends = "", Invite = "";   // Invite: Kakao friends who don't play yet
 		public bool SignedIn = true;           // the phone is already signed in to Kakao (else the title shows the login button)
 	}
 
@@ -93,8 +93,9 @@ public static class Player
 				case "--user": o.UserId = v; break;
 				case "--nickname": o.Nickname = v; break;
 				case "--friends": o.Friends = v; break;
+				case "--invite": o.Invite = v; break;
 				case "--signed-in": o.SignedIn = bool.Parse(v); break;
-				default: Console.Error.WriteLine("options: --speed s --data dir --persistent dir --port n --user id --nickname name --friends id,id --signed-in true|false"); return 2;
+				default: Console.Error.WriteLine("options: --speed s --data dir --persistent dir --port n --user id --nickname name --friends id,id --invite id,id --signed-in true|false"); return 2;
 			}
 		}
 		return Run(o, Console.In, Console.Out);
@@ -115,6 +116,7 @@ public static class Player
 		SetStatic("KakaoManager", "localUserId", o.UserId);
 		SetStatic("KakaoManager", "localUserNickname", o.Nickname);
 		SetStatic("KakaoManager", "localUserFriends", o.Friends);
+		SetStatic("KakaoManager", "localUserInvitable", o.Invite);
 		SetStatic("KakaoManager", "authorized_", o.SignedIn);
 
 		object server = StartServer(o);
@@ -263,6 +265,13 @@ public static class Player
 				tabs[i].transform.parent = tabs[i].radioButtonRoot = room.m_DressPanel.transform;
 				Tab(tabs[i], tabs[i].gameObject, "TypeSelect");
 			}
+			// the option roulette's six labels stand 50 apart in a panel that shows about five; one leaving over the top goes below the one before it
+			Roulette wheel = room.m_OptionRoulette.GetComponent<Roulette>();
+			for (int i = 0; i < wheel.ListItem.Length; i++) {
+				wheel.ListItem[i].transform.localPosition = Vector3.down * 50f * (i - 2);
+				wheel.ListItem[i].GetComponent<RouletteLabel>().m_iPos = (i + wheel.ListItem.Length - 1) % wheel.ListItem.Length;
+			}
+			wheel.m_Panel.clipSize = new Vector2(300f, 250f);
 			// the pick panel's character buttons, one per character, and the stage list's 15 stage rows (a radio group)
 			foreach (int key in TableManager.instance.m_CharacterTable.m_CharacterTable.Keys.ToList())
 				Host.AddToScene("ChSelect" + key, typeof(ChSelectUI), c => ((ChSelectUI)c).m_ChIndex = key).transform.parent = room.m_SelectPanel[0].transform;

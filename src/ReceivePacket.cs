@@ -855,9 +855,9 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool ResultDressOption(HostID remote, RmiContext rmiContext, int result, short dressreckey, int optionindex, option_info optioninfo)
 	{
-		CloseMessageBox();
 		if( 0 != result )
 		{
+			CloseMessageBox();
 			MessageBox.CallMessageBox(MessageBoxType.OK, 712);
 			return true;
 		}
@@ -868,8 +868,11 @@ public class ReceivePacket : MonoBehaviour
 		else
 			OptionList.Add(optioninfo);
 
+		// the wheel spins up, then stops on the rolled option and ends the loading
 		if( IsRoom() )
-			RoomMgr.instance.m_OptionRoulette.GetComponent<Roulette>().SetEndRoulette();
+			RoomMgr.instance.m_OptionRoulette.GetComponent<Roulette>().PlayRoulette();
+		else
+			CloseMessageBox();
 		return true;
 	}
 
@@ -999,6 +1002,7 @@ public class ReceivePacket : MonoBehaviour
 		if( 0 != result )
 		{
 			CloseMessageBox();
+			MessageBox.CallMessageBox(MessageBoxType.OK, 712);
 			return true;
 		}
 
@@ -1014,6 +1018,9 @@ public class ReceivePacket : MonoBehaviour
 		if( MyInfoMgr.instance.InvenItemList.ContainsKey(itemdbkey) )
 			MyInfoMgr.instance.InvenItemList[itemdbkey].m_RecKey = changereckey;
 		MyInfoMgr.instance.InvenItemList.Remove(subitemdbkey);
+		// an accessory's grade is its record: a new record is its rank-up
+		if( !bspirit && IsLobby() )
+			LobbyMgr.instance.m_PanelList[(int)PanelType.ITEMUPGRADE].GetComponent<ItmeUpGradePanel>().m_bRankUpFx = true;
 		if( IsLobby() )
 			LobbyMgr.instance.SetInvenCount();
 		return true;

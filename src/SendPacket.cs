@@ -163,7 +163,7 @@ public class SendPacket :  MonoBehaviour
 			
 			case "RequestCoupon":				RequestCoupon((string)m_PacketList[0]); m_PacketList.RemoveAt(0);																								break;
 
-			case "RequestDressOption":			RequestDressOption(short.Parse((string)m_PacketList[0]),short.Parse((string)m_PacketList[1]),int.Parse((string)m_PacketList[2])); m_PacketList.RemoveAt(0);	break;
+			case "RequestDressOption":			RequestDressOption(short.Parse((string)m_PacketList[0]),short.Parse((string)m_PacketList[1]),int.Parse((string)m_PacketList[2])); m_PacketList.RemoveRange(0,3);	break;
 
 			case "RequestEnchantItem":			RequestEnchantItem(long.Parse((string)m_PacketList[0]),long.Parse((string)m_PacketList[1])); m_PacketList.RemoveRange(0,2);										break;
 			

@@ -1,5 +1,6 @@
 // Stand-in game server: login, refresh, friends, options, memos (gift box), hearts and invites.
 using System;
+using System.IO;
 using System.Linq;
 using Nettention.Proud;
 using Protocol;
@@ -26,7 +27,7 @@ namespace GameServer
 				s2c.InformMemoCount(h, R, a.Memos.Count);
 				s2c.RequestPingTest(h, R, Environment.TickCount64);
 				// the client drops its ranking on entering from the title: the friends' and own scores come again
-				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); }
+				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); OperatorNotices(h); }
 				return s2c.InformRefresh(h, R);
 			};
 			stub.RequestNeighborInfo = (h, c, ids, begin, end) =>
@@ -142,9 +143,40 @@ namespace GameServer
 				}
 				return s2c.ResultGiveHeart(h, R, a != null ? 0 : 1, id, 3600);
 			};
-			stub.RequestInviteList = (h, c) => s2c.InformInviteList(h, R, new FastArray<invite_info>(), true);
-			stub.RequestAddInvite = (h, c, id) => { s2c.ResultAddInvite(h, R, 0, id, 30 * 24 * 3600); return true; };
+			// invites: a friend can be invited again after InviteDays; every InviteEvent-th invite pays the event's gold (EtcTable "gold")
+			stub.RequestInviteList = (h, c) =>
+			{
+				Account a = Acc(h);
+				return a == null || s2c.InformInviteList(h, R, Arr(a.Invites.Select(i => new invite_info { m_ID = i.Key, m_RemainSecond = InviteRemain(i.Value) }).Where(i => i.m_RemainSecond > 0)), true);
+			};
+			stub.RequestAddInvite = (h, c, id) =>
+			{
+				Account a = Acc(h);
+				if (a == null || (a.Invites.TryGetValue(id, out DateTime at) && InviteRemain(at) > 0)) return s2c.ResultAddInvite(h, R, 1, id, 0);
+				a.Invites[id] = DateTime.Now;
+				a.InviteCount++;
+				s2c.ResultAddInvite(h, R, 0, id, InviteRemain(a.Invites[id]));
+				bool reward = a.InviteCount % InviteEvent == 0;
+				s2c.InformInviteCount(h, R, a.InviteCount, reward);
+				if (!reward) return true;
+				var gold = Table("EtcTable").FirstOrDefault(r => S(r, "OriginalID") == "gold");
+				Give(a, "Point", I(gold, "Count"));
+				return s2c.InformEventReward(h, R, S(gold, "Icon"), I(gold, "Count"), InviteRewardText, string.Empty, 0, 0, a.InviteCount);
+			};
 		}
+
+		// What the operator has put up in data/server: Notice.txt, the scrolling notice; Popup.txt, popups (key<TAB>text<TAB>web url a line).
+		void OperatorNotices(HostID h)
+		{
+			string notice = Path.Combine(m_DataDir, "server", "Notice.txt"), popup = Path.Combine(m_DataDir, "server", "Popup.txt");
+			if (File.Exists(notice) && File.ReadAllText(notice).Trim() != string.Empty) s2c.InformNotice(h, R, File.ReadAllText(notice).Trim());
+			if (File.Exists(popup))
+				foreach (string[] p in File.ReadAllLines(popup).Where(l => l.Trim() != string.Empty).Select(l => l.Split('\t')))
+					s2c.InformPopup(h, R, long.Parse(p[0]), p.Length > 1 ? p[1] : string.Empty, p.Length > 2 ? p[2] : string.Empty);
+		}
+
+		const int InviteDays = 30, InviteEvent = 10, InviteRewardText = 116;	// StringTable 116: the reward's name
+		static int InviteRemain(DateTime at) => (int)(at.AddDays(InviteDays) - DateTime.Now).TotalSeconds;
 
 		bool SendLogin(Account a)
 		{
@@ -168,6 +200,7 @@ namespace GameServer
 			s2c.InformPunchCount(h, R, 0, a.Punches, 0);
 			if (a.EggRewards.Contains(SeasonReward)) s2c.InformTournamentSeasonReward(h, R, SeasonReward);
 			s2c.InformMemoCount(h, R, a.Memos.Count);
+			s2c.InformInviteCount(h, R, a.InviteCount, false);
 			GuildLogin(a);
 			s2c.InformSendDataComplete(h, R);
 			return s2c.InformRefresh(h, R);

@@ -281,6 +281,7 @@ namespace GameServer
 			{
 				s.m_ScoreList[stage] = score; s.m_CharList[stage] = a.Char;
 				s2c.InformScore(a.Host, R, mode, stage, score);
+				s2c.InformUserScore(a.Host, R, Scores(a));	// the total the friends' ranking compares
 			}
 			if (!win) return;
 			if (mode == 2) { a.Info.m_TARewardStage |= 1u << stage; s2c.InformRewardStage(a.Host, R, 2, a.Info.m_TARewardStage); }

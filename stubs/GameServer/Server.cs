@@ -26,6 +26,8 @@ namespace GameServer
 		public int Hearts = Server.StartHearts, Punches = Server.StartPunches;
 		public bool LadderOn = true;
 		public HashSet<string> Coupons = new HashSet<string>();	// coupons used
+		public Dictionary<string, DateTime> Invites = new Dictionary<string, DateTime>();	// Kakao friends invited to the game, and when
+		public int InviteCount;	// invites sent (a friend invited again counts again)
 		public HostID Host = Server.None;
 		// current match: mode (1 AI survival, 2 time attack, 3 practice, 4 user, 5 ladder, 6 tournament), stage, char, score
 		public int Mode, Stage, Score;
@@ -42,7 +44,7 @@ namespace GameServer
 		S2C.Proxy s2c = new S2C.Proxy();
 		C2S.Proxy peer = new C2S.Proxy();
 		C2S.Stub stub = new C2S.Stub();
-		string m_IP;
+		string m_IP, m_DataDir;
 		int m_Port;
 		long m_NextKey = 1000;
 		Dictionary<string, Account> m_Accounts = new Dictionary<string, Account>();
@@ -52,6 +54,7 @@ namespace GameServer
 
 		public Server(string dataDir)
 		{
+			m_DataDir = dataDir ?? ".";
 			// data/cdn/Table/<ver>/TableAndroid.unity3d/Table/<Name>.txt: the newest version folder found
 			string root = Path.Combine(dataDir ?? ".", "cdn");
 			string dir = Directory.Exists(root) ? Directory.GetDirectories(root, "Table", SearchOption.AllDirectories)

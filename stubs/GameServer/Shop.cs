@@ -10,7 +10,7 @@ namespace GameServer
 {
 	public partial class Server
 	{
-		Random m_Rnd = new Random();
+		Random m_Rnd = new Random(1);	// one seed: a run draws the same each time
 
 		void SetupShop()
 		{
@@ -152,11 +152,14 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
-				var opts = Table("DressOptionTable").Where(r => I(r, "chakey") == 0 || I(r, "chakey") == charkey).ToList();
-				int cost = I(Row("DressTable", dresskey), "OptionCost");
+				// as the room's wheel offers them: the normal (type 0) or special (type 1) options of the dress's table, 2 steps for an outfit, 3 for a sub-dress
+				var dr = Row("DressTable", dresskey);
+				bool sub = I(dr, "DressType") == 2, special = index >= I(dr, "OptionCount");
+				var opts = Table(sub ? "SubDressOptionTable" : "DressOptionTable").Where(r => I(r, "Type") == (special ? 1 : 0) && (I(r, "chakey") == 0 || I(r, "chakey") == charkey)).ToList();
+				int cost = I(dr, special ? "SpecialOptionCost" : "OptionCost");
 				if (it != null && index < it.m_OptionList.Count && it.m_OptionList[index].m_Option != 0) cost = cost * 40 / 100;
 				if (it == null || opts.Count == 0 || index < 0 || !Pay(a, "Point", cost)) return s2c.ResultDressOption(h, R, 1, dresskey, index, new option_info());
-				var o = new option_info { m_Option = (short)I(opts[m_Rnd.Next(opts.Count)], "Key"), m_iStep = m_Rnd.Next(1, 11) };
+				var o = new option_info { m_Option = (short)I(opts[m_Rnd.Next(opts.Count)], "Key"), m_iStep = m_Rnd.Next(1, sub ? 4 : 3) };
 				while (it.m_OptionList.Count <= index) it.m_OptionList.Add(new option_info());
 				it.m_OptionList[index] = o;
 				return s2c.ResultDressOption(h, R, 0, dresskey, index, o);
@@ -257,19 +260,28 @@ namespace GameServer
 			if (a == null || target == material || !a.Items.TryGetValue(target, out item_info t) || !a.Items.TryGetValue(material, out item_info m))
 				return s2c.ResultEnchantItem(h, R, 1, target, 0);
 			var tr = Row(ItemTables[Math.Min(t.m_ItemType, 5)], t.m_RecKey);
-			bool mix = t.m_ItemType == 5 && I(tr, "MaxExp") == 0;
-			if (t.m_ItemType == 5 && !Pay(a, "Point", I(tr, mix ? "MixCost" : "ReinforceCost"))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
-			DeleteItem(a, m);
 			var mr = Row(ItemTables[Math.Min(m.m_ItemType, 5)], m.m_RecKey);
-			t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp") : I(Row(t.m_ItemType == 3 ? "CubicEnchantTable" : "AccessaryEnchantTable", I(mr, "Grade")), "UpgradePoint"));
+			bool mix = t.m_ItemType == 5 && I(tr, "MaxExp") == 0, cubic = t.m_ItemType == 3;
+			// an accessory or cubic, as the level-up panel shows it: cost and exp from the enchant row of the target's grade (a cubic's level),
+			// in the column of the material's; an accessory of another enchant limit gives a third, another cubic an eleventh
+			string table = cubic ? "CubicEnchantTable" : "AccessaryEnchantTable";
+			int grade = cubic ? t.m_byReinforceLv : I(tr, "Grade"), col = cubic ? m.m_byReinforceLv : I(mr, "Grade");
+			var er = Row(table, grade);
+			if (!Pay(a, "Point", t.m_ItemType == 5 ? I(tr, mix ? "MixCost" : "ReinforceCost") : I(er, "Cost" + col.ToString("00")))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
+			DeleteItem(a, m);
+			t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp")
+				: I(er, "Grade" + col.ToString("00")) / (cubic ? (m.m_RecKey == t.m_RecKey ? 1 : 11) : (I(mr, "EnchantLimit") == I(tr, "EnchantLimit") ? 1 : 3)));
 			s2c.ResultEnchantItem(h, R, 0, target, (short)(mix ? 6 : 0));
-			var up = t.m_ItemType == 5 && (mix || t.m_Exp >= I(tr, "MaxExp")) ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null;
-			if (up != null)
-			{
-				t.m_RecKey = (short)I(up, "Key"); t.m_Exp = 0;
-				return s2c.InformChangeItemRecord(h, R, target, material, t.m_RecKey, true);
-			}
-			return s2c.InformChangeItemExp(h, R, target, material, t.m_Exp);
+			// full exp: a spirit becomes its upgrade, an accessory its enchant target, a cubic goes up a level while its table has one
+			var up = t.m_ItemType == 5 ? (mix || t.m_Exp >= I(tr, "MaxExp") ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null)
+				: !cubic && t.m_Exp >= I(er, "UpgradePoint") ? Table("AccessaryTable").FirstOrDefault(r => S(r, "ID") == S(tr, "EnchantTaget") && r != tr) : null;
+			bool levelUp = cubic && t.m_Exp >= I(er, "UpgradePoint") && Row(table, grade + 1) != null;
+			if (up != null || levelUp) t.m_Exp = 0;
+			s2c.InformChangeItemExp(h, R, target, material, t.m_Exp);
+			if (levelUp) return s2c.InformChangeItemGrade(h, R, target, material, ++t.m_byReinforceLv);
+			if (up == null) return true;
+			t.m_RecKey = (short)I(up, "Key");
+			return s2c.InformChangeItemRecord(h, R, target, material, t.m_RecKey, t.m_ItemType == 5);
 		}
 
 		// Gives a table reward named by ID (or a currency word) to the account.

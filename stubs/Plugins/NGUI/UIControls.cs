@@ -160,12 +160,15 @@ public class UIButtonMessage : MonoBehaviour
 	}
 }
 
-/// <summary>Nothing is clipped: every point is visible.</summary>
+/// <summary>Clips to a clipSize area centred on the panel once the scene gives one; without, every point is visible.</summary>
 public class UIPanel : MonoBehaviour
 {
+	public Vector2 clipSize;
+
 	public bool IsVisible(Vector3 worldPos)
 	{
-		return true;
+		Vector3 p = worldPos - transform.position;
+		return clipSize.x <= 0f || (Mathf.Abs(p.x) * 2f <= clipSize.x && Mathf.Abs(p.y) * 2f <= clipSize.y);
 	}
 }
 

@@ -189,8 +189,8 @@ public class CyronexOAuthManager : SignInStandIn
 
 public class KakaoManager : SignInStandIn
 {
-	// The signed-in local user (set by the player): id, nickname, and friends' ids separated by commas.
-	public static string localUserId = "1000001", localUserNickname = "Player", localUserFriends = "";
+	// The signed-in local user (set by the player): id, nickname, friends' ids who play and who don't yet, separated by commas.
+	public static string localUserId = "1000001", localUserNickname = "Player", localUserFriends = "", localUserInvitable = "";
 
 	static KakaoManager instance_;
 	public static KakaoManager Instance
@@ -222,12 +222,13 @@ public class KakaoManager : SignInStandIn
 
 	internal static object Friends()
 	{
-		return new
-		{
-			app_friends_info = localUserFriends.Split(',').Select(id => id.Trim()).Where(id => id != "")
-				.Select(id => new { user_id = id, nickname = id, friend_nickname = "", profile_image_url = "", message_blocked = false }),
-			friends_info = new object[0]
-		};
+		return new { app_friends_info = FriendsOf(localUserFriends), friends_info = FriendsOf(localUserInvitable) };
+	}
+
+	static object FriendsOf(string ids)
+	{
+		return ids.Split(',').Select(id => id.Trim()).Where(id => id != "")
+			.Select(id => new { user_id = id, nickname = id, friend_nickname = "", profile_image_url = "", message_blocked = false });
 	}
 
 	public string init(string clientId, string clientSecret) { return Success; }

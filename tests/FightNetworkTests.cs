@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// The fight against another player (issue 14, jobs E2, E4, E9, E13) and the AI opponent (E5), hack reporting (issue 16, H1).
+// The stand-in server plays the other player of a friend match.
+public class FightNetworkTests
+{
+	// Into the lobby, past its tutorial and event notice.
+	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2");
+
+	// A friend challenge through the pick room into the fight, past the fight's tutorial.
+	static readonly string[] FriendFight = Lobby.Then("send LobbyMgr VsTab true", "wait 2",
+		"send FriendListUI(Clone) VsBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
+		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial");
+
+	static string RunAs(string user, string friends, params string[] lines)
+	{
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		var output = new StringWriter();
+		try {
+			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user, Friends = friends },
+				new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
+		}
+		finally {
+			Directory.Delete(persistent, true);
+		}
+		return output.ToString();
+	}
+
+	static string Friend(params string[] more) { return RunAs("1000001", "2000001,2000002", FriendFight.Then(more)); }
+
+	// What each `show` printed, in order.
+	static string[] Shows(string output) { return output.Split("\nscene ").Skip(1).ToArray(); }
+
+	[Fact]
+	public void E2_BothSidesReadyThenTheRoundClockRuns()
+	{
+		string[] s = Shows(Friend("wait 3", "show", "wait 5", "show"));
+		Assert.Contains("Prefab_ReadyEffect(Clone)", s[0]);
+		Assert.True(FightSceneMgr.instance.m_bEnemyStart);
+		Assert.Contains("m_TimeImage0  UISprite.spriteName=\"ff_fight_mode_text_num_9\"", s[0]);   // 99 while both get ready
+		Assert.DoesNotContain("m_TimeImage0  UISprite.spriteName=\"ff_fight_mode_text_num_9\"", s[1]);
+	}
+
+	[Fact]
+	public void E4_TheOtherFighterActsOnTheRelayedReports()
+	{
+		Friend("wait 8", "send PadDirect _CheckButton -200,0,0", "wait 1");
+		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
+		Assert.False(e.bControl);
+		Assert.Equal(enAniCode.Move_Back, p.GetLastAniTag());
+		Assert.Equal(enAniCode.Move_Back, e.GetLastAniTag());
+		Assert.True(e.transform.position.x > 2f);   // it walked back, away from the player, from 1.5
+	}
+
+	// An AI stage fight from the lobby (a region first: the game-mode panel needs one).
+	static readonly string[] AiFight = {
+		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
+		"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
+		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
+		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "send FightSceneMgr CloseTutorial", "wait 8" };
+
+	// The AI drives the enemy only. (Its moves are random; on blank fighters it stands still in some runs, so where it goes is not asserted.)
+	[Fact]
+	public void E5_TheAiDrivesTheEnemyOnly()
+	{
+		Play.Run(Lobby.Then(AiFight));
+		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
+		Assert.True(MyInfoMgr.instance.m_bGamePlay);
+		Assert.True(e.GetComponent<PlayerAIScript>().enabled);
+		Assert.False(p.GetComponent<PlayerAIScript>().enabled);
+	}
+
+	// An energy drink (SP) and a health drink bought in the shop, then used in an AI stage fight.
+	[Fact]
+	public void E9_ItemsBoughtInTheShopAreUsedInTheFight()
+	{
+		string[] s = Shows(Play.Run(Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
+			"send m_ItemObjList2 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2").Then(AiFight).Then(
+			"show", "send m_HpItemListPanel/UseItem(Clone) Btn1", "send m_SpItemListPanel/UseItem(Clone) Btn1", "wait 2", "show")));
+		Assert.Contains("m_SpItemListPanel/UseItem(Clone)/m_ItemCount  UILabel.text=\"2\"", s[0]);
+		Assert.Contains("m_HpItemListPanel/UseItem(Clone)/m_ItemCount  UILabel.text=\"1\"", s[0]);
+		Assert.DoesNotContain("m_SpItemListPanel", s[1]);   // used: the list closes
+		Assert.Equal(1, MyInfoMgr.instance.FoodItemList[44].m_iCount);
+		Assert.Equal(500f, FightSceneMgr.instance.ScrPlayer.ScrGaugeBar.GetCurSP());
+		// health is full: the health drink is refused and kept
+		Assert.Contains("m_HpItemListPanel/UseItem(Clone)", s[1]);
+		Assert.Equal(1, MyInfoMgr.instance.FoodItemList[1].m_iCount);
+	}
+
+	// A ladder match of a guild leader ends (by time) on the world-league result, which offers to invite the opponent.
+	static readonly string[] Ladder = Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1",
+		"send m_PanelList8 FindUserBtn", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
+		"send FightSceneMgr CloseTutorial", "wait 115", "show");
+
+	[Fact]
+	public void E13_GuildInviteIsOfferedAfterALadderMatch()
+	{
+		string o = RunAs("tora", "", Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
+		string[] s = Shows(o);
+		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
+		// the stand-in opponent is no player the server knows: the invite fails
+		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
+		Assert.Contains("MessageBoxE(Clone)/m_Text  UILabel.text=\"No such name.\"", s[1]);
+		// a player in no guild is not offered it
+		Assert.DoesNotContain("m_GuildInviteBtn", Shows(Play.Run(Ladder.Then()))[0]);
+	}
+
+	[Fact]
+	public void H1_RootingIsCheckedWhenTheFightStarts()
+	{
+		string o = Friend("wait 0.5");
+		Assert.DoesNotContain("CheckRooting", o);
+		o = Friend("wait 5");
+		Assert.Contains("KaKaoMgr.CheckRooting: not rooted", o);
+		Assert.False(MyInfoMgr.instance.RootingMy);
+	}
+}
