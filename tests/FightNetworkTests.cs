@@ -62,7 +62,8 @@ public class FightNetworkTests
 		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
 		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "send FightSceneMgr CloseTutorial", "wait 8" };
 
-	// The AI drives the enemy only. (Its moves are random; on blank fighters it stands still in some runs, so where it goes is not asserted.)
+	// The AI drives the enemy only. (Where it goes is not asserted: its timers run on the fight's wall clock (TableManager.GetSystemTime),
+	// which hardly moves at Speed 0, so its first random pick, a walk or a stop, holds for the whole test.)
 	[Fact]
 	public void E5_TheAiDrivesTheEnemyOnly()
 	{
@@ -101,9 +102,8 @@ public class FightNetworkTests
 		string o = RunAs("tora", "", Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
 		string[] s = Shows(o);
 		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
-		// the stand-in opponent is no player the server knows: the invite fails
+		// the opponent, Zed, is in no guild: the invite is sent (tests/RevengeTests.cs, E13)
 		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
-		Assert.Contains("MessageBoxE(Clone)/m_Text  UILabel.text=\"No such name.\"", s[1]);
 		// a player in no guild is not offered it
 		Assert.DoesNotContain("m_GuildInviteBtn", Shows(Play.Run(Ladder.Then()))[0]);
 	}

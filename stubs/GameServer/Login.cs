@@ -1,4 +1,4 @@
-// Stand-in game server: login, refresh, friends, options, memos (gift box), hearts and invites.
+// Stand-in game server: login, refresh, friends, options, memos (gift box), hearts, invites and the operator's notices.
 using System;
 using System.IO;
 using System.Linq;
@@ -27,7 +27,9 @@ namespace GameServer
 				s2c.InformMemoCount(h, R, a.Memos.Count);
 				s2c.RequestPingTest(h, R, Environment.TickCount64);
 				// the client drops its ranking on entering from the title: the friends' and own scores come again
-				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); OperatorNotices(h); }
+				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); OperatorNotice(h); }
+				if (scene == 2) OperatorPopups(a);
+				if (scene == 1) s2c.InformRevengeList(h, R, Arr(a.Revenge.Values));
 				return s2c.InformRefresh(h, R);
 			};
 			stub.RequestNeighborInfo = (h, c, ids, begin, end) =>
@@ -165,14 +167,20 @@ namespace GameServer
 			};
 		}
 
-		// What the operator has put up in data/server: Notice.txt, the scrolling notice; Popup.txt, popups (key<TAB>text<TAB>web url a line).
-		void OperatorNotices(HostID h)
+		// What the operator has put up in data/server: Notice.txt, the scrolling notice (on entering from the title);
+		// Popup.txt, popups (key<TAB>text<TAB>web url a line), each shown once to an account, in the lobby.
+		void OperatorNotice(HostID h)
 		{
-			string notice = Path.Combine(m_DataDir, "server", "Notice.txt"), popup = Path.Combine(m_DataDir, "server", "Popup.txt");
+			string notice = Path.Combine(m_DataDir, "server", "Notice.txt");
 			if (File.Exists(notice) && File.ReadAllText(notice).Trim() != string.Empty) s2c.InformNotice(h, R, File.ReadAllText(notice).Trim());
+		}
+
+		void OperatorPopups(Account a)
+		{
+			string popup = Path.Combine(m_DataDir, "server", "Popup.txt");
 			if (File.Exists(popup))
 				foreach (string[] p in File.ReadAllLines(popup).Where(l => l.Trim() != string.Empty).Select(l => l.Split('\t')))
-					s2c.InformPopup(h, R, long.Parse(p[0]), p.Length > 1 ? p[1] : string.Empty, p.Length > 2 ? p[2] : string.Empty);
+					if (a.Popups.Add(long.Parse(p[0]))) s2c.InformPopup(a.Host, R, long.Parse(p[0]), p.Length > 1 ? p[1] : string.Empty, p.Length > 2 ? p[2] : string.Empty);
 		}
 
 		const int InviteDays = 30, InviteEvent = 10, InviteRewardText = 116;	// StringTable 116: the reward's name

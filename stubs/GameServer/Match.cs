@@ -95,16 +95,17 @@ namespace GameServer
 			};
 			stub.ReportLadderMatchResult = (h, c, win, maxhp, hp) => { Account a = Acc(h); return a == null || LadderResult(a, win, 0); };
 
-			// ladder (world league) and revenge: a heart per game; the stand-in is found at once
+			// ladder (world league) and revenge: a heart per game; the stand-in is found at once and plays the seeded player
+			// LadderRival, or the one on the revenge list a revenge asks for
 			stub.RequestLadderMatch = (h, c, revenge, id, charkey, dress, sub) =>
 			{
 				Account a = Acc(h);
-				if (a == null || a.Hearts <= 0 || !a.LadderOn) return s2c.ResultLadderMatch(h, R, 1, false, revenge, charkey, dress, sub);
+				if (a == null || a.Hearts <= 0 || !a.LadderOn || revenge && !a.Revenge.ContainsKey(id)) return s2c.ResultLadderMatch(h, R, 1, false, revenge, charkey, dress, sub);
 				Hearts(a, -1);
 				a.Mode = 5; a.Char = charkey;
 				// who fights whom first: the result takes the client to the pick room at once
-				InformMatch(a, string.IsNullOrEmpty(id) ? "standin" : id, true);
-				s2c.InformLadderMatchUserID(h, R, string.IsNullOrEmpty(id) ? "standin" : id);
+				InformMatch(a, revenge ? id : LadderRival, true);
+				s2c.InformLadderMatchUserID(h, R, a.Rival);
 				return s2c.ResultLadderMatch(h, R, 0, false, revenge, charkey, dress, sub);
 			};
 			stub.RequestConfirmLadderMatch = (h, c, id, confirm, charkey, dress, sub) =>
@@ -134,8 +135,15 @@ namespace GameServer
 			};
 			stub.RequestWorldGetMedal = (h, c) => GetMedal(Acc(h), true);
 			stub.RequestRegionGetMedal = (h, c) => GetMedal(Acc(h), false);
-			stub.RequestRevengeRemove = (h, c, id) => { s2c.InformDeleteRevenge(h, R, id); return s2c.ResultRevengeRemove(h, R, 0); };
-			stub.RequestRevengeTakeHeart = (h, c, id) => { Account a = Acc(h); if (a != null) Hearts(a, 1); return s2c.ResultRevengeTakeHeart(h, R, a != null ? 0 : 1, id, true); };
+			stub.RequestRevengeRemove = (h, c, id) => { Account a = Acc(h); bool ok = a != null && a.Revenge.Remove(id); if (ok) s2c.InformDeleteRevenge(h, R, id); return s2c.ResultRevengeRemove(h, R, ok ? 0 : 1); };
+			// the heart a revenge won is taken once; the row stays, to be fought again
+			stub.RequestRevengeTakeHeart = (h, c, id) =>
+			{
+				Account a = Acc(h);
+				bool ok = a != null && a.Revenge.TryGetValue(id, out revenge_info r) && r.m_TakeHeart;
+				if (ok) { Hearts(a, 1); a.Revenge[id].m_TakeHeart = false; }
+				return s2c.ResultRevengeTakeHeart(h, R, ok ? 0 : 1, id, false);
+			};
 
 			// tournament: a punch per entry; the room fills with the stand-in at once
 			stub.RequestOpenTournament = (h, c, league) =>
@@ -193,6 +201,7 @@ namespace GameServer
 		}
 
 		short m_StandInChar;
+		const string LadderRival = "zed";	// the seeded player (no guild) a ladder search finds
 		const short SeasonReward = 4000;	// the tournament season reward (RankRewardTable ID) whose eggs wait to be drawn
 
 
@@ -204,6 +213,7 @@ namespace GameServer
 		bool InformMatch(Account a, string otherId, bool ladder)
 		{
 			m_StandInChar = RandomChar();
+			a.Rival = otherId;
 			match_info other = StandInInfo(m_StandInChar);
 			other.m_UserID = otherId;
 			if (m_Accounts.TryGetValue(otherId, out Account f)) { other.m_Nickname = f.Info.m_Nickname; other.m_PhotoUrl = other.m_Image_url = f.Info.m_Image_url; }
@@ -224,9 +234,21 @@ namespace GameServer
 			Give(a, "Point", point);
 			a.Mode = 0;
 			if (a.Chars.TryGetValue(a.Char, out char_info ch)) { ch.m_LadderPlayCount++; s2c.InformLadderPlayCount(a.Host, R, a.Char, ch.m_LadderPlayCount); }
+			// the winner goes on the loser's revenge list; beating one on the list wins the revenge: a heart to take
+			if (!win) a.Revenge[a.Rival] = RevengeRow(a.Rival);
+			else if (a.Revenge.TryGetValue(a.Rival, out revenge_info rv)) rv.m_TakeHeart = true;
+			s2c.InformRevengeList(a.Host, R, Arr(a.Revenge.Values));
 			s2c.InformMatchEnd(a.Host, R, point, 0, true, 1, l.m_iScore, add, 0, 0, 0, 1);
 			LadderRanking(a);
 			return s2c.InformUserLadder(a.Host, R, l.m_iMaxLadderRank, l, 0f);
+		}
+
+		// A revenge list row: the stand-in plays any rival, so it is always online.
+		revenge_info RevengeRow(string id)
+		{
+			var l = m_Accounts.TryGetValue(id, out Account f) ? f.Ladder : new ladder_info();
+			return new revenge_info { m_ID = id, m_NickName = f?.Info.m_Nickname ?? id, m_PhotoUrl = f?.Info.m_Image_url ?? string.Empty, m_Online = true, m_Rank = l.m_iMaxLadderRank,
+				m_LadderPoint = l.m_iScore, m_GoldMedal = l.m_iGoldMedal, m_SilverMedal = l.m_iSilverMedal, m_BronzeMedal = l.m_iBronzeMedal, m_LastWeekRanking = l.m_iLastWeekRanking, m_Region = l.m_iRegion };
 		}
 
 		// The world ladder ranking (region 0) and the player's region's: the accounts and two stand-in rivals of that region, best first.

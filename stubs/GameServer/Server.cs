@@ -28,10 +28,13 @@ namespace GameServer
 		public HashSet<string> Coupons = new HashSet<string>();	// coupons used
 		public Dictionary<string, DateTime> Invites = new Dictionary<string, DateTime>();	// Kakao friends invited to the game, and when
 		public int InviteCount;	// invites sent (a friend invited again counts again)
+		public HashSet<long> Popups = new HashSet<long>();	// the operator's popups shown
+		public Dictionary<string, revenge_info> Revenge = new Dictionary<string, revenge_info>();	// who beat this player in the ladder, by ID
 		public HostID Host = Server.None;
 		// current match: mode (1 AI survival, 2 time attack, 3 practice, 4 user, 5 ladder, 6 tournament), stage, char, score
 		public int Mode, Stage, Score;
 		public short Char;
+		public string Rival;	// the other player's ID
 	}
 
 	public partial class Server

@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Revenge (issue 13, job D11) and the guild invite of the defeated opponent (issue 14, E13): the ladder search finds the
+// seeded player Zed (no guild), the stand-in plays him, and a ladder match ends by time in a loss.
+public class RevengeTests
+{
+	// As the guild master Tora (region set): a lost ladder match, on to its world-league result.
+	static readonly string[] LostLadder = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2",
+		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3",
+		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial", "wait 115");
+
+	// Back in the lobby, the ladder panel's revenge tab.
+	static readonly string[] RevengeTab = { "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 TabBtn2 true", "wait 2" };
+
+	static string Tora(params string[] lines)
+	{
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		var output = new StringWriter();
+		try {
+			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "tora" }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
+		}
+		finally {
+			Directory.Delete(persistent, true);
+		}
+		return output.ToString();
+	}
+
+	static string[] Shows(string output) { return output.Split("\nscene ").Skip(1).ToArray(); }
+
+	const string Row = "m_RevengeListPanel/RevengeListUI(Clone)";
+
+	[Fact]
+	public void D11_TheWinnerIsListedAndARevengeLoadsTheFight()
+	{
+		string[] s = Shows(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then("show",
+			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3", "show",
+			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "show")));
+		Assert.StartsWith("LobbyScene", s[0]);
+		Assert.Contains(Row + "/m_NameText  UILabel.text=\"Zed\"", s[0]);
+		Assert.Contains(Row + "/m_AreaText  UILabel.text=\"Hill Town\"", s[0]);
+		Assert.StartsWith("Room", s[1]);
+		Assert.Matches("^L?Scene\\d", s[2]);
+		Assert.Contains("TagetUI/m_PlayerName  UILabel.text=\"Zed\"", s[2]);
+	}
+
+	// A second revenge on the same player within 30 s is refused (box 725); a row deleted leaves the list.
+	[Fact]
+	public void D11_RevengeAgainTooSoonIsRefusedAndARowIsDeleted()
+	{
+		string[] s = Shows(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then(
+			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3",
+			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial", "wait 5",
+			"send FightSceneMgr MatchGiveUpBtn", "wait 8").Then(RevengeTab).Then(
+			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "show", "send MessageBoxA(Clone) Btn1",
+			"send RevengeListUI(Clone) DeleteListBtn", "wait 1", "show")));
+		Assert.Contains(Row + "/m_NameText  UILabel.text=\"Zed\"", s[0]);   // lost again by giving up: still listed
+		Assert.Matches("MessageBoxA\\(Clone\\)/m_Text  UILabel.text=\"\\d+Message 725.\"", s[0]);
+		Assert.StartsWith("LobbyScene", s[0]);
+		Assert.DoesNotContain("RevengeListUI(Clone)", s[1]);
+	}
+
+	// The opponent is a player in no guild: the master's invite from the result screen is sent and waits for him.
+	[Fact]
+	public void E13_TheDefeatedOpponentIsInvited()
+	{
+		string[] s = Shows(Tora(LostLadder.Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show")));
+		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
+		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
+		Assert.DoesNotContain("MessageBoxE(Clone)", s[1]);
+	}
+}
