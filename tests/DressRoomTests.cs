@@ -5,15 +5,12 @@ using Xunit;
 public class DressRoomTests
 {
 	// Into the lobby past the first-run tutorial and event notice, then the inventory (character 1 selected).
-	static readonly string[] Inven = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2",
-		"send LobbyMgr InvenBtn", "wait 2");
+	static readonly string[] Inven = Play.Lobby.Then("send LobbyMgr InvenBtn", "wait 2");
 	// The dress room of character 1: outfit tiles #1 Basic (free), #2 Street Suit (3,000), #3 Champion Suit (9,000);
 	// after DressTab2, sub-dress tiles #1 Red Cape (2,000), #2 Blue Scarf (500, a special socket for 30 medals).
 	static readonly string[] Room = Inven.Then("send m_PanelList14 DressBtn", "wait 5");
 	static readonly string[] BuyChampion = { "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2" };
 
-	static string Screen(string output) { return output.Substring(output.LastIndexOf("scene ", StringComparison.Ordinal)); }
-	static string Shown(params string[] lines) { return Screen(Play.Run(lines.Then("show"))); }
 	const string Selected = "m_SelectImage  UISprite.spriteName=\"ff_main_fight_costume_shop_select_border\"";
 	static string Tile(string name) { return "m_ItemNAmeText  UILabel.text=\"" + name + "\""; }
 	// A costume tile's lines from its name to the next tile's name (its selection image comes after its name).
@@ -47,12 +44,12 @@ public class DressRoomTests
 	[Fact]
 	public void BuyingACharacterIsRefusedWhenMedalsAreShortThenSucceeds()
 	{
-		string refused = Shown(Inven.Then("send 3 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
+		string refused = Play.Shown(Inven.Then("send 3 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", refused);
 		Assert.Contains("m_PanelList14/m_UpBtn  UISprite.spriteName=\"btn_inven_char_buy_normal\"", refused);
 		Assert.Contains("LobbyMgr/m_CashLabel  UILabel.text=\"50\"", refused);
 
-		string bought = Shown(Inven.Then("send 2 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
+		string bought = Play.Shown(Inven.Then("send 2 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
 		Assert.Contains("m_PanelList14/m_NameImage  UISprite.spriteName=\"ff_main_fight_text_character_Ch_2\"", bought);
 		Assert.Contains("m_PanelList14/m_UpBtn  UISprite.spriteName=\"btn_inven_costume_levelup_normal\"", bought);
 		Assert.Contains("LobbyMgr/m_CashLabel  UILabel.text=\"10\"", bought);
@@ -62,14 +59,14 @@ public class DressRoomTests
 	[Fact]
 	public void BuyingACostumeThenTooFewPointsOpensTheGoldShop()
 	{
-		string screen = Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+		string screen = Play.Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
 			"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1"));
 		Assert.Contains("m_PointLabel  UILabel.text=\"7,000\"", screen);
 		Assert.Contains("m_Btn  UISprite.spriteName=\"btn_costume_levelup_normal\"", screen);   // the bought suit now offers a level-up
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", screen);
 		Assert.DoesNotContain("RoomMgr/m_CoinShop\n", screen.Replace("\r", ""));
 
-		string shop = Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+		string shop = Play.Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
 			"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 1"));
 		Assert.Contains("RoomMgr/m_CoinShop\n", shop.Replace("\r", ""));
 	}
@@ -102,11 +99,11 @@ public class DressRoomTests
 		string[] bought = Room.Then(BuyChampion).Then("send DressTab2 OnClick", "wait 1",
 			"send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
 			"send m_DressItemObj(Clone)#1 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 OnClick", "wait 2");
-		string socket = Shown(bought.Then("send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
+		string socket = Play.Shown(bought.Then("send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
 		Assert.Contains("m_OptionLabe2  UILabel.text=", socket);
 		Assert.Contains("m_CashLabel  UILabel.text=\"20\"", socket);
 
-		string screen = Shown(bought.Then("send DressTab1 OnClick", "wait 1", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1",
+		string screen = Play.Shown(bought.Then("send DressTab1 OnClick", "wait 1", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1",
 			"send MessageBoxA(Clone) Btn1", "wait 2", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1"));
 		Assert.Contains("m_LevelText  UILabel.text=\"1\"", screen);
 		Assert.Contains("m_PriceText  UILabel.text=\"1,000\"", screen);

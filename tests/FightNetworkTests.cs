@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -7,37 +5,17 @@ using Xunit;
 // The stand-in server plays the other player of a friend match.
 public class FightNetworkTests
 {
-	// Into the lobby, past its tutorial and event notice.
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2");
-
 	// A friend challenge through the pick room into the fight, past the fight's tutorial.
-	static readonly string[] FriendFight = Lobby.Then("send LobbyMgr VsTab true", "wait 2",
+	static readonly string[] FriendFight = Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2",
 		"send FriendListUI(Clone) VsBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
 		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial");
 
-	static string RunAs(string user, string friends, params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user, Friends = friends },
-				new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
-
-	static string Friend(params string[] more) { return RunAs("1000001", "2000001,2000002", FriendFight.Then(more)); }
-
-	// What each `show` printed, in order.
-	static string[] Shows(string output) { return output.Split("\nscene ").Skip(1).ToArray(); }
+	static string Friend(params string[] more) { return Play.Run(new Player.Options { Friends = "2000001,2000002" }, FriendFight.Then(more)); }
 
 	[Fact]
 	public void E2_BothSidesReadyThenTheRoundClockRuns()
 	{
-		string[] s = Shows(Friend("wait 3", "show", "wait 5", "show"));
+		string[] s = Play.Screens(Friend("wait 3", "show", "wait 5", "show"));
 		Assert.Contains("Prefab_ReadyEffect(Clone)", s[0]);
 		Assert.True(FightSceneMgr.instance.m_bEnemyStart);
 		Assert.Contains("m_TimeImage0  UISprite.spriteName=\"ff_fight_mode_text_num_9\"", s[0]);   // 99 while both get ready
@@ -67,7 +45,7 @@ public class FightNetworkTests
 	[Fact]
 	public void E5_TheAiDrivesTheEnemyOnly()
 	{
-		Play.Run(Lobby.Then(AiFight));
+		Play.Run(Play.Lobby.Then(AiFight));
 		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
 		Assert.True(MyInfoMgr.instance.m_bGamePlay);
 		Assert.True(e.GetComponent<PlayerAIScript>().enabled);
@@ -78,7 +56,7 @@ public class FightNetworkTests
 	[Fact]
 	public void E9_ItemsBoughtInTheShopAreUsedInTheFight()
 	{
-		string[] s = Shows(Play.Run(Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
+		string[] s = Play.Screens(Play.Run(Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
 			"send m_ItemObjList2 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2").Then(AiFight).Then(
 			"show", "send m_HpItemListPanel/UseItem(Clone) Btn1", "send m_SpItemListPanel/UseItem(Clone) Btn1", "wait 2", "show")));
 		Assert.Contains("m_SpItemListPanel/UseItem(Clone)/m_ItemCount  UILabel.text=\"2\"", s[0]);
@@ -92,20 +70,20 @@ public class FightNetworkTests
 	}
 
 	// A ladder match of a guild leader ends (by time) on the world-league result, which offers to invite the opponent.
-	static readonly string[] Ladder = Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1",
+	static readonly string[] Ladder = Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1",
 		"send m_PanelList8 FindUserBtn", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
 		"send FightSceneMgr CloseTutorial", "wait 115", "show");
 
 	[Fact]
 	public void E13_GuildInviteIsOfferedAfterALadderMatch()
 	{
-		string o = RunAs("tora", "", Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
-		string[] s = Shows(o);
+		string o = Play.Run(new Player.Options { UserId = "tora" }, Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
+		string[] s = Play.Screens(o);
 		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
 		// the opponent, Zed, is in no guild: the invite is sent (tests/RevengeTests.cs, E13)
 		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
 		// a player in no guild is not offered it
-		Assert.DoesNotContain("m_GuildInviteBtn", Shows(Play.Run(Ladder.Then()))[0]);
+		Assert.DoesNotContain("m_GuildInviteBtn", Play.Screens(Play.Run(Ladder.Then()))[0]);
 	}
 
 	[Fact]

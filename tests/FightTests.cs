@@ -11,13 +11,10 @@ public class FightTests
 		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
 		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12");
 
-	// What each `show` printed, in order.
-	static string[] Shows(string output) { return output.Split("\nscene ").Skip(1).ToArray(); }
-
 	[Fact]
 	public void AiStageMatchEndsByTimeOnTheResultScreenAndGoesBackToTheLobby()
 	{
-		string[] s = Shows(Play.Run(ToFight.Then("show", "send FightSceneMgr CloseTutorial", "wait 3", "show",
+		string[] s = Play.Screens(Play.Run(ToFight.Then("show", "send FightSceneMgr CloseTutorial", "wait 3", "show",
 			"wait 115", "show", "send FightSceneMgr AiMatchEnd", "wait 8", "show")));
 		Assert.Contains("FightSceneMgr/m_Tutorial", s[0]);
 		Assert.Equal(2, s[0].Split('\n').Count(l => l.EndsWith("Android.unity3d(Clone)")));   // both fighters entered
@@ -33,7 +30,7 @@ public class FightTests
 	[Fact]
 	public void PauseMenuStopsTheClockAndShowsTheCommandList()
 	{
-		string[] s = Shows(Play.Run(ToFight.Then("send FightSceneMgr MenuShow", "show",   // refused: the intro cut-scene runs
+		string[] s = Play.Screens(Play.Run(ToFight.Then("send FightSceneMgr MenuShow", "show",   // refused: the intro cut-scene runs
 			"send FightSceneMgr CloseTutorial", "wait 6", "send FightSceneMgr MenuShow", "wait 5", "show",
 			"send FightSceneMgr CommandShow", "send FightSceneMgr CommandTab2 true", "show",
 			"send FightSceneMgr CommandClose", "send FightSceneMgr MenuClose", "wait 2", "show")));
@@ -59,7 +56,7 @@ public class FightTests
 	[Fact]
 	public void GivingUpGoesBackToTheLobbyAndTheTutorialShowsOnlyOnce()
 	{
-		string[] s = Shows(Play.Run(ToFight.Then("send FightSceneMgr CloseTutorial", "wait 6", "send FightSceneMgr MatchGiveUpBtn", "wait 8", "show",
+		string[] s = Play.Screens(Play.Run(ToFight.Then("send FightSceneMgr CloseTutorial", "wait 6", "send FightSceneMgr MatchGiveUpBtn", "wait 8", "show",
 			"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
 			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "show")));
 		Assert.StartsWith("LobbyScene", s[0]);

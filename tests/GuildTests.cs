@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -7,27 +5,14 @@ using Xunit;
 // and Mina members, Nova and Pico asking to join), "mina" (a guild season reward waits) and "rookie" (Tigers' invitation waits).
 public class GuildTests
 {
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2");
 	static readonly string[] Manage = { "send LobbyMgr BtnMyGuild", "wait 2", "send m_PanelList19 BtnData", "wait 1", "send m_PanelList19/m_Popup0 BtnManagement true", "wait 1" };
 	static readonly string[] Create = { "send m_PanelList19 BtnCreate", "wait 1", "send GuildPopup(Clone)/m_Input0 OnInput Lions", "send GuildPopup(Clone) InputCreate", "send GuildPopup(Clone) BtnCreate", "wait 2" };
 	static readonly string[] Disband = { "send m_PanelList19 BtnWithdrawal", "wait 1", "send GuildPopup(Clone)/m_Input2 OnInput LEAVE", "send GuildPopup(Clone) BtnWithdrawal", "wait 2" };
 	const string Panel = "LobbyMgr/m_PanelList19/", Box = "UI Root/Camera/MessageBoxE(Clone)/m_Text  UILabel.text=";
 
-	// The Player signed in as the given user: what it printed.
-	static string As(string user, params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "guild-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user }, new StringReader(string.Join("\n", Lobby.Then(lines)) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
+	// The Player signed in as the given user, into the lobby: what it printed.
+	static string As(string user, params string[] lines) => Play.Run(new Player.Options { UserId = user }, Play.Lobby.Then(lines));
 
-	static string Last(string output) => output.Substring(output.LastIndexOf("\nscene "));
 	static string Label(string path, string text) => path + "  UILabel.text=\"" + text + "\"";
 	static int Count(string output, string line) => output.Split('\n').Count(l => l == line);
 
@@ -41,7 +26,7 @@ public class GuildTests
 		foreach (string nick in new[] { "Tora", "Kenji", "Mina" })
 			Assert.Contains(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", nick), my);
 		foreach (string name in new[] { "Tigers", "Falcons", "Wolves" })
-			Assert.Contains(Label(Panel + "m_ListPanel1/GuildListItemAll(Clone)/m_TextName", name), Last(o));
+			Assert.Contains(Label(Panel + "m_ListPanel1/GuildListItemAll(Clone)/m_TextName", name), Play.Screens(o).Last());
 	}
 
 	[Fact]
@@ -70,8 +55,8 @@ public class GuildTests
 			"send m_PanelList19 BtnJoinRequestCancel", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show");
 		string asked = o.Substring(0, o.LastIndexOf("\nscene "));
 		Assert.Contains(Panel + "m_BtnJoinRequestCancel\n", asked);
-		Assert.DoesNotContain(Panel + "m_BtnJoinRequestCancel\n", Last(o));
-		Assert.Contains(Panel + "m_BtnJoinRequest\n", Last(o));
+		Assert.DoesNotContain(Panel + "m_BtnJoinRequestCancel\n", Play.Screens(o).Last());
+		Assert.Contains(Panel + "m_BtnJoinRequest\n", Play.Screens(o).Last());
 	}
 
 	[Fact]
@@ -81,10 +66,10 @@ public class GuildTests
 			"send m_PanelList19/m_Popup4 BtnCancel", "wait 2", "send GuildListItemRequestJoin(Clone) BtnInfo", "wait 1", "send m_PanelList19/m_Popup4 BtnAccept", "wait 2", "show"));
 		string request = Panel + "m_Popup3/m_List/GuildListItemRequestJoin(Clone)/m_TextName";
 		Assert.Contains(Label(request, "Nova"), o.Substring(0, o.LastIndexOf("\nscene ")));
-		Assert.DoesNotContain(Label(request, "Nova"), Last(o));
-		Assert.DoesNotContain(Label(request, "Pico"), Last(o));
-		Assert.Contains(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", "Pico"), Last(o));
-		Assert.Contains(Label(Panel + "m_TextUserCountValue", "4 members"), Last(o));
+		Assert.DoesNotContain(Label(request, "Nova"), Play.Screens(o).Last());
+		Assert.DoesNotContain(Label(request, "Pico"), Play.Screens(o).Last());
+		Assert.Contains(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", "Pico"), Play.Screens(o).Last());
+		Assert.Contains(Label(Panel + "m_TextUserCountValue", "4 members"), Play.Screens(o).Last());
 	}
 
 	[Fact]
@@ -92,8 +77,8 @@ public class GuildTests
 	{
 		string o = As("rookie", "show", "send GuildPopup(Clone) BtnInviteAccept", "wait 2", "show");
 		Assert.Contains(Label("UI Root/Camera/GuildPopup(Clone)/m_TextInviteRequest", "Tigers invites you to join."), o);
-		Assert.Contains(Label(Panel + "m_TextTitleName", "Tigers"), Last(o));
-		Assert.Contains(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", "Rookie"), Last(o));
+		Assert.Contains(Label(Panel + "m_TextTitleName", "Tigers"), Play.Screens(o).Last());
+		Assert.Contains(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", "Rookie"), Play.Screens(o).Last());
 	}
 
 	[Fact]
@@ -147,7 +132,7 @@ public class GuildTests
 		string o = As("tora", "send LobbyMgr BtnMyGuild", "wait 2", "send m_PanelList19 BtnData", "wait 1", "show", "send m_PanelList19/m_Popup0 BtnSeason true", "wait 1", "show",
 			"send m_PanelList19/m_Popup0 BtnManagement true", "wait 1", "show");
 		string points = Panel + "m_Popup0/m_ListPanel0/GuildListItemContribute(Clone)/m_TextNumber";
-		string[] shows = o.Split("\nscene ");
+		string[] shows = Play.Screens(o);
 		Assert.True(shows[^3].IndexOf(Label(points, "900")) < shows[^3].IndexOf(Label(points, "700")) && shows[^3].Contains(Label(points, "500")));
 		Assert.Contains(Label(points, "100"), shows[^2]);
 		Assert.Contains(Label(Panel + "m_Popup0/m_TextLevelValue", "Lv.2"), shows[^1]);
@@ -170,7 +155,7 @@ public class GuildTests
 	{
 		string o = As("mina", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
 			"send LobbyMgr GameStart", "wait 2", "send m_PanelList8 BtnGuild true", "wait 2", "show");
-		string[] shows = o.Split("\nscene ");
+		string[] shows = Play.Screens(o);
 		Assert.Contains(Label("UI Root/Camera/PopupReward(Clone)/m_TextMessage1", "Top ten percent"), shows[^3]);
 		Assert.Contains("UISprite.spriteName=\"egg", shows[^2]);
 		Assert.DoesNotContain("PopupReward(Clone)", shows[^1]);
@@ -187,7 +172,7 @@ public class GuildTests
 		string o = As("1000001", "send LobbyMgr BtnGuildJoin", "wait 2", "send m_PanelList19 BtnCreate", "wait 1", "send GuildPopup(Clone)/m_Input0 OnInput ab",
 			"send GuildPopup(Clone) InputCreate", "show", "send GuildPopup(Clone)/m_Input0 OnInput !cd", "send GuildPopup(Clone) InputCreate", "send GuildPopup(Clone) BtnCreate", "wait 0.5", "show",
 			"send GuildPopup(Clone)/m_Input0 OnInput \b\b\b\b\bTigers", "send GuildPopup(Clone) InputCreate", "send GuildPopup(Clone) BtnCreate", "wait 0.5", "show");
-		string[] shows = o.Split("\nscene ");
+		string[] shows = Play.Screens(o);
 		Assert.Contains("GuildPopup(Clone)/m_ImgDisableCreate\n", shows[^3]);
 		Assert.DoesNotContain("GuildPopup(Clone)/m_BtnCreate\n", shows[^3]);
 		Assert.Contains(Box, shows[^2]);
@@ -195,9 +180,9 @@ public class GuildTests
 		Assert.Equal(3, Count(shows[^1], Panel + "m_ListPanel1/GuildListItemAll(Clone)"));
 
 		o = As("1000001", new[] { "send LobbyMgr BtnGuildJoin", "wait 2" }.Then(Create).Then(Disband).Then(Create).Then(Disband).Then(Create.Take(5).ToArray()).Then("wait 0.5", "show"));
-		Assert.Contains(Box + "\"Message 712.\"", Last(o));
-		Assert.Contains(Label("LobbyMgr/m_PointLabel", "0"), Last(o));
-		Assert.DoesNotContain(Label(Panel + "m_TextTitleName", "Lions"), Last(o));
+		Assert.Contains(Box + "\"Message 712.\"", Play.Screens(o).Last());
+		Assert.Contains(Label("LobbyMgr/m_PointLabel", "0"), Play.Screens(o).Last());
+		Assert.DoesNotContain(Label(Panel + "m_TextTitleName", "Lions"), Play.Screens(o).Last());
 	}
 
 	// A closed guild refuses a join request: no pending request is left to cancel.
@@ -220,7 +205,7 @@ public class GuildTests
 			"send m_PanelList19/m_Popup0 BtnNoticeEdit", "wait 1", "send GuildEditPopup(Clone)/m_Input OnInput admin", "send GuildEditPopup(Clone) BtnApply", "wait 0.5", "show",
 			"send GuildEditPopup(Clone) BtnCancel", "send m_PanelList19/m_Popup0 BtnClose", "send m_PanelList19 BtnWithdrawal", "wait 1", "send GuildPopup(Clone)/m_Input2 OnInput bye",
 			"send GuildPopup(Clone) BtnWithdrawal", "wait 0.5", "show"));
-		string[] shows = o.Split("\nscene ");
+		string[] shows = Play.Screens(o);
 		Assert.Contains(Box + "\"No such name.\"", shows[^4]);
 		Assert.DoesNotContain(Box, shows[^3]);
 		Assert.DoesNotContain("GuildPopup(Clone)\n", shows[^3]);
@@ -238,7 +223,7 @@ public class GuildTests
 			"send GuildListItemLevelAuthority(Clone)#1 OnClick", "send m_PanelList19/m_Popup2 BtnApply", "wait 1", "show"));
 		string row = Panel + "m_Popup0/m_ListPanel1/GuildListItemManagement(Clone)/";
 		Assert.Contains(Label(row + "m_TextName", "Tora") + "\n" + Label(row + "m_TextLevel", "Leader") + "\n" + row + "m_ImgDisableBanish\n", o);
-		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"That rank cannot be given.\"", Last(o));
-		Assert.Contains(Label(row + "m_TextName", "Kenji") + "\n" + Label(row + "m_TextLevel", "Member"), Last(o));
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"That rank cannot be given.\"", Play.Screens(o).Last());
+		Assert.Contains(Label(row + "m_TextName", "Kenji") + "\n" + Label(row + "m_TextLevel", "Member"), Play.Screens(o).Last());
 	}
 }

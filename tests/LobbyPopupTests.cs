@@ -7,10 +7,8 @@ using Xunit;
 // notices. Each plays the Player from the start.
 public class LobbyPopupTests
 {
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3");
-
 	// An AI stage match (as FightTests plays it) that ends by time after one combo of `hits` (none: 0), back in the lobby.
-	static string[] Fight(int hits) => Lobby.Then(
+	static string[] Fight(int hits) => Play.Lobby.Then(
 		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send AreaListUI(Clone) OnClick",
 		"send m_PanelList16 Area02Btn", "wait 1", "send AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
 		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
@@ -19,21 +17,8 @@ public class LobbyPopupTests
 		hits > 0 ? "send FightSceneMgr SetComboScore " + hits : "wait 0", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8");
 
 	// As Play.Run, signed in with two friends who play, the Kakao friends `invite` who don't, on the data folder `data`.
-	static string Run(string invite, string data, params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, Friends = "2000001,2000002", Invite = invite, Data = data },
-				new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
-
-	static string[] Shows(string output) => output.Split("\nscene ").Skip(1).ToArray();
+	static string Run(string invite, string data, params string[] lines) =>
+		Play.Run(new Player.Options { Friends = "2000001,2000002", Invite = invite, Data = data }, lines);
 
 	// What the lines of one `show` ending in the object path hold.
 	static string[] Labels(string show, string path) =>
@@ -42,7 +27,7 @@ public class LobbyPopupTests
 	[Fact]
 	public void B23_B24_ABetterScoreShowsTheBestScoreThenTheRankUp()
 	{
-		string[] s = Shows(Run("", null, Fight(10).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
+		string[] s = Play.Screens(Run("", null, Fight(10).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
 		Assert.Equal(new[] { "UILabel.text=\"600\"" }, Labels(s[0], "m_PanelList4/m_StageScoreText"));	// 10 hits: 2000 x 3% x 10
 		Assert.Equal(new[] { "UILabel.text=\"1th\"" }, Labels(s[0], "m_PanelList4/m_RankingText"));
 		Assert.Equal(new[] { "UILabel.text=\"600\"" }, Labels(s[0], "m_PanelList4/m_TotalScore"));
@@ -58,7 +43,7 @@ public class LobbyPopupTests
 		string o = Run("", null, Fight(0).Then("show"));
 		Assert.DoesNotContain("LobbyMgr/m_PanelList4\n", o);
 		Assert.DoesNotContain("LobbyMgr/m_PanelList2\n", o);
-		string[] s = Shows(Run("", null, Fight(1).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
+		string[] s = Play.Screens(Run("", null, Fight(1).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
 		Assert.Equal(new[] { "UILabel.text=\"20\"" }, Labels(s[0], "m_PanelList4/m_StageScoreText"));	// still under both friends
 		Assert.DoesNotContain("LobbyMgr/m_PanelList2\n", s[1]);
 	}
@@ -66,7 +51,7 @@ public class LobbyPopupTests
 	[Fact]
 	public void B26_InviteCountsOnceAndTheFriendWaitsOutTheCooldown()
 	{
-		string[] s = Shows(Run("3000001,3000002", null, Lobby.Then("show", "send LobbyMgr FriendAddBtn", "wait 2", "show",
+		string[] s = Play.Screens(Run("3000001,3000002", null, Play.Lobby.Then("show", "send LobbyMgr FriendAddBtn", "wait 2", "show",
 			"send FriendAddListUI(Clone) AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
 			"send FriendAddListUI(Clone) AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",	// again: refused
 			"send LobbyMgr FriendAddBtn", "wait 2", "send LobbyMgr FriendAddBtn", "wait 2", "show")));
@@ -82,12 +67,12 @@ public class LobbyPopupTests
 	[Fact]
 	public void B27_TheTenthInvitePaysTheEventReward()
 	{
-		var lines = Lobby.Then("send LobbyMgr FriendAddBtn", "wait 2").ToList();
+		var lines = Play.Lobby.Then("send LobbyMgr FriendAddBtn", "wait 2").ToList();
 		for (int k = 1; k <= 10; k++) {
 			if (k == 10) lines.Add("show");
 			lines.AddRange(new[] { "send FriendAddListUI(Clone)#" + k + " AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2" });
 		}
-		string[] s = Shows(Run(string.Join(",", Enumerable.Range(3000001, 10)), null, lines.ToArray().Then("show", "send LobbyMgr CloseEventBox", "wait 1", "show")));
+		string[] s = Play.Screens(Run(string.Join(",", Enumerable.Range(3000001, 10)), null, lines.ToArray().Then("show", "send LobbyMgr CloseEventBox", "wait 1", "show")));
 		Assert.DoesNotContain("LobbyMgr/m_EventBox\n", s[0]);	// nine invites
 		Assert.Contains("LobbyMgr/m_EventBox\n", s[1]);
 		Assert.Equal(new[] { "UILabel.text=\"10\"" }, Labels(s[1], "LobbyMgr/m_CountText"));
@@ -107,7 +92,7 @@ public class LobbyPopupTests
 				Directory.CreateSymbolicLink(Path.Combine(data, d), Path.Combine(Player.FindData(), d));
 			File.WriteAllText(Path.Combine(data, "server", "Notice.txt"), "Server maintenance at 4 am\n");
 			File.WriteAllText(Path.Combine(data, "server", "Popup.txt"), "7\tDouble gold this weekend\thttp://localhost/event\n");
-			string[] s = Shows(Run("", data, Play.ToLobby.Then("show", "send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3", "show",
+			string[] s = Play.Screens(Run("", data, Play.ToLobby.Then("show", "send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3", "show",
 				"send MessageBoxA(Clone) Btn1", "wait 25", "show")));
 			Assert.Equal(new[] { "UILabel.text=\"Server maintenance at 4 am\"" }, Labels(s[0], "InGameNotice(Clone)/m_NoticeText"));
 			Assert.Equal(new[] { "UILabel.text=\"Double gold this weekend\"" }, Labels(s[1], "MessageBoxA(Clone)/m_Text"));

@@ -5,21 +5,16 @@ using Xunit;
 // Lobby jobs B1-B16: played from the start as a user taps through the lobby, read off what `show` and the log print.
 public class LobbyShopTests
 {
-	// Into the lobby past the first-run tutorial and event notice.
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 3");
-	static readonly string[] Shop = Lobby.Then("send LobbyMgr ShopBtn", "wait 2");
+	static readonly string[] Shop = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2");
 	static readonly string[] Box = Shop.Then("send m_ItemObjList7 OnClick", "wait 1", "send m_PanelList11 RandomBoxBuy", "wait 4");
 	static readonly string[] Inven = Box.Then("send m_PanelList11 AllInvenItem", "wait 2", "send LobbyMgr InvenBtn", "wait 2");
 
-	// The screen of the last `show`.
-	static string Screen(string output) { return output.Substring(output.LastIndexOf("scene ", StringComparison.Ordinal)); }
-	static string Shown(params string[] lines) { return Screen(Play.Run(lines.Then("show"))); }
 
 	[Fact]
 	public void LobbyEntryShowsBalancesHeartsAndInventory()
 	{
-		string output = Play.Run(Lobby.Then("show"));
-		string screen = Screen(output);
+		string output = Play.Run(Play.Lobby.Then("show"));
+		string screen = Play.Screens(output).Last();
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"10,000\"", screen);
@@ -31,10 +26,10 @@ public class LobbyShopTests
 	[Fact]
 	public void TutorialPagesThenEventNotice()
 	{
-		string tutorial = Shown(Play.ToLobby.Then("send m_Tutorial NextBtn", "send m_Tutorial NextBtn", "send m_Tutorial NextBtn", "wait 1"));
+		string tutorial = Play.Shown(Play.ToLobby.Then("send m_Tutorial NextBtn", "send m_Tutorial NextBtn", "send m_Tutorial NextBtn", "wait 1"));
 		Assert.Contains("m_Tutorial/m_TetleText  UILabel.text=\"Special moves\"", tutorial);
 		Assert.DoesNotContain("m_Tutorial/m_Btn1", tutorial);
-		string notice = Shown(Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2"));
+		string notice = Play.Shown(Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2"));
 		Assert.Contains("m_EventNotice/m_TetleText  UILabel.text=\"Weekend gold bonus\"", notice);
 		Assert.DoesNotContain("m_Tutorial", notice);
 	}
@@ -42,7 +37,7 @@ public class LobbyShopTests
 	[Fact]
 	public void ItemShopBuysAndRefusesWhenMedalsAreShort()
 	{
-		string screen = Shown(Shop.Then("send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
+		string screen = Play.Shown(Shop.Then("send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
 			"send m_ItemObjList9 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 1"));
 		Assert.Contains("m_ItemObjList0/m_CountText  UILabel.text=\"2\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,400\"", screen);
@@ -53,7 +48,7 @@ public class LobbyShopTests
 	[Fact]
 	public void InventoryExpansionRaisesTheSlotCount()
 	{
-		string screen = Shown(Shop.Then("send m_ItemObjList8 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2"));
+		string screen = Play.Shown(Shop.Then("send m_ItemObjList8 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2"));
 		Assert.Contains("m_InvenCountText  UILabel.text=\"0/25\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"8,000\"", screen);
 		Assert.Contains("m_ItemPriceText  UILabel.text=\"10\"", screen);   // the next step is priced in medals
@@ -63,7 +58,7 @@ public class LobbyShopTests
 	public void CoinShopBuysGoldUntilMedalsRunOut()
 	{
 		var buys = Enumerable.Repeat(new[] { "send CoinListItemUI(Clone) BuyBtn", "wait 3" }, 6).SelectMany(l => l).ToArray();
-		string screen = Shown(Lobby.Then("send LobbyMgr CoinBtn", "wait 2").Then(buys));
+		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr CoinBtn", "wait 2").Then(buys));
 		Assert.Contains("m_PanelList7/m_GoldText  UILabel.text=\"15,000\"", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"0\"", screen);
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 713.\"", screen);
@@ -72,7 +67,7 @@ public class LobbyShopTests
 	[Fact]
 	public void CashShopPurchaseIsRefusedUnpaid()
 	{
-		string screen = Shown(Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3"));
+		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3"));
 		Assert.Contains("m_CoinCount  UILabel.text=\"X 55\"", screen);
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"unpaid: medal_pack_small\"", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);
@@ -81,7 +76,7 @@ public class LobbyShopTests
 	[Fact]
 	public void BadgeShopBuysBadgesWithMedals()
 	{
-		string screen = Shown(Lobby.Then("send LobbyMgr BadgeBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3"));
+		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr BadgeBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3"));
 		Assert.Contains("m_BadgeLabel  UILabel.text=\"20\"", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"40\"", screen);
 	}
@@ -89,8 +84,8 @@ public class LobbyShopTests
 	[Fact]
 	public void ReviewPopupClosesOnceRewarded()
 	{
-		Assert.Contains("m_PanelList7/m_PopUp", Shown(Lobby.Then("send LobbyMgr CoinBtn", "wait 2")));
-		Assert.DoesNotContain("m_PanelList7/m_PopUp", Shown(Lobby.Then("send LobbyMgr CoinBtn", "wait 2", "send m_PanelList7 PopUpBtn", "wait 2",
+		Assert.Contains("m_PanelList7/m_PopUp", Play.Shown(Play.Lobby.Then("send LobbyMgr CoinBtn", "wait 2")));
+		Assert.DoesNotContain("m_PanelList7/m_PopUp", Play.Shown(Play.Lobby.Then("send LobbyMgr CoinBtn", "wait 2", "send m_PanelList7 PopUpBtn", "wait 2",
 			"send LobbyMgr CoinBtn", "wait 1", "send LobbyMgr CoinBtn", "wait 2")));
 	}
 
@@ -100,7 +95,7 @@ public class LobbyShopTests
 	[InlineData("GIFT", "2014", "FIGHTER2", "10,000", true)]    // not a registered coupon
 	public void CouponGivesItsRewardOrIsRefused(string a, string b, string c, string point, bool refused)
 	{
-		string screen = Shown(Lobby.Then("send LobbyMgr CoinBtn", "wait 2", "send m_PanelList7 BtnCouponSign", "send m_Unt1 OnInput " + a,
+		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr CoinBtn", "wait 2", "send m_PanelList7 BtnCouponSign", "send m_Unt1 OnInput " + a,
 			"send m_Unt2 OnInput " + b, "send m_Unt3 OnInput " + c.Substring(0, Math.Min(4, c.Length)), "send m_Unt4 OnInput " + (c.Length > 4 ? c.Substring(4) : ""),
 			"send m_PanelList7 StrBtn", "wait 2"));
 		Assert.Contains("m_PointLabel  UILabel.text=\"" + point + "\"", screen);
@@ -110,7 +105,7 @@ public class LobbyShopTests
 	[Fact]
 	public void RandomBoxRevealsTenAndRefusesASecondWhileUnclaimed()
 	{
-		string screen = Shown(Box.Then("send m_PanelList11 RandomBoxBuy", "wait 1"));
+		string screen = Play.Shown(Box.Then("send m_PanelList11 RandomBoxBuy", "wait 1"));
 		Assert.Equal(10, screen.Split('\n').Count(l => l.Contains("m_PanelList11/m_ItemList") && l.TrimEnd().EndsWith("/m_QuestionImage")));
 		Assert.Contains("m_BadgeLabel  UILabel.text=\"5\"", screen);
 		Assert.Contains("UILabel.text=\"Message 47.\"", screen);
@@ -119,7 +114,7 @@ public class LobbyShopTests
 	[Fact]
 	public void RandomBoxResultsAreSoldOrKept()
 	{
-		string screen = Shown(Box.Then("send m_PanelList11/m_ItemList0 ItemDrag", "wait 1", "send m_PanelList11 SellItem", "wait 1",
+		string screen = Play.Shown(Box.Then("send m_PanelList11/m_ItemList0 ItemDrag", "wait 1", "send m_PanelList11 SellItem", "wait 1",
 			"send MessageBoxA(Clone) Btn1", "wait 2", "send m_PanelList11 AllInvenItem", "wait 2"));
 		Assert.Contains("m_PointLabel  UILabel.text=\"10,100\"", screen);
 		Assert.Contains("m_InvenCountText  UILabel.text=\"9/20\"", screen);
@@ -128,7 +123,7 @@ public class LobbyShopTests
 	[Fact]
 	public void InventoryEquipsSellsAndRefusesToSellWhatIsEquipped()
 	{
-		string screen = Shown(Inven.Then("send m_PanelList13 EquipInvenItem", "wait 2", "send m_InvenItem1 OnClick", "wait 1",
+		string screen = Play.Shown(Inven.Then("send m_PanelList13 EquipInvenItem", "wait 2", "send m_InvenItem1 OnClick", "wait 1",
 			"send m_PanelList13 SellInvenItem", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
 			"send m_InvenItem0 OnClick", "wait 1", "send m_PanelList13 SellInvenItem", "wait 1"));
 		Assert.Contains("m_EquipBtn  UISprite.spriteName=\"btn_inven_equip_off_normal\"", screen);   // the first item is worn

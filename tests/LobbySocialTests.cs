@@ -1,36 +1,17 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
 // Lobby jobs B18-B33: quests, ranking and friends, hearts, gift box, options. Each plays the Player from the start.
 public class LobbySocialTests
 {
-	// The title into the lobby, past the tutorial and the event notice, with two friends signed in.
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3");
+	// Into the lobby with two friends signed in.
+	static string Run(params string[] more) => RunWithFriends(Play.Lobby.Then(more));
 
-	static string Run(params string[] more) => RunWithFriends(Lobby.Then(more));
-
-	// As Play.Run, signed in with two friends.
-	static string RunWithFriends(string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, Friends = "2000001,2000002" }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
-
-	// What each `show` printed, in order.
-	static string[] Shows(string output) => output.Split("\nscene ").Skip(1).ToArray();
+	static string RunWithFriends(string[] lines) => Play.Run(new Player.Options { Friends = "2000001,2000002" }, lines);
 
 	// What the shown lines ending in the object path hold, in order (in the last `show`).
 	static string[] Labels(string output, string path) =>
-		Shows(output).LastOrDefault()?.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray() ?? new string[0];
+		Play.Screens(output).LastOrDefault()?.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray() ?? new string[0];
 
 	[Fact]
 	public void B18_QuestRewardClaimPaysAndIssuesTheNextQuest()
@@ -53,20 +34,31 @@ public class LobbySocialTests
 		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(o, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
 	}
 
+	// An AI stage fight (stage 1) with the player walking forward twice, then `end` and back in the lobby, the quest panel.
+	static string[] Fight(params string[] end)
+	{
+		string[] walk = { "send PadDirect _CheckButton 200,0,0", "wait 0.5", "send PadDirect OnPress false", "wait 0.5" };
+		return Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
+			"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
+			"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12",
+			"send FightSceneMgr CloseTutorial", "wait 6").Then(walk).Then(walk).Then(end).Then("send LobbyMgr QuestBtn", "wait 2", "show");
+	}
+
+	// The fight's result counts its points to "First Win" (stage 1's points); a walk is no control action, so "Step Forward" keeps 0.
 	[Fact]
 	public void B20_QuestCountsOnlyItsOwnAction()
 	{
-		string o = Run("send QuestMgr ControlAction Move_Forward", "wait 1", "send QuestMgr ControlAction Move_Back", "wait 1", "send QuestMgr ModeStagePoint", "wait 1",
-			"send LobbyMgr QuestBtn", "wait 2", "show");
-		Assert.Equal(new[] { "( 0/1 )", "( 0/1 )", "( 1/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
-		o = Run("send QuestMgr ControlAction Move_Forward", "wait 1", "send QuestMgr ControlAction Move_Forward", "wait 1", "send LobbyMgr QuestBtn", "wait 2", "show");
-		Assert.Contains("UILabel.text=\"( 2/2 )\"", Labels(o, "m_QuestListItem(Clone)/m_QuestCountText"));
+		// the blank fighters land no blows: a combo's end is told as the fighter's animation tells it
+		string o = RunWithFriends(Fight("send FightSceneMgr SetComboScore 10", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8", "send LobbyMgr ClosePanelBtn", "wait 3"));
+		Assert.Equal(new[] { "( 1/1 )", "( 0/1 )", "( 0/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
+		o = RunWithFriends(Fight("wait 110", "send FightSceneMgr AiMatchEnd", "wait 8"));	// no points
+		Assert.Equal(new[] { "( 0/1 )", "( 0/1 )", "( 0/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
 	}
 
 	[Fact]
 	public void B21_WeeklyAndLastWeekRankingsOrderFriendsByScore()
 	{
-		string[] shows = Shows(Run("show", "send LobbyMgr WeekTab false", "send LobbyMgr LastWeekTab true", "wait 3", "show",
+		string[] shows = Play.Screens(Run("show", "send LobbyMgr WeekTab false", "send LobbyMgr LastWeekTab true", "wait 3", "show",
 			"send LobbyMgr LastWeekTab false", "send LobbyMgr VsTab true", "wait 3", "show"));
 		Assert.Equal(new[] { "2000002", "2000001", "Player" }, new[] { "1", "2", "100002" }.Select(row => Labels("\nscene " + shows[0], "m_WeekListPanel/" + row + "/m_NameText")[0].Split('"')[1]));
 		Assert.Equal(new[] { "200", "100" }, Labels("\nscene " + shows[1], "LastScoreListItem(Clone)/m_ScoreText").Select(l => l.Split('"')[1]));	// the player's 0 is left out
@@ -116,10 +108,10 @@ public class LobbySocialTests
 	[Fact]
 	public void B31_GraphicsQualityCancelKeepsItAndConfirmRestarts()
 	{
-		string[] high = Lobby.Select(l => l == "send MessageLowType(Clone) Btn1" ? "send MessageLowType(Clone) Btn2" : l).ToArray();
+		string[] high = Play.Lobby.Select(l => l == "send MessageLowType(Clone) Btn1" ? "send MessageLowType(Clone) Btn2" : l).ToArray();
 		string o = RunWithFriends(high.Then("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn2", "wait 1", "show",
 			"send m_CheckBtn4 OnClick", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
-		Assert.Contains("UILabel.text=\"Message 804.\"", Labels("\nscene " + Shows(o)[0], "MessageBoxA(Clone)/m_Text"));
+		Assert.Contains("UILabel.text=\"Message 804.\"", Labels("\nscene " + Play.Screens(o)[0], "MessageBoxA(Clone)/m_Text"));
 		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn4"));	// still high after the cancel
 		Assert.EndsWith("Application.Quit", o.Trim());
 	}

@@ -6,25 +6,23 @@ using Xunit;
 // Lobby jobs B14 (item enchant), B17 (costume option roulette, in the dress room) and B3's event web view, played from the start.
 public class LobbyUpgradeTests
 {
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 3");
 	// Ten random-box items kept, then the inventory. Its first row holds cubics (Punch, Punch, Kick, Punch), its second accessories
 	// (the third an Iron Ring +1); an enchant with a grade 1 material costs 6,000 points.
-	static readonly string[] Inven = Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_ItemObjList7 OnClick", "wait 1",
+	static readonly string[] Inven = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_ItemObjList7 OnClick", "wait 1",
 		"send m_PanelList11 RandomBoxBuy", "wait 4", "send m_PanelList11 AllInvenItem", "wait 2", "send LobbyMgr InvenBtn", "wait 2");
 	// The dress room; its third outfit tile is the Champion Suit (9,000 points, an option roll 1,000).
-	static readonly string[] Champion = Lobby.Then("send LobbyMgr InvenBtn", "wait 2", "send m_PanelList14 DressBtn", "wait 5",
+	static readonly string[] Champion = Play.Lobby.Then("send LobbyMgr InvenBtn", "wait 2", "send m_PanelList14 DressBtn", "wait 5",
 		"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "send m_DressItemObj(Clone)#3 DressOptionBtn1", "wait 1");
 
 	static string[] Upgrade(string item) { return new[] { "send " + item + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
 	static readonly string[] Feed = { "send m_StuffItemList/InvenList(Clone)/m_InvenItem0 SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2", "show" };
-	static string[] Screens(string output) { return output.Split(new[] { "scene " }, StringSplitOptions.None).Skip(1).ToArray(); }
 
 	// B14: a Punch Cube fed another rises to +2 with the rank-up pop; a Kick Cube then gives it an eleventh of the exp.
 	[Fact]
 	public void EnchantRaisesACubicAndUsesUpTheMaterial()
 	{
 		string output = Play.Run(Inven.Then(Upgrade("m_ItemUIList/InvenList(Clone)/m_InvenItem0")).Then(Feed).Then(Feed));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("m_UpGradeItmeLevel  UILabel.text=\"+2\"", screens[0]);
 		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"0 / 20\"", screens[0]);
@@ -41,7 +39,7 @@ public class LobbyUpgradeTests
 	[Fact]
 	public void EnchantedAccessoryBecomesItsNextGrade()
 	{
-		string screen = Screens(Play.Run(Inven.Then(Upgrade("m_InvenItem2#2")).Then(Feed))).Last();
+		string screen = Play.Screens(Play.Run(Inven.Then(Upgrade("m_InvenItem2#2")).Then(Feed))).Last();
 		Assert.Contains("m_UpGradeItmeName  UILabel.text=\"Iron Ring(2Label 52)\"", screen);
 		Assert.Contains("m_FontFxPos/Fx_pop01(Clone)", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,800\"", screen);
@@ -51,7 +49,7 @@ public class LobbyUpgradeTests
 	[Fact]
 	public void EnchantIsRefusedWhenPointsAreShort()
 	{
-		string[] screens = Screens(Play.Run(Inven.Then(Upgrade("m_ItemUIList/InvenList(Clone)/m_InvenItem2")).Then(Feed).Then(Feed)));
+		string[] screens = Play.Screens(Play.Run(Inven.Then(Upgrade("m_ItemUIList/InvenList(Clone)/m_InvenItem2")).Then(Feed).Then(Feed)));
 		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"8 / 10\"", screens[0]);
 		Assert.DoesNotContain("Message 712.", screens[0]);
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", screens[1]);
@@ -67,7 +65,7 @@ public class LobbyUpgradeTests
 	{
 		string output = Play.Run(Champion.Then("send m_OptionRoulette OptionAddPopOK", "wait 1", "show", "wait 10", "show",
 			"send m_OptionRoulette OptionAddPopOK", "wait 2", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.DoesNotContain("m_OptionRoulette/m_FxObj", screens[0]);   // still spinning
 		Assert.Contains("m_PointLabel  UILabel.text=\"0\"", screens[0]);
@@ -89,9 +87,9 @@ public class LobbyUpgradeTests
 	[Fact]
 	public void EventWebViewOpensThePageAndTheBackKeyClosesIt()
 	{
-		string output = Play.Run(Lobby.Then("send LobbyMgr EventBtn", "wait 1", "show", "key Escape", "wait 5", "show",
+		string output = Play.Run(Play.Lobby.Then("send LobbyMgr EventBtn", "wait 1", "show", "key Escape", "wait 5", "show",
 			"send LobbyMgr CoinBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		string page = output.Split('\n').Single(l => l.StartsWith("WebViewObject.LoadURL "));
 		Assert.Contains("/platformView?idp=kakao&playerKey=", page);
 		Assert.EndsWith("&nickName=" + Convert.ToBase64String(Encoding.UTF8.GetBytes("Player")), page.TrimEnd());   // the sign-in stand-in's nickname

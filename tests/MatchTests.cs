@@ -1,43 +1,16 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
 // Matches (jobs D1-D14): from the lobby through the game mode panel, the pick room and the loading scene to the fight.
 public class MatchTests
 {
-	// Into the lobby, past its tutorial and event notice.
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2");
-
 	// The game mode button of a new player opens the region picker; the first region, then its first town, is confirmed.
-	static readonly string[] Region = Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
+	static readonly string[] Region = Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
 		"send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
 		"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2");
 
 	// The pick room's two presses (character, then costume) and the fight's load.
 	static readonly string[] PickAndFight = { "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "show" };
-
-	// Play.Run for another signed-in user or with friends.
-	static string RunAs(string user, string friends, params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user, Friends = friends },
-				new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
-
-	// The n-th `show` of a run (1-based).
-	static string Shown(string output, int n)
-	{
-		string[] parts = ("\n" + output).Split("\nscene ");
-		return parts.Length > n ? parts[n] : string.Empty;
-	}
 
 	static bool Has(string shown, string path) => shown.Split('\n').Any(l => l == path || l.StartsWith(path + "  "));
 
@@ -52,12 +25,12 @@ public class MatchTests
 	[Fact]
 	public void D1_D2_GameModeAsksForARegionFirstThenOpens()
 	{
-		string o = Play.Run(Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
+		string o = Play.Run(Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
 			"send m_PanelList16 Area02Btn", "wait 1", "show",   // a town list before a region: refused, stays empty
 			"send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
 			"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "show",
 			"send m_PanelList16 SetRegionBtn", "wait 2", "show"));
-		string refused = Shown(o, 1), picked = Shown(o, 2), open = Shown(o, 3);
+		string refused = Play.Screens(o)[0], picked = Play.Screens(o)[1], open = Play.Screens(o)[2];
 		Assert.True(Has(refused, "LobbyMgr/m_PanelList16") && !Has(refused, "LobbyMgr/m_PanelList8"));
 		Assert.DoesNotContain("AreaListUI(Clone)", refused);
 		Assert.Contains("m_Area01Text  UILabel.text=\"North\"", picked);
@@ -72,8 +45,8 @@ public class MatchTests
 	{
 		// a locked stage (2) can't be picked: the fight is stage 1
 		string o = Play.Run(Region.Then("send m_PanelList8 " + mode, "wait 5", "send Stage1 OnClick", "send Stage0 OnClick", "show").Then(PickAndFight));
-		Assert.Contains("RoomMgr/m_StageList/Stage1/m_LockBgImage", Shown(o, 1));
-		string fight = Shown(o, 2);
+		Assert.Contains("RoomMgr/m_StageList/Stage1/m_LockBgImage", Play.Screens(o)[0]);
+		string fight = Play.Screens(o)[1];
 		FightIsUp(fight, 1, 0);
 		Assert.Matches("FightSceneMgr/m_StageText  UILabel.text=\".* 1\"", fight);
 	}
@@ -82,32 +55,32 @@ public class MatchTests
 	public void D5_PracticeAgainstThePickedNpc()
 	{
 		string o = Play.Run(Region.Then("send LobbyMgr PracticeStart", "wait 5", "send RoomMgr GameStart", "wait 1", "send ChSelect3 OnClick", "wait 2", "show", "send RoomMgr GameStart", "wait 10", "show"));
-		Assert.Contains("RoomMgr/m_ChName1  UISprite.spriteName=\"ff_main_fight_text_character_Ch_3\"", Shown(o, 1));
-		FightIsUp(Shown(o, 2), 1, 3);
+		Assert.Contains("RoomMgr/m_ChName1  UISprite.spriteName=\"ff_main_fight_text_character_Ch_3\"", Play.Screens(o)[0]);
+		FightIsUp(Play.Screens(o)[1], 1, 3);
 	}
 
 	[Fact]
 	public void D6_D7_FriendChallengeGoesThroughThePickRoom()
 	{
-		string o = RunAs("1000001", "2000001,2000002", Lobby.Then("send LobbyMgr VsTab true", "wait 2",
+		string o = Play.Run(new Player.Options { Friends = "2000001,2000002" }, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2",
 			"send FriendListUI(Clone) VsBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
 			"send RoomMgr BuyHpItemBtn", "wait 1", "send ChSelect3 OnClick", "show",   // a character not owned opens its buy box
 			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "show"));
-		string room = Shown(o, 1);
+		string room = Play.Screens(o)[0];
 		Assert.StartsWith("Room", room);
 		Assert.Contains("RoomMgr/m_ItemCountText0  UILabel.text=\"1\"", room);
 		Assert.Contains("ChBuyMessage(Clone)", room);
-		Assert.Contains("MyUI/m_PlayerName  UILabel.text=\"Player\"", Shown(o, 2));
-		Assert.Matches("^L?Scene\\d", Shown(o, 2));
+		Assert.Contains("MyUI/m_PlayerName  UILabel.text=\"Player\"", Play.Screens(o)[1]);
+		Assert.Matches("^L?Scene\\d", Play.Screens(o)[1]);
 	}
 
 	[Fact]
 	public void D8_LadderSearchFindsAnOpponentAndTheRoomPicksByTime()
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3", "show", "wait 30", "show"));
-		Assert.StartsWith("Room", Shown(o, 1));
-		Assert.Contains("RoomMgr/m_SelectTime1  UISprite.spriteName=\"ff_main_fight_text_select_count_1\"", Shown(o, 1));
-		Assert.Matches("^L?Scene\\d", Shown(o, 2));   // the 15 s pick timer chose for the player
+		Assert.StartsWith("Room", Play.Screens(o)[0]);
+		Assert.Contains("RoomMgr/m_SelectTime1  UISprite.spriteName=\"ff_main_fight_text_select_count_1\"", Play.Screens(o)[0]);
+		Assert.Matches("^L?Scene\\d", Play.Screens(o)[1]);   // the 15 s pick timer chose for the player
 	}
 
 	[Fact]
@@ -115,10 +88,10 @@ public class MatchTests
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 TabBtn1 true", "wait 1", "show",
 			"send m_LadderStateBtn OnClick", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3", "show"));
-		string world = Shown(o, 1);
+		string world = Play.Screens(o)[0];
 		Assert.Contains("m_RankingPanel/LadderRankingListUI(Clone)/m_NameText  UILabel.text=\"Rival 1\"", world);
 		Assert.Contains("m_RankingPanel/LadderRankingListUI(Clone)/m_NameText  UILabel.text=\"Rival 2\"", world);
-		string off = Shown(o, 2);   // ladder off: the search is refused and the lobby stays
+		string off = Play.Screens(o)[1];   // ladder off: the search is refused and the lobby stays
 		Assert.StartsWith("LobbyScene", off);
 		Assert.True(Has(off, "LobbyMgr/m_PanelList8/m_LadderStateBtn"));
 	}
@@ -126,13 +99,13 @@ public class MatchTests
 	[Fact]
 	public void D10_RegionMedalIsClaimedBeforeTheWorldMedal()
 	{
-		string o = RunAs("ace", "", Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
+		string o = Play.Run(new Player.Options { UserId = "ace" }, Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
 			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send m_PanelList8 GetMedalBtn", "wait 2", "show"));
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", Shown(o, 1));
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", Shown(o, 2));
-		Assert.False(Has(Shown(o, 3), "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", Play.Screens(o)[0]);
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", Play.Screens(o)[1]);
+		Assert.False(Has(Play.Screens(o)[2], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
 		// a player with no medal waiting sees no medal panel
-		Assert.False(Has(Shown(Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "show")), 1), "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
+		Assert.False(Has(Play.Screens(Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "show")))[0], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
 	}
 
 	[Fact]
@@ -140,22 +113,22 @@ public class MatchTests
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 TournamentPlay", "wait 3", "show",
 			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 30", "show"));
-		string week = Shown(o, 1);
+		string week = Play.Screens(o)[0];
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Rival 1\"", week);
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Player\"", week);
 		Assert.Contains("m_TextRankingValue  UILabel.text=\"2th\"", week);
-		string waiting = Shown(o, 2);
+		string waiting = Play.Screens(o)[1];
 		Assert.True(Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI1") && !Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI0"));
 		Assert.Contains("m_ObjGropBack/m_ArrImgGropBack4(Clone)", waiting);   // the player's own slot in the bracket
-		Assert.Matches("^L?Scene\\d", Shown(o, 3));
+		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
 	}
 
 	[Fact]
 	public void D14_SeasonRewardPopupDrawsItsEggs()
 	{
-		string o = RunAs("champ", "", Lobby.Then("show", "send PopupReward(Clone) BtnOk", "wait 2", "show"));
-		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Tournament season reward\"", Shown(o, 1));
-		Assert.Contains("PopupReward(Clone)/m_ImgEgg", Shown(o, 2));
-		Assert.DoesNotContain("PopupReward(Clone)", Shown(Play.Run(Lobby.Then("show")), 1));
+		string o = Play.Run(new Player.Options { UserId = "champ" }, Play.Lobby.Then("show", "send PopupReward(Clone) BtnOk", "wait 2", "show"));
+		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Tournament season reward\"", Play.Screens(o)[0]);
+		Assert.Contains("PopupReward(Clone)/m_ImgEgg", Play.Screens(o)[1]);
+		Assert.DoesNotContain("PopupReward(Clone)", Play.Screens(Play.Run(Play.Lobby.Then("show")))[0]);
 	}
 }

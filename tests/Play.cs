@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // The engine stand-in and the game's singletons are static: one Player runs at a time.
@@ -13,18 +14,32 @@ static class Play
 		"wait 5", "send MessageLowType(Clone) Btn1", "wait 5", "send MessageNotice(Clone) Btn1", "wait 5",
 		"send TitleMgr Chack1 true", "send TitleMgr Chack2 true", "wait 3", "send TitleMgr GameStartBtn", "wait 10" };
 
-	public static string Run(params string[] lines)
+	// On into the lobby, past its first-run tutorial and the event notice.
+	public static readonly string[] Lobby = ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3");
+
+	public static string Run(params string[] lines) => Run(new Player.Options(), lines);
+
+	// With these settings (another user, friends, a data folder); Speed, Persistent and Port are filled in here.
+	public static string Run(Player.Options options, params string[] lines)
 	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		options.Speed = 0;
+		options.Persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		options.Port = 0;
 		var output = new StringWriter();
 		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0 }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
+			Player.Run(options, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
 		}
 		finally {
-			Directory.Delete(persistent, true);
+			if (Directory.Exists(options.Persistent)) Directory.Delete(options.Persistent, true);
 		}
 		return output.ToString();
 	}
+
+	// What each `show` printed, in order, from its scene's name on.
+	public static string[] Screens(string output) => output.Split("\nscene ").Skip(1).ToArray();
+
+	// The screen that a `show` after these lines prints.
+	public static string Shown(params string[] lines) => Screens(Run(lines.Then("show"))).Last();
 
 	public static string[] Then(this string[] first, params string[] more)
 	{

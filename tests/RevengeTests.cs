@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -8,34 +6,21 @@ using Xunit;
 public class RevengeTests
 {
 	// As the guild master Tora (region set): a lost ladder match, on to its world-league result.
-	static readonly string[] LostLadder = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 2",
+	static readonly string[] LostLadder = Play.Lobby.Then(
 		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3",
 		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial", "wait 115");
 
 	// Back in the lobby, the ladder panel's revenge tab.
 	static readonly string[] RevengeTab = { "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 TabBtn2 true", "wait 2" };
 
-	static string Tora(params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "tora" }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
-
-	static string[] Shows(string output) { return output.Split("\nscene ").Skip(1).ToArray(); }
+	static string Tora(params string[] lines) => Play.Run(new Player.Options { UserId = "tora" }, lines);
 
 	const string Row = "m_RevengeListPanel/RevengeListUI(Clone)";
 
 	[Fact]
 	public void D11_TheWinnerIsListedAndARevengeLoadsTheFight()
 	{
-		string[] s = Shows(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then("show",
+		string[] s = Play.Screens(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then("show",
 			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3", "show",
 			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "show")));
 		Assert.StartsWith("LobbyScene", s[0]);
@@ -50,7 +35,7 @@ public class RevengeTests
 	[Fact]
 	public void D11_RevengeAgainTooSoonIsRefusedAndARowIsDeleted()
 	{
-		string[] s = Shows(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then(
+		string[] s = Play.Screens(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then(
 			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3",
 			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial", "wait 5",
 			"send FightSceneMgr MatchGiveUpBtn", "wait 8").Then(RevengeTab).Then(
@@ -66,7 +51,7 @@ public class RevengeTests
 	[Fact]
 	public void E13_TheDefeatedOpponentIsInvited()
 	{
-		string[] s = Shows(Tora(LostLadder.Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show")));
+		string[] s = Play.Screens(Tora(LostLadder.Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show")));
 		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
 		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
 		Assert.DoesNotContain("MessageBoxE(Clone)", s[1]);

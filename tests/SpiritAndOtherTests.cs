@@ -6,8 +6,7 @@ using Xunit;
 // Spirit jobs G1-G5 and other jobs H1-H8: played from the start as a user taps through the lobby, read off what `show` prints.
 public class SpiritAndOtherTests
 {
-	static readonly string[] Lobby = Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 1", "send LobbyMgr CloseEventNotice", "wait 3");
-	static readonly string[] EggSelected = Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
+	static readonly string[] EggSelected = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
 	const string Row = "m_ItemUIList/InvenList(Clone)/m_InvenItem", Stuff = "m_StuffItemList/InvenList(Clone)/m_InvenItem";
 
 	// n eggs bought and hatched, each hatch popup closed, then the spirit tab.
@@ -24,23 +23,9 @@ public class SpiritAndOtherTests
 	static string[] Upgrade(string row) { return new[] { "send " + Row + row + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
 	static string[] Feed(string row) { return new[] { "send " + Stuff + row + " SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2" }; }
 
-	static string Screen(string output) { return output.Substring(output.LastIndexOf("scene ", StringComparison.Ordinal)); }
-	static string Shown(params string[] lines) { return Screen(Play.Run(lines.Then("show"))); }
-	static string[] Screens(string output) { return output.Split(new[] { "scene " }, StringSplitOptions.None).Skip(1).ToArray(); }
 
 	// As Play.Run, signed in as another player.
-	static string RunAs(string user, params string[] lines)
-	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		var output = new StringWriter();
-		try {
-			Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = user }, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-		}
-		finally {
-			Directory.Delete(persistent, true);
-		}
-		return output.ToString();
-	}
+	static string RunAs(string user, params string[] lines) => Play.Run(new Player.Options { UserId = user }, lines);
 
 	// G1, G2: an egg bought in the shop hatches into a spirit (popup), and the spirit tab lists what hatched.
 	[Fact]
@@ -49,7 +34,7 @@ public class SpiritAndOtherTests
 		string output = Play.Run(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1", "send m_PanelList13 BuyBtn", "wait 1",
 			"send m_PanelList13 BtnHatch", "wait 3", "show", "send PopupResultEggItem(Clone) BtnOk",
 			"send m_PanelList13 BtnHatch", "wait 3", "send PopupResultEggItem(Clone) BtnOk", "send m_PanelList13 SpiritOpen true", "wait 1", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("PopupResultEggItem(Clone)/m_TextItemName  UILabel.text=\"Fire Spirit\"", screens[0]);
 		string tab = screens[1];
@@ -66,10 +51,10 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void HatchButtonNeedsAnEgg()
 	{
-		string none = Shown(EggSelected);
+		string none = Play.Shown(EggSelected);
 		Assert.Contains("m_PanelList13/m_ImgDisableHatch", none);
 		Assert.DoesNotContain("m_PanelList13/m_BtnHatch", none);
-		string held = Shown(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1"));
+		string held = Play.Shown(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1"));
 		Assert.Contains("m_PanelList13/m_BtnHatch", held);
 		Assert.DoesNotContain("m_PanelList13/m_ImgDisableHatch", held);
 	}
@@ -82,7 +67,7 @@ public class SpiritAndOtherTests
 		string[] start = Spirits(2).Then("send m_PanelList14 ChSelect 1", "wait 1", "send " + Row + "0 SelectItem true", "show", "send m_PanelList13 EquipInvenItem", "wait 1", "show");
 		string output = Play.Run(start.Then("send " + Row + "1 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show",
 			"send MessageBoxA(Clone) Btn1", "send " + Row + "0 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[0]);
 		Assert.Contains("m_EqitemList6  UISprite.spriteName=\"spirit01\"", screens[1]);
 		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55111Label 70\"", screens[1]);
@@ -99,7 +84,7 @@ public class SpiritAndOtherTests
 	public void SpiritLevelsUpWithMaterials()
 	{
 		string output = Play.Run(Spirits(3).Then(Upgrade("0")).Then("send m_PanelList10 UpgradeBtn", "wait 1", "show").Then(Feed("0")).Then("show").Then(Feed("0")).Then("show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"0 / 100\"", screens[0]);
 		Assert.Contains("m_PointLabel  UILabel.text=\"7,000\"", screens[0]);
@@ -119,7 +104,7 @@ public class SpiritAndOtherTests
 		string output = Play.Run(Spirits(6).Then(Upgrade("0")).Then(Feed("0")).Then(Feed("0"))
 			.Then("send m_PanelList10 CloseUpGradePanel", "send m_PanelList13 SpiritOpen true", "wait 1").Then(Upgrade("1")).Then(Feed("1")).Then(Feed("1"))
 			.Then("show").Then(Feed("0")).Then("show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains(Stuff + "0/m_ItemImage  UISprite.spriteName=\"spirit03\"", screens[0]);
 		Assert.DoesNotContain(Stuff + "1/m_ItemImage", screens[0]);
@@ -134,11 +119,11 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void MedalRewardsDrawEggs()
 	{
-		string output = RunAs("ace", Lobby.Then("send LobbyMgr GameStart", "wait 1", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
+		string output = RunAs("ace", Play.Lobby.Then("send LobbyMgr GameStart", "wait 1", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
 			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
 			"send m_PanelList8 GetMedalBtn", "wait 2", "send PopupReward(Clone) BtnOk", "wait 2", "send PopupReward(Clone) BtnOk", "wait 1",
 			"send m_PanelList8 GetMedalBtn", "wait 2", "send LobbyMgr ShopBtn", "wait 1", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", screens[0]);
 		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Region gold medal\"", screens[1]);
@@ -154,8 +139,8 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void BackKeyOffersCrossPromotionOnce()
 	{
-		string output = Play.Run(Lobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn1", "wait 1", "key Escape", "wait 1", "show"));
-		string[] screens = Screens(output);
+		string output = Play.Run(Play.Lobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn1", "wait 1", "key Escape", "wait 1", "show"));
+		string[] screens = Play.Screens(output);
 		Assert.Contains("MessageCrossPaltform(Clone)/m_Text  UILabel.text=\"Try our other test game!\"", screens[0]);
 		Assert.Contains("OpenURL http://localhost/", output);
 		Assert.DoesNotContain("MessageCrossPaltform", screens[1]);
@@ -166,9 +151,9 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void FreeGemsShowNoAdAndTheGameReconnects()
 	{
-		string output = Play.Run(Lobby.Then("send LobbyMgr CashBtn", "wait 1", "send m_PanelList7 BtnFreeGem", "wait 3", "show",
+		string output = Play.Run(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 1", "send m_PanelList7 BtnFreeGem", "wait 3", "show",
 			"send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 1", "send m_PanelList13 BuyBtn", "wait 5", "show"));
-		string[] screens = Screens(output);
+		string[] screens = Play.Screens(output);
 		Assert.Contains("TnkAd.showAdList: no ads", output);
 		Assert.Contains("MessageBoxE(Clone)", screens[0]);
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,700\"", screens[1]);
@@ -180,18 +165,18 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void StoreAndPromotionsAnswerNothing()
 	{
-		string output = Play.Run(Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
+		string output = Play.Run(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
 		Assert.Contains("GoogleIAB.queryInventory: 3 products, none owned", output);
 		Assert.Single(output.Split('\n'), l => l.Contains("KaKaoMgr.ShowCaulyAd: no ads"));
-		Assert.Contains("UILabel.text=\"unpaid: ", Screen(output));
-		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", Screen(output));
+		Assert.Contains("UILabel.text=\"unpaid: ", Play.Screens(output).Last());
+		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", Play.Screens(output).Last());
 	}
 
 	// H7: the server's ping test is answered and the lobby shows the round trip (loopback: the best of three marks).
 	[Fact]
 	public void LobbyShowsThePing()
 	{
-		Assert.Contains("LobbyMgr/m_PingImage  UISprite.spriteName=\"ping_3\"", Shown(Lobby));
+		Assert.Contains("LobbyMgr/m_PingImage  UISprite.spriteName=\"ping_3\"", Play.Shown(Play.Lobby));
 	}
 
 	// H8: the game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,
@@ -200,15 +185,15 @@ public class SpiritAndOtherTests
 	public void ModeBannerIsCachedAndShownFromTheCache()
 	{
 		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-		string[] lines = Lobby.Then("send LobbyMgr GameStart", "wait 2", "show", "quit");
+		string[] lines = Play.Lobby.Then("send LobbyMgr GameStart", "wait 2", "show", "quit");
 		try {
 			foreach (int run in new[] { 1, 2 }) {
 				var output = new StringWriter();
 				Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "ace" }, new StringReader(string.Join("\n", lines)), output);
 				Assert.DoesNotContain("Exception", output.ToString());
-				Assert.Contains("m_PanelList8/m_BannerObj0\n", Screen(output.ToString()).Replace("\r", ""));
-				Assert.DoesNotContain("m_PanelList8/m_BannerObj1", Screen(output.ToString()));
-				Assert.Contains("m_PanelList8/m_Photo", Screen(output.ToString()));
+				Assert.Contains("m_PanelList8/m_BannerObj0\n", Play.Screens(output.ToString()).Last().Replace("\r", ""));
+				Assert.DoesNotContain("m_PanelList8/m_BannerObj1", Play.Screens(output.ToString()).Last());
+				Assert.Contains("m_PanelList8/m_Photo", Play.Screens(output.ToString()).Last());
 				Assert.True(File.Exists(Path.Combine(persistent, "ModeBanner0.png")));
 			}
 		}

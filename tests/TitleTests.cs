@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // Start, title and login jobs A1-A11: played from the start as a user taps through the title, read off what `show` and the log print.
@@ -9,37 +10,26 @@ public class TitleTests
 	static readonly string[] ToTerms = ToNotice.Then("send MessageNotice(Clone) Btn1", "wait 5");
 	static readonly string[] ToStart = ToTerms.Then("send TitleMgr Chack1 true", "send TitleMgr Chack2 true", "wait 3");
 
-	// The screen of the last `show`.
-	static string Screen(string output) { return output.Substring(output.LastIndexOf("scene ", StringComparison.Ordinal)); }
-
-	// Runs the Player with these settings, on a copy of data/ where each "path=text" line (path under data/) replaces a file
+	// Runs the Player on a copy of data/ where each "path=text" line (path under data/) replaces a file
 	// (no text: the file or folder is taken away).
-	static string Run(Player.Options o, string[] data, params string[] lines)
+	static string Run(string[] data, params string[] lines)
 	{
 		string temp = Path.Combine(Path.GetTempPath(), "title-" + Guid.NewGuid().ToString("N"));
-		o.Speed = 0; o.Port = 0; o.Persistent = Path.Combine(temp, "p");
 		try {
-			if (data.Length > 0) {
-				o.Data = Path.Combine(temp, "data");
-				Copy(Player.FindData(), o.Data);
-				foreach (string d in data) {
-					string[] kv = d.Split('=', 2);
-					string path = Path.Combine(o.Data, kv[0]);
-					if (kv[1].Length > 0) File.WriteAllText(path, kv[1]);
-					else if (Directory.Exists(path)) Directory.Delete(path, true);
-					else File.Delete(path);
-				}
+			Copy(Player.FindData(), temp);
+			foreach (string d in data) {
+				string[] kv = d.Split('=', 2);
+				string path = Path.Combine(temp, kv[0]);
+				if (kv[1].Length > 0) File.WriteAllText(path, kv[1]);
+				else if (Directory.Exists(path)) Directory.Delete(path, true);
+				else File.Delete(path);
 			}
-			var output = new StringWriter();
-			Player.Run(o, new StringReader(string.Join("\n", lines) + "\nquit\n"), output);
-			return output.ToString();
+			return Play.Run(new Player.Options { Data = temp }, lines);
 		}
 		finally {
-			if (Directory.Exists(temp)) Directory.Delete(temp, true);
+			Directory.Delete(temp, true);
 		}
 	}
-
-	static string Run(params string[] lines) { return Run(new Player.Options(), new string[0], lines); }
 
 	static void Copy(string from, string to)
 	{
@@ -52,7 +42,7 @@ public class TitleTests
 	[Fact]
 	public void LogoThenTitleShowsConfiguredServer()
 	{
-		string output = Run("wait 0.5", "show", "wait 1", "show", "wait 3", "show");
+		string output = Play.Run("wait 0.5", "show", "wait 1", "show", "wait 3", "show");
 		string[] screens = output.Split("scene ");
 		Assert.DoesNotContain("m_Panel0", screens[1]);
 		Assert.Contains("TableManager/m_Panel0", screens[2]);
@@ -64,7 +54,7 @@ public class TitleTests
 	[Fact]
 	public void ConfigEnvWordPicksTablePath()
 	{
-		string screen = Screen(Run(new Player.Options(), new[] { "persistent/config.txt=127.0.0.1,12400,real" }, "wait 5", "show"));
+		string screen = Play.Screens(Run(new[] { "persistent/config.txt=127.0.0.1,12400,real" }, "wait 5", "show")).Last();
 		Assert.Contains("m_VerText  UILabel.text=\" 127.0.0.1 ", screen);
 		Assert.Contains("MessageLowType(Clone)", screen);
 	}
@@ -73,7 +63,7 @@ public class TitleTests
 	[Fact]
 	public void CheckNoticeQuits()
 	{
-		string output = Run(new Player.Options(), new[] { "cdn/notice/CheckNotice.txt=Server check until 6 am." },
+		string output = Run(new[] { "cdn/notice/CheckNotice.txt=Server check until 6 am." },
 			"wait 5", "show", "send MessageNotice(Clone) Btn1", "wait 5", "show");
 		Assert.Contains("MessageNotice(Clone)/m_Text  UILabel.text=\"Server check until 6 am.\"", output);
 		Assert.DoesNotContain("MessageLowType", output);
@@ -84,7 +74,7 @@ public class TitleTests
 	[Fact]
 	public void OldClientGoesToStoreAndQuits()
 	{
-		string output = Run(new Player.Options(), new[] { "cdn/notice/Version.txt=1,1.0.0,1,1,1,3" },
+		string output = Run(new[] { "cdn/notice/Version.txt=1,1.0.0,1,1,1,3" },
 			"wait 5", "show", "send MessageBoxC(Clone) Btn1", "wait 1");
 		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_server_check_02\"", output);
 		Assert.DoesNotContain("MessageLowType", output);
@@ -96,9 +86,9 @@ public class TitleTests
 	[Fact]
 	public void TablesThenBundlesThenNotice()
 	{
-		string output = Run("wait 5", "show", "send MessageLowType(Clone) Btn1", "wait 5", "show");
+		string output = Play.Run("wait 5", "show", "send MessageLowType(Clone) Btn1", "wait 5", "show");
 		Assert.Contains("MessageLowType(Clone)/m_Text  UILabel.text=\"Use low graphics mode?", output);
-		string screen = Screen(output);
+		string screen = Play.Screens(output).Last();
 		Assert.Contains("MessageNotice(Clone)/m_Text  UILabel.text=\"Welcome to the test server. Have fun!\"", screen);
 		Assert.Contains("m_LoadingTextImage  UISprite.spriteName=\"string_gamestart03\"", screen);
 		Assert.DoesNotContain("Download failed", output);
@@ -109,9 +99,9 @@ public class TitleTests
 	public void LowGraphicsAnswerPicksBundles()
 	{
 		string[] noLobby = { "cdn/Table/1/LobbyAndroid.unity3d=" };
-		string low = Run(new Player.Options(), noLobby, ToNotice.Then("show"));
-		Assert.Contains("MessageNotice(Clone)", Screen(low));
-		string normal = Run(new Player.Options(), noLobby, "wait 5", "send MessageLowType(Clone) Btn2", "wait 5", "show", "send MessageBoxA(Clone) Btn1", "wait 1");
+		string low = Run(noLobby, ToNotice.Then("show"));
+		Assert.Contains("MessageNotice(Clone)", Play.Screens(low).Last());
+		string normal = Run(noLobby, "wait 5", "send MessageLowType(Clone) Btn2", "wait 5", "show", "send MessageBoxA(Clone) Btn1", "wait 1");
 		Assert.Contains("UILabel.text=\"Download failed. The game will close.\"", normal);
 		Assert.Contains("Application.Quit", normal);
 	}
@@ -120,7 +110,7 @@ public class TitleTests
 	[Fact]
 	public void LoginButtonSignsIn()
 	{
-		string output = Run(new Player.Options { SignedIn = false }, new string[0], ToNotice.Then("show", "send TitleMgr LoginBtn", "wait 5", "show"));
+		string output = Play.Run(new Player.Options { SignedIn = false }, ToNotice.Then("show", "send TitleMgr LoginBtn", "wait 5", "show"));
 		string[] screens = output.Split("scene ");
 		Assert.Contains("TitleMgr/m_LoginBtn", screens[1]);
 		Assert.DoesNotContain("TitleMgr/m_StartBtn", screens[1]);
@@ -132,16 +122,16 @@ public class TitleTests
 	[Fact]
 	public void DeviceInfoThenConnect()
 	{
-		string output = Run(ToNotice.Then("show"));
+		string output = Play.Run(ToNotice.Then("show"));
 		Assert.Contains("PhoneModel", output);
-		Assert.Contains("m_LoadingTextImage  UISprite.spriteName=\"string_gamestart03\"", Screen(output));
+		Assert.Contains("m_LoadingTextImage  UISprite.spriteName=\"string_gamestart03\"", Play.Screens(output).Last());
 	}
 
 	// A6: the server login fills the account; a first login opens the terms and shows the start button.
 	[Fact]
 	public void ServerLoginOpensTerms()
 	{
-		string screen = Screen(Run(ToTerms.Then("show")));
+		string screen = Play.Screens(Play.Run(ToTerms.Then("show"))).Last();
 		Assert.Contains("TitleMgr/m_TermsPanel", screen);
 		Assert.Contains("TitleMgr/m_StartBtn", screen);
 		Assert.Contains("m_TextInfo0  UILabel.text=\"Terms of service", screen);
@@ -152,7 +142,7 @@ public class TitleTests
 	[Fact]
 	public void TermsThenFriendsRankInLobby()
 	{
-		string output = Run(new Player.Options { Friends = "2001,2002" }, new string[0], ToTerms.Then(
+		string output = Play.Run(new Player.Options { Friends = "2001,2002" }, ToTerms.Then(
 			"send TitleMgr Chack1 true", "send TitleMgr Chack2 false", "wait 1", "show",
 			"send TitleMgr Chack2 true", "wait 3", "show", "send TitleMgr GameStartBtn", "wait 10", "send LobbyMgr WeekTab true", "wait 2", "show"));
 		string[] screens = output.Split("scene ");
@@ -168,7 +158,7 @@ public class TitleTests
 	[Fact]
 	public void TitleBannerOpensNewsAndFolds()
 	{
-		string output = Run(ToTerms.Then("send TitleMgr BannerBtn", "send TitleMgr Bannerdownbtn", "wait 1", "show", "send TitleMgr Bannerdownbtn", "wait 1", "show"));
+		string output = Play.Run(ToTerms.Then("send TitleMgr BannerBtn", "send TitleMgr Bannerdownbtn", "wait 1", "show", "send TitleMgr Bannerdownbtn", "wait 1", "show"));
 		Assert.Contains("OpenURL http://localhost/news?user=MTAwMDAwMQ%3D%3D", output);
 		string[] screens = output.Split("scene ");
 		Assert.Contains("m_BannerBtnUp/target  UISprite.spriteName=\"btn_news_down_normal\"", screens[1]);
@@ -179,9 +169,9 @@ public class TitleTests
 	[Fact]
 	public void BannerSwitchedOffOpensNothing()
 	{
-		string output = Run(new Player.Options(), new[] { "cdn/notice/TitleBanner.txt=0,1,TitleBanner.png,http://localhost/news?user=,1" },
+		string output = Run(new[] { "cdn/notice/TitleBanner.txt=0,1,TitleBanner.png,http://localhost/news?user=,1" },
 			ToTerms.Then("send TitleMgr BannerBtn", "show"));
-		Assert.DoesNotContain("TitleMgr/m_Banner\n", Screen(output).Replace("\r", ""));
+		Assert.DoesNotContain("TitleMgr/m_Banner\n", Play.Screens(output).Last().Replace("\r", ""));
 		Assert.DoesNotContain("OpenURL", output);
 	}
 
@@ -189,7 +179,7 @@ public class TitleTests
 	[Fact]
 	public void FirstNicknameThenLobby()
 	{
-		string output = Run(new Player.Options { Nickname = "" }, new string[0], ToStart.Then("send TitleMgr GameStartBtn", "wait 3",
+		string output = Play.Run(new Player.Options { Nickname = "" }, ToStart.Then("send TitleMgr GameStartBtn", "wait 3",
 			"send m_InputNickname OnInput ab!", "send ChangeNickname(Clone) InputNickname", "show",
 			"send m_InputNickname OnInput cd", "send ChangeNickname(Clone) InputNickname", "send ChangeNickname(Clone) BtnApply", "show", "wait 3",
 			"send m_InputNickname OnInput \b\b\b\b\bHero1", "send ChangeNickname(Clone) InputNickname", "send ChangeNickname(Clone) BtnApply", "show",
@@ -207,16 +197,16 @@ public class TitleTests
 	[Fact]
 	public void FailedSignInReportsLoginError()
 	{
-		string output = Run(new Player.Options { SignedIn = false }, new string[0], ToNotice.Then("send TitleMgr CyronexBtn", "wait 2", "show"));
+		string output = Play.Run(new Player.Options { SignedIn = false }, ToNotice.Then("send TitleMgr CyronexBtn", "wait 2", "show"));
 		Assert.Contains("LoginError : #:P)CLoginEr!!:,WmLoading,kr_beta,WmWeSDKSucess,WmKaReLogin,WmWeFailed", output);
-		Assert.DoesNotContain("TitleMgr/m_StartBtn", Screen(output));
+		Assert.DoesNotContain("TitleMgr/m_StartBtn", Play.Screens(output).Last());
 	}
 
 	// A11: after a pause the client reconnects behind box 707 and sends again what was asked meanwhile (the friend sync).
 	[Fact]
 	public void PauseReconnectsAndReplays()
 	{
-		string output = Run(new Player.Options { Friends = "2001,2002" }, new string[0], ToTerms.Then(
+		string output = Play.Run(new Player.Options { Friends = "2001,2002" }, ToTerms.Then(
 			"send SendPacket OnApplicationPause true", "wait 1", "send TitleMgr Chack1 true", "send TitleMgr Chack2 true", "show",
 			"send SendPacket OnApplicationPause false", "wait 3", "show", "send TitleMgr GameStartBtn", "wait 10", "send LobbyMgr WeekTab true", "wait 2", "show"));
 		string[] screens = output.Split("scene ");
@@ -230,7 +220,7 @@ public class TitleTests
 	[Fact]
 	public void BackKeyQuitBoxQuits()
 	{
-		string output = Run(Play.ToLobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn2", "wait 1", "show", "send MessageBoxC(Clone) Btn1", "wait 2"));
+		string output = Play.Run(Play.ToLobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn2", "wait 1", "show", "send MessageBoxC(Clone) Btn1", "wait 2"));
 		string[] screens = output.Split("scene ");
 		Assert.Contains("MessageCrossPaltform(Clone)/m_Text", screens[screens.Length - 2]);
 		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_game_exit\"", screens[screens.Length - 1]);
