@@ -90,9 +90,9 @@ public class LobbyShopTests
 	}
 
 	[Theory]
-	[InlineData("GIFT", "2014", "FIGHTER1", "11,000", false)]
-	[InlineData("GIFT", "2014", "FIGHT", "10,000", true)]       // 13 characters
-	[InlineData("GIFT", "2014", "FIGHTER2", "10,000", true)]    // not a registered coupon
+	[InlineData("GIFT", "2014", "WELCOME1", "11,000", false)]
+	[InlineData("GIFT", "2014", "WELCO", "10,000", true)]       // 13 characters
+	[InlineData("GIFT", "2014", "WELCOME2", "10,000", true)]    // not a registered coupon
 	public void CouponGivesItsRewardOrIsRefused(string a, string b, string c, string point, bool refused)
 	{
 		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr CoinBtn", "wait 2", "send m_PanelList7 BtnCouponSign", "send m_Unt1 OnInput " + a,

@@ -90,12 +90,15 @@ namespace GameServer
 				return s2c.ResultSaveOption(h, R, a != null ? 0 : 1, option);
 			};
 			stub.RequestReview = (h, c) => { Account a = Acc(h); if (a != null) a.Info.m_IsReview = true; return s2c.ResultReview(h, R, 0); };
-			// One coupon is registered on this server (1000 gold, once per account); no event prize.
+			// The coupons the operator has registered in data/server/Coupons.txt (code<TAB>gold a line), each once per account;
+			// no event prize.
 			stub.RequestCoupon = (h, c, id) =>
 			{
 				Account a = Acc(h);
-				bool ok = a != null && id == Coupon && a.Coupons.Add(id);
-				if (ok) Give(a, "Point", 1000);
+				string coupons = Path.Combine(m_DataDir, "server", "Coupons.txt");
+				string[] coupon = File.Exists(coupons) ? File.ReadAllLines(coupons).Select(l => l.Split('\t')).FirstOrDefault(p => p[0] == id) : null;
+				bool ok = a != null && coupon != null && a.Coupons.Add(id);
+				if (ok) Give(a, "Point", int.Parse(coupon[1]));
 				return s2c.ResultCoupon(h, R, ok ? 0 : 1, id);
 			};
 			stub.RequestEventPrize = (h, c, name) => s2c.ResultEventPrize(h, R, 1, 0, string.Empty);

@@ -40,7 +40,6 @@ namespace GameServer
 	public partial class Server
 	{
 		public const int StartPoint = 10000, StartMedal = 50, StartBadge = 10, StartHearts = 5, StartPunches = 5, MaxHearts = 5, StartInven = 20;
-		public const string Coupon = "GIFT2014FIGHTER1";
 		public const HostID None = (HostID)0, StandIn = (HostID)1000;	// the other player the stand-in plays in user/ladder/tournament matches
 
 		NetServer m_Net;
