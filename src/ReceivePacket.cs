@@ -87,9 +87,19 @@ public class ReceivePacket : MonoBehaviour
 		}
 	}
 
+	// The lobby's game mode panel while it is shown, else null.
 	GameMode GetGameMode()
 	{
-		return IsLobby() ? LobbyMgr.instance.m_PanelList[8].GetComponent<GameMode>() : null;
+		return IsLobby() && LobbyMgr.instance.m_PanelList[8].activeSelf ? LobbyMgr.instance.m_PanelList[8].GetComponent<GameMode>() : null;
+	}
+
+	// Queued for the lobby's reward popup (LobbyMgr shows them in turn).
+	void AddRewardPopup(int type, int key)
+	{
+		RewardPopupInfo Info = new RewardPopupInfo();
+		Info.m_iType = type;
+		Info.m_iRankRewardKey = key;
+		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
 	}
 
 	#region Login
@@ -465,7 +475,7 @@ public class ReceivePacket : MonoBehaviour
 		if( IsLobby() )
 		{
 			LobbyMgr.instance.ReSetFriendList();
-			if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+			if( null != GetGameMode() )
 				GetGameMode().SetOnline(id);
 		}
 		return true;
@@ -1318,7 +1328,7 @@ public class ReceivePacket : MonoBehaviour
 		else if( IsLobby() )
 		{
 			MyInfoMgr.instance.m_GameMode = MyMode.NONE_MODE;
-			if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+			if( null != GetGameMode() )
 				GetGameMode().FindEnd();
 		}
 		return true;
@@ -1344,7 +1354,6 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool ResultLadderMatch(HostID remote, RmiContext rmiContext, int result, bool aimode, bool revenge, short charkey, short dresskey, short subdresskey)
 	{
-		GameMode Mode = GetGameMode();
 		if( 0 != result )
 		{
 			CloseMessageBox();
@@ -1354,8 +1363,8 @@ public class ReceivePacket : MonoBehaviour
 		}
 
 		CloseMessageBox();
-		if( null != Mode )
-			Mode.FindUserOk();
+		if( IsLobby() )
+			LobbyMgr.instance.m_PanelList[8].GetComponent<GameMode>().FindUserOk();
 		MyInfoMgr.instance.m_GameMode = MyMode.LADDERMATCH_MODE;
 		MyInfoMgr.instance.m_bRevenge = revenge;
 		MyInfoMgr.instance.RoomLoad();
@@ -1400,7 +1409,7 @@ public class ReceivePacket : MonoBehaviour
 	public bool InformLadderMatchOnOff(HostID remote, RmiContext rmiContext, bool on)
 	{
 		MyInfoMgr.instance.m_bLadderMatch = on;
-		if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+		if( null != GetGameMode() )
 			GetGameMode().SetLadderOnOff();
 		return true;
 	}
@@ -1410,7 +1419,7 @@ public class ReceivePacket : MonoBehaviour
 		MyInfoMgr.instance.m_LadderRank = rank;
 		MyInfoMgr.instance.m_LadderInfo = info;
 		MyInfoMgr.instance.m_fLadderPercentValue = avg;
-		if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+		if( null != GetGameMode() )
 			GetGameMode().SetUserInfo();
 		return true;
 	}
@@ -1474,7 +1483,7 @@ public class ReceivePacket : MonoBehaviour
 		MyInfoMgr.instance.RevengeList.Clear();
 		for( int i = 0; i < revengelist.Count; ++i )
 			MyInfoMgr.instance.RevengeList[revengelist[i].m_ID] = revengelist[i];
-		if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+		if( null != GetGameMode() )
 			GetGameMode().ResetRevengeList();
 		return true;
 	}
@@ -1482,7 +1491,7 @@ public class ReceivePacket : MonoBehaviour
 	public bool InformDeleteRevenge(HostID remote, RmiContext rmiContext, string id)
 	{
 		MyInfoMgr.instance.RevengeList.Remove(id);
-		if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+		if( null != GetGameMode() )
 			GetGameMode().ResetRevengeList();
 		return true;
 	}
@@ -1499,7 +1508,7 @@ public class ReceivePacket : MonoBehaviour
 		if( 0 == result && MyInfoMgr.instance.RevengeList.ContainsKey(id) )
 		{
 			MyInfoMgr.instance.RevengeList[id].m_TakeHeart = takeonoff;
-			if( null != GetGameMode() && GetGameMode().gameObject.activeSelf )
+			if( null != GetGameMode() )
 				GetGameMode().ResetRevengeList();
 		}
 		return true;
@@ -1507,10 +1516,7 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool InformRankReward(HostID remote, RmiContext rmiContext, int rank)
 	{
-		RewardPopupInfo Info = new RewardPopupInfo();
-		Info.m_iType = 1;
-		Info.m_iRankRewardKey = rank;
-		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
+		AddRewardPopup(1, rank);
 		return true;
 	}
 	#endregion
@@ -1981,10 +1987,7 @@ public class ReceivePacket : MonoBehaviour
 		if( 0 != result )
 			return true;
 
-		RewardPopupInfo Info = new RewardPopupInfo();
-		Info.m_iType = 2;
-		Info.m_iRankRewardKey = SpiritMedalReward;
-		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
+		AddRewardPopup(2, SpiritMedalReward);
 		return true;
 	}
 
@@ -2183,10 +2186,7 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool InformTournamentSeasonReward(HostID remote, RmiContext rmiContext, short RecKey)
 	{
-		RewardPopupInfo Info = new RewardPopupInfo();
-		Info.m_iType = 3;	// ePT_MEDAL_TOURNAMENT: its OK asks for the season reward's eggs
-		Info.m_iRankRewardKey = RecKey;
-		MyInfoMgr.instance.m_ListRewardPopup.Add(Info);
+		AddRewardPopup(3, RecKey);	// ePT_MEDAL_TOURNAMENT: its OK asks for the season reward's eggs
 		return true;
 	}
 	#endregion

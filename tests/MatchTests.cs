@@ -59,6 +59,15 @@ public class MatchTests
 		FightIsUp(Play.Screens(o)[1], 1, 3);
 	}
 
+	// A double tap on start is sent once (the second press comes before the enemy model); with no enemy picked, it is one's own character.
+	[Fact]
+	public void D5_ADoubleTapSendsOnceAndTheEnemyIsOnesOwnCharacter()
+	{
+		string o = Play.Run(Region.Then("send LobbyMgr PracticeStart", "wait 5", "send RoomMgr GameStart", "send RoomMgr GameStart", "wait 2", "show", "send RoomMgr GameStart", "wait 10", "show"));
+		Assert.True(Play.Screens(o)[0].StartsWith("Room") && Has(Play.Screens(o)[0], "RoomMgr/m_NpcSelectBtn"));
+		FightIsUp(Play.Screens(o)[1], 1, 1);
+	}
+
 	[Fact]
 	public void D6_D7_FriendChallengeGoesThroughThePickRoom()
 	{
@@ -72,6 +81,32 @@ public class MatchTests
 		Assert.Contains("ChBuyMessage(Clone)", room);
 		Assert.Contains("MyUI/m_PlayerName  UILabel.text=\"Player\"", Play.Screens(o)[1]);
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[1]);
+	}
+
+	static Player.Options Friends => new Player.Options { Friends = "2000001,2000002" };
+
+	[Fact]
+	public void D6_PracticeChallengeGoesThroughThePickRoomToTheFight()
+	{
+		string o = Play.Run(Friends, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2", "send FriendListUI(Clone) PracticeVsBtn", "wait 1", "show",
+			"send MessageBoxA(Clone) Btn1", "wait 3", "show").Then(PickAndFight));
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000002Message 203.\"", Play.Screens(o)[0]);
+		Assert.StartsWith("Room", Play.Screens(o)[1]);
+		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
+		Assert.Contains("TagetUI/m_PlayerName  UILabel.text=\"2000002\"", Play.Screens(o)[2]);   // the friend challenged
+	}
+
+	// After a battle (given up), a second battle challenge to the same friend within 30 s is refused (box 725); a practice one is not.
+	[Fact]
+	public void D6_ABattleChallengeAgainTooSoonIsRefused()
+	{
+		string[] challenge = { "send LobbyMgr VsTab true", "wait 2", "send FriendListUI(Clone) VsBtn", "wait 1" };
+		string o = Play.Run(Friends, Play.Lobby.Then(challenge).Then("send MessageBoxA(Clone) Btn1", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
+			"send FightSceneMgr CloseTutorial", "wait 5", "send FightSceneMgr MatchGiveUpBtn", "wait 8", "send LobbyMgr CloseBtn", "wait 1").Then(challenge).Then("show",
+			"send MessageBoxA(Clone) Btn1", "send FriendListUI(Clone) PracticeVsBtn", "wait 1", "show"));
+		Assert.StartsWith("LobbyScene", Play.Screens(o)[0]);
+		Assert.Matches("MessageBoxA\\(Clone\\)/m_Text  UILabel.text=\"\\d+Message 725.\"", Play.Screens(o)[0]);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000002Message 203.\"", Play.Screens(o)[1]);
 	}
 
 	[Fact]
@@ -121,6 +156,22 @@ public class MatchTests
 		Assert.True(Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI1") && !Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI0"));
 		Assert.Contains("m_ObjGropBack/m_ArrImgGropBack4(Clone)", waiting);   // the player's own slot in the bracket
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
+	}
+
+	// A player with no punch left (--user spent) gets the buy box instead of the entry; five punches bought for 20 medals let it go on.
+	[Fact]
+	public void D13_WithNoPunchLeftTheEntryOffersPunchesToBuy()
+	{
+		string o = Play.Run(new Player.Options { UserId = "spent" }, Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 TournamentPlay", "wait 3",
+			"send m_PanelList20 BtnUserFind", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
+			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show"));
+		string[] s = Play.Screens(o);
+		Assert.Contains("MessageBoxA(Clone)/m_TextMain  UILabel.text=\"Message 4004.\"", s[0]);
+		Assert.False(Has(s[0], "LobbyMgr/m_PanelList20/m_ImgPunchIcon0"));
+		Assert.Contains("MessageBoxA(Clone)/m_TextFunchCount  UILabel.text=\"X5\"", s[1]);
+		Assert.True(Has(s[2], "LobbyMgr/m_PanelList20/m_ImgPunchIcon4"));
+		Assert.Contains("LobbyMgr/m_CashLabel  UILabel.text=\"30\"", s[2]);
+		Assert.True(Has(s[3], "LobbyMgr/m_PanelList20/m_ObjUI1") && !Has(s[3], "LobbyMgr/m_PanelList20/m_ImgPunchIcon4"));   // the waiting room, a punch spent
 	}
 
 	[Fact]

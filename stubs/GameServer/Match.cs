@@ -181,6 +181,9 @@ namespace GameServer
 			};
 			// a player whose last tournament season earned the season reward, not yet drawn (--user champ)
 			SeedAccount("Champ").EggRewards.Add(SeasonReward);
+			// a player who has spent all punches (--user spent)
+			Account spent = SeedAccount("Spent");
+			spent.Punches = spent.Tour.m_iPunchCount = 0;
 			stub.RequestSearchTournamentCancle = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 6) { a.Mode = 0; Punch(a, 1); } return s2c.ResultSearchTournamentCancle(h, R, 0); };
 
 			// peer reports the client sends to the other player: the stand-in answers the start and plays the other fighter by
@@ -217,6 +220,7 @@ namespace GameServer
 			match_info other = StandInInfo(m_StandInChar);
 			other.m_UserID = otherId;
 			if (m_Accounts.TryGetValue(otherId, out Account f)) { other.m_Nickname = f.Info.m_Nickname; other.m_PhotoUrl = other.m_Image_url = f.Info.m_Image_url; }
+			else if (!ladder) other.m_Nickname = otherId;	// a friend with no account here goes by its id, as in the friend list
 			Guild g = a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild gg) ? gg : null;
 			return s2c.InformUserMatch(a.Host, R, a.Info.m_ID, (uint)a.Host, MatchInfo(a, a.Char), otherId, (uint)StandIn, m_Rnd.Next(1, 9), other,
 				ladder ? a.Ladder.m_iRegion : 0, 0, 0, string.Empty, 0, false);

@@ -1,6 +1,6 @@
 // Stands in for ProudNet's NetServer: a working replacement written for this project, for the stand-in game server.
 // It listens on TCP (loopback), checks each client's protocol version at join, gives joined clients HostIDs 2, 3, ... and runs
-// ClientJoinHandler, every stub handler and ClientLeaveHandler in arrival order on one server thread.
+// every stub handler and ClientLeaveHandler in arrival order on one server thread.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -12,7 +12,6 @@ namespace Nettention.Proud
 {
 	public class NetServer
 	{
-		public Action<HostID> ClientJoinHandler;
 		public Action<HostID> ClientLeaveHandler;
 
 		readonly List<RmiStub> stubs = new List<RmiStub>();
@@ -70,7 +69,6 @@ namespace Nettention.Proud
 				{
 					host = (HostID)Interlocked.Increment(ref lastHostID);
 					clients[host] = c;
-					Post(() => { if (ClientJoinHandler != null) ClientJoinHandler(host); });
 				}
 				lock (c) Frame.Write(stream, new byte[] { (byte)(ok ? 1 : 0) });
 				Interlocked.Decrement(ref Frame.Pending);

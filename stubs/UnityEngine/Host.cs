@@ -44,7 +44,7 @@ namespace UnityEngine
 			Time.frameCount++;
 			Time.deltaTime = deltaTime * Time.timeScale;
 			Time.time += Time.deltaTime;
-			List<MonoBehaviour> scripts = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+			List<MonoBehaviour> scripts = ActiveScripts();
 			foreach (MonoBehaviour m in scripts)
 				if (!m.started && Live(m)) { m.started = true; Call(m, "Start", null, false); }
 			foreach (MonoBehaviour m in scripts)
@@ -75,9 +75,11 @@ namespace UnityEngine
 
 		public static void SendToAll(string message, object value)
 		{
-			foreach (MonoBehaviour m in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+			foreach (MonoBehaviour m in ActiveScripts())
 				if (!m.destroyed) Call(m, message, value, true);
 		}
+
+		static List<MonoBehaviour> ActiveScripts() { return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList(); }
 
 		// Forget every object and clock (for a new run in the same process).
 		public static void Reset()
@@ -120,10 +122,10 @@ namespace UnityEngine
 			}
 		}
 
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 		internal static MethodInfo FindMethod(Type type, string name, bool withArg)
 		{
-			string key = type.FullName + ":" + name + ":" + withArg;
+			var key = (type, name, withArg);
 			if (methods.TryGetValue(key, out MethodInfo found)) return found;
 			for (Type t = type; t != null && found == null; t = t.BaseType) {
 				var candidates = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
@@ -281,10 +283,17 @@ namespace UnityEngine
 		{
 			if (t == typeof(AnimationClip)) return new AnimationClip { name = name };
 			if (owner.depth >= MaxDepth || t.IsAbstract) return null;
-			var go = new GameObject(name, owner.asset) { placeholder = true, depth = owner.depth + 1 };
-			go.transform.parent = owner.transform;
+			GameObject go = Child(name, owner);
 			if (t == typeof(GameObject) || t == typeof(Object)) return go;	// an Object field holds a prefab
 			return go.GetComponent(t);
+		}
+
+		// A blank placeholder child of that name.
+		internal static GameObject Child(string name, GameObject owner)
+		{
+			var go = new GameObject(name, owner.asset) { placeholder = true, depth = owner.depth + 1 };
+			go.transform.parent = owner.transform;
+			return go;
 		}
 
 		// A blank asset of the asked type named after its path (a GameObject stands for a prefab).

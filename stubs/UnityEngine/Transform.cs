@@ -27,18 +27,13 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return _parent == null ? this : _parent.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		// A placeholder (art not written) has each child asked for: a blank placeholder child of that name.
 		public Transform Find(string name)
 		{
 			Transform t = children.FirstOrDefault(c => c.name == name);
-			if (t != null || !gameObject.placeholder) return t;
-			t = new GameObject(name, gameObject.asset) { placeholder = true, depth = gameObject.depth + 1 }.transform;
-			t.parent = this;
-			return t;
+			return t != null || !gameObject.placeholder ? t : Placeholders.Child(name, gameObject).transform;
 		}
 		public Transform FindChild(string name) { return Find(name); }
 

@@ -111,14 +111,7 @@ public class UIGrid : MonoBehaviour
 
 	public void Reposition()
 	{
-		List<Transform> children = new List<Transform>();
-		for (int i = 0; i < transform.childCount; ++i)
-		{
-			Transform child = transform.GetChild(i);
-			if (child.gameObject.activeSelf)
-				children.Add(child);
-		}
-		children = children.OrderBy(t => t.name, System.StringComparer.Ordinal).ToList();
+		List<Transform> children = transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).OrderBy(t => t.name, System.StringComparer.Ordinal).ToList();
 		for (int i = 0; i < children.Count; ++i)
 			children[i].localPosition = vertical ? new Vector3(0f, -cellHeight * i, 0f) : new Vector3(cellWidth * i, 0f, 0f);
 	}

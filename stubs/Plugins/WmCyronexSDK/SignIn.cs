@@ -2,7 +2,6 @@
 // The sign-in services are not rebuilt: every call answers as for the signed-in local user that KakaoManager's static
 // settings name. Callbacks come on a later frame, as on a phone. A failed call answers {"error":{...}}.
 using System;
-using System.Collections;
 using System.Linq;
 using System.Text.Json;
 using UnityEngine;
@@ -33,14 +32,10 @@ public class SignInStandIn : MonoBehaviour
 
 	protected void Answer(Action<string> handler, string result)
 	{
-		StartCoroutine(AnswerLater(handler, result));
-	}
-
-	IEnumerator AnswerLater(Action<string> handler, string result)
-	{
-		yield return null;
-		if (handler != null)
-			handler(result);
+		KaKaoEventMgr.Later(() => {
+			if (handler != null)
+				handler(result);
+		});
 	}
 }
 
@@ -124,7 +119,7 @@ public class CyronexManager : SignInStandIn
 	{
 		if (string.IsNullOrEmpty(data)) { Answer(handler, Error("no authData")); return; }
 		authorized_ = true;
-		authData_ = string.IsNullOrEmpty(data) ? "{}" : data;
+		authData_ = data;
 		Answer(handler, Success);
 	}
 
