@@ -100,7 +100,7 @@ public class DressRoomTests
 			"send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
 			"send m_DressItemObj(Clone)#1 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 OnClick", "wait 2");
 		string socket = Play.Shown(bought.Then("send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
-		Assert.Contains("m_OptionLabe2  UILabel.text=", socket);
+		Assert.Contains("m_OptionBgImage2  UISprite.spriteName=\"btn_costume_option_list01_normal\"", socket);   // the socket opens empty
 		Assert.Contains("m_CashLabel  UILabel.text=\"20\"", socket);
 
 		string screen = Play.Shown(bought.Then("send DressTab1 OnClick", "wait 1", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1",

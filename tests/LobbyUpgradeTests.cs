@@ -82,6 +82,26 @@ public class LobbyUpgradeTests
 		Assert.Contains(tile + option + "\"", screens[2]);
 	}
 
+	// B17 on a sub-dress: the Blue Scarf's special socket (30 medals) opens empty; the special wheel fills it for 100 points
+	// and stops on the option the scarf's special slot now shows.
+	[Fact]
+	public void SpecialOptionRouletteOnTheScarfStopsOnTheRolledOption()
+	{
+		string output = Play.Run(Play.Lobby.Then("send LobbyMgr InvenBtn", "wait 2", "send m_PanelList14 DressBtn", "wait 5", "send DressTab2 OnClick",
+			"wait 1", "send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "send m_DressItemObj(Clone)#2 OnClick",
+			"wait 2", "send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "send m_DressItemObj(Clone)#2 DressSpecialOptionBtn1",
+			"wait 1", "send m_OptionRoulette OptionAddPopOK", "wait 10", "show"));
+		string stopped = Play.Screens(output).Last();
+		Assert.DoesNotContain("Exception", output);
+		const string tile = "m_OptionLabe2  UILabel.text=\"";
+		int at = stopped.IndexOf(tile, StringComparison.Ordinal) + tile.Length;
+		string option = stopped.Substring(at, stopped.IndexOf('"', at) - at);
+		Assert.Matches("rises\\. [123]%$", option);
+		Assert.Contains("/m_Label  UILabel.text=\"" + option + "\"", stopped);
+		Assert.Contains("m_OptionRoulette/m_FxObj", stopped);
+		Assert.Contains("m_PointLabel  UILabel.text=\"9,400\"", stopped);
+	}
+
 	// B3: the event button closes the connection and opens the platform page with the player's key and base64 nickname;
 	// the back key closes it and reconnects, so a coin purchase goes through again.
 	[Fact]

@@ -168,9 +168,8 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
-				var opts = Table("SubDressOptionTable");
-				if (it == null || opts.Count == 0 || !Pay(a, "Medal", I(Row("DressTable", dresskey), "SpecialSocketCost"))) return s2c.ResultDressSocket(h, R, 1, dresskey, 0, new option_info());
-				var o = new option_info { m_Option = (short)I(opts[m_Rnd.Next(opts.Count)], "Key"), m_iStep = 1 };
+				if (it == null || !Pay(a, "Medal", I(Row("DressTable", dresskey), "SpecialSocketCost"))) return s2c.ResultDressSocket(h, R, 1, dresskey, 0, new option_info());
+				var o = new option_info();	// the socket opens empty (step 0); its wheel fills it
 				it.m_OptionList.Add(o);
 				return s2c.ResultDressSocket(h, R, 0, dresskey, it.m_OptionList.Count - 1, o);
 			};
