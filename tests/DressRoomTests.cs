@@ -59,16 +59,15 @@ public class DressRoomTests
 	[Fact]
 	public void BuyingACostumeThenTooFewPointsOpensTheGoldShop()
 	{
-		string screen = Play.Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
-			"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1"));
+		string[] screens = Play.Screens(Play.Run(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+			"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 1", "show")));
+		string screen = screens[0];
 		Assert.Contains("m_PointLabel  UILabel.text=\"7,000\"", screen);
 		Assert.Contains("m_Btn  UISprite.spriteName=\"btn_costume_levelup_normal\"", screen);   // the bought suit now offers a level-up
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", screen);
 		Assert.DoesNotContain("RoomMgr/m_CoinShop\n", screen.Replace("\r", ""));
 
-		string shop = Play.Shown(Room.Then("send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
-			"send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 1"));
-		Assert.Contains("RoomMgr/m_CoinShop\n", shop.Replace("\r", ""));
+		Assert.Contains("RoomMgr/m_CoinShop\n", screens[1].Replace("\r", ""));
 	}
 
 	// A tapped costume not owned is only previewed; an owned one is equipped, and a second tap on an owned sub-dress takes it off.

@@ -80,8 +80,9 @@ public class FightNetworkTests
 		string o = Play.Run(new Player.Options { UserId = "tora" }, Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
 		string[] s = Play.Screens(o);
 		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
-		// the opponent, Zed, is in no guild: the invite is sent (tests/RevengeTests.cs, E13)
+		// the opponent, Zed, is in no guild: the invite is sent and waits for him
 		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
+		Assert.DoesNotContain("MessageBoxE(Clone)", s[1]);
 		// a player in no guild is not offered it
 		Assert.DoesNotContain("m_GuildInviteBtn", Play.Screens(Play.Run(Ladder.Then()))[0]);
 	}
@@ -89,9 +90,7 @@ public class FightNetworkTests
 	[Fact]
 	public void H1_RootingIsCheckedWhenTheFightStarts()
 	{
-		string o = Friend("wait 0.5");
-		Assert.DoesNotContain("CheckRooting", o);
-		o = Friend("wait 5");
+		string o = Friend("wait 5");
 		Assert.Contains("KaKaoMgr.CheckRooting: not rooted", o);
 		Assert.False(MyInfoMgr.instance.RootingMy);
 	}

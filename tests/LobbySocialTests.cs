@@ -13,11 +13,15 @@ public class LobbySocialTests
 	static string[] Labels(string output, string path) =>
 		Play.Screens(output).LastOrDefault()?.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray() ?? new string[0];
 
+	// B19 then B18: a quest completed with gems (10 of 50 medals), then its reward claimed.
 	[Fact]
-	public void B18_QuestRewardClaimPaysAndIssuesTheNextQuest()
+	public void B18_B19_GemCompleteThenRewardClaimPaysAndIssuesTheNextQuest()
 	{
-		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
 			"send m_QuestListItem(Clone) OnClickQuestRewardBtn", "wait 1", "send m_QuestBox OkBtn", "wait 2", "show");
+		string completed = "\nscene " + Play.Screens(o)[0];
+		Assert.Contains("UILabel.text=\"40\"", Labels(completed, "m_CashLabel"));
+		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(completed, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
 		Assert.Contains("UILabel.text=\"10,500\"", Labels(o, "m_PointLabel"));	// 500 gold
 		Assert.Contains("UILabel.text=\"Keep Going\"", Labels(o, "m_QuestBox/m_QuestNameText"));	// the new quest's popup
 		Assert.Equal(new[] { "UILabel.text=\"First Win\"", "UILabel.text=\"Keep Going\"", "UILabel.text=\"Round Two\"", "UILabel.text=\"Step Forward\"" },
@@ -25,13 +29,10 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B19_GemCompleteSpendsMedalsAndRefusesWhenShort()
+	public void B19_GemCompleteIsRefusedWhenMedalsAreShort()
 	{
 		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone)#2 CashCompleteBtn", "wait 1", "show");
 		Assert.Contains("UILabel.text=\"Message 713.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));	// 60 gems, 50 held
-		o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show");
-		Assert.Contains("UILabel.text=\"40\"", Labels(o, "m_CashLabel"));
-		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(o, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
 	}
 
 	// An AI stage fight (stage 1) with the player walking forward twice, then `end` and back in the lobby, the quest panel.

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Matches (jobs D1-D14): from the lobby through the game mode panel, the pick room and the loading scene to the fight.
+// Matches (jobs D1-D14, and G5, the eggs of the medals D10 claims): from the lobby through the game mode panel, the pick room and the loading scene to the fight.
 public class MatchTests
 {
 	// The game mode button of a new player opens the region picker; the first region, then its first town, is confirmed.
@@ -131,14 +131,24 @@ public class MatchTests
 		Assert.True(Has(off, "LobbyMgr/m_PanelList8/m_LadderStateBtn"));
 	}
 
+	// D10, G5: the region medal is claimed before the world medal; each claim brings a reward popup whose eggs are drawn once.
 	[Fact]
-	public void D10_RegionMedalIsClaimedBeforeTheWorldMedal()
+	public void D10_G5_RegionMedalIsClaimedBeforeTheWorldMedalAndEachDrawsEggs()
 	{
 		string o = Play.Run(new Player.Options { UserId = "ace" }, Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
-			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send m_PanelList8 GetMedalBtn", "wait 2", "show"));
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", Play.Screens(o)[0]);
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", Play.Screens(o)[1]);
-		Assert.False(Has(Play.Screens(o)[2], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
+			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
+			"send m_PanelList8 GetMedalBtn", "wait 2", "send PopupReward(Clone) BtnOk", "wait 2", "send PopupReward(Clone) BtnOk", "wait 1",
+			"send m_PanelList8 GetMedalBtn", "wait 2", "send LobbyMgr ShopBtn", "wait 1", "show"));
+		string[] s = Play.Screens(o);
+		Assert.DoesNotContain("Exception", o);
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", s[0]);
+		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Region gold medal\"", s[1]);
+		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", s[1]);   // the world medal is next
+		Assert.Equal(3, s[2].Split('\n').Count(l => l.Contains("PopupReward(Clone)/m_ImgEgg9") && l.Contains("\"egg02\"")));
+		Assert.DoesNotContain("PopupReward", s[3]);   // nothing left to claim
+		Assert.False(Has(s[3], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
+		Assert.Contains("/m_CountText  UILabel.text=\"3\"", s[3]);   // the gold eggs, held in the shop
+		Assert.Contains("/m_CountText  UILabel.text=\"2\"", s[3]);   // the spirit eggs
 		// a player with no medal waiting sees no medal panel
 		Assert.False(Has(Play.Screens(Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "show")))[0], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
 	}
@@ -179,7 +189,6 @@ public class MatchTests
 	{
 		string o = Play.Run(new Player.Options { UserId = "champ" }, Play.Lobby.Then("show", "send PopupReward(Clone) BtnOk", "wait 2", "show"));
 		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Tournament season reward\"", Play.Screens(o)[0]);
-		Assert.Contains("PopupReward(Clone)/m_ImgEgg", Play.Screens(o)[1]);
-		Assert.DoesNotContain("PopupReward(Clone)", Play.Screens(Play.Run(Play.Lobby.Then("show")))[0]);
+		Assert.Contains("PopupReward(Clone)/m_ImgEgg", Play.Screens(o)[1]);   // a player with none waiting: LobbyShopTests
 	}
 }

@@ -1,8 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Revenge (issue 13, job D11) and the guild invite of the defeated opponent (issue 14, E13): the ladder search finds the
-// seeded player Zed (no guild), the stand-in plays him, and a ladder match ends by time in a loss.
+// Revenge (issue 13, job D11): the ladder search finds the seeded player Zed, the stand-in plays him, and a ladder match
+// ends by time in a loss. (The guild invite of the defeated opponent, E13, is in FightNetworkTests.)
 public class RevengeTests
 {
 	// As the guild master Tora (region set): a lost ladder match, on to its world-league result.
@@ -45,15 +45,5 @@ public class RevengeTests
 		Assert.Matches("MessageBoxA\\(Clone\\)/m_Text  UILabel.text=\"\\d+Message 725.\"", s[0]);
 		Assert.StartsWith("LobbyScene", s[0]);
 		Assert.DoesNotContain("RevengeListUI(Clone)", s[1]);
-	}
-
-	// The opponent is a player in no guild: the master's invite from the result screen is sent and waits for him.
-	[Fact]
-	public void E13_TheDefeatedOpponentIsInvited()
-	{
-		string[] s = Play.Screens(Tora(LostLadder.Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show")));
-		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
-		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
-		Assert.DoesNotContain("MessageBoxE(Clone)", s[1]);
 	}
 }

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Spirit jobs G1-G5 and other jobs H1-H8: played from the start as a user taps through the lobby, read off what `show` prints.
+// Spirit jobs G1-G4 and other jobs H2, H4, H8 (G5 is in MatchTests, H5-H7 in LobbyShopTests): played from the start as a user taps through the lobby, read off what `show` prints.
 public class SpiritAndOtherTests
 {
 	static readonly string[] EggSelected = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
@@ -23,21 +23,22 @@ public class SpiritAndOtherTests
 	static string[] Upgrade(string row) { return new[] { "send " + Row + row + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
 	static string[] Feed(string row) { return new[] { "send " + Stuff + row + " SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2" }; }
 
-
-	// As Play.Run, signed in as another player.
-	static string RunAs(string user, params string[] lines) => Play.Run(new Player.Options { UserId = user }, lines);
-
-	// G1, G2: an egg bought in the shop hatches into a spirit (popup), and the spirit tab lists what hatched.
+	// G1, G2: the hatch button shows only while an egg is held; an egg bought in the shop hatches into a spirit (popup),
+	// and the spirit tab lists what hatched.
 	[Fact]
 	public void HatchedEggsFillTheSpiritTab()
 	{
-		string output = Play.Run(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1", "send m_PanelList13 BuyBtn", "wait 1",
+		string output = Play.Run(EggSelected.Then("show", "send m_PanelList13 BuyBtn", "wait 1", "show", "send m_PanelList13 BuyBtn", "wait 1",
 			"send m_PanelList13 BtnHatch", "wait 3", "show", "send PopupResultEggItem(Clone) BtnOk",
 			"send m_PanelList13 BtnHatch", "wait 3", "send PopupResultEggItem(Clone) BtnOk", "send m_PanelList13 SpiritOpen true", "wait 1", "show"));
 		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
-		Assert.Contains("PopupResultEggItem(Clone)/m_TextItemName  UILabel.text=\"Fire Spirit\"", screens[0]);
-		string tab = screens[1];
+		Assert.Contains("m_PanelList13/m_ImgDisableHatch", screens[0]);
+		Assert.DoesNotContain("m_PanelList13/m_BtnHatch", screens[0]);
+		Assert.Contains("m_PanelList13/m_BtnHatch", screens[1]);
+		Assert.DoesNotContain("m_PanelList13/m_ImgDisableHatch", screens[1]);
+		Assert.Contains("PopupResultEggItem(Clone)/m_TextItemName  UILabel.text=\"Fire Spirit\"", screens[2]);
+		string tab = screens[3];
 		Assert.DoesNotContain("PopupResultEggItem", tab);
 		Assert.Contains("m_TitleImage  UISprite.spriteName=\"title_sprit\"", tab);
 		Assert.Contains("m_HelpText  UILabel.text=\"Message 2149.\"", tab);
@@ -45,18 +46,6 @@ public class SpiritAndOtherTests
 		Assert.Contains(Row + "1/m_ItemImage  UISprite.spriteName=\"spirit01\"", tab);
 		Assert.DoesNotContain(Row + "2/m_ItemImage", tab);
 		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", tab);
-	}
-
-	// G2: the hatch button shows only while an egg is held.
-	[Fact]
-	public void HatchButtonNeedsAnEgg()
-	{
-		string none = Play.Shown(EggSelected);
-		Assert.Contains("m_PanelList13/m_ImgDisableHatch", none);
-		Assert.DoesNotContain("m_PanelList13/m_BtnHatch", none);
-		string held = Play.Shown(EggSelected.Then("send m_PanelList13 BuyBtn", "wait 1"));
-		Assert.Contains("m_PanelList13/m_BtnHatch", held);
-		Assert.DoesNotContain("m_PanelList13/m_ImgDisableHatch", held);
 	}
 
 	// G3: one spirit is worn by the character (its slot and hand damage show it); a second is refused while the slot is taken;
@@ -115,26 +104,6 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[1]);
 	}
 
-	// G5: last week's medals claimed from the ladder panel each bring a reward popup whose eggs are drawn once.
-	[Fact]
-	public void MedalRewardsDrawEggs()
-	{
-		string output = RunAs("ace", Play.Lobby.Then("send LobbyMgr GameStart", "wait 1", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
-			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
-			"send m_PanelList8 GetMedalBtn", "wait 2", "send PopupReward(Clone) BtnOk", "wait 2", "send PopupReward(Clone) BtnOk", "wait 1",
-			"send m_PanelList8 GetMedalBtn", "wait 2", "send LobbyMgr ShopBtn", "wait 1", "show"));
-		string[] screens = Play.Screens(output);
-		Assert.DoesNotContain("Exception", output);
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_gold\"", screens[0]);
-		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Region gold medal\"", screens[1]);
-		Assert.Contains("m_MedalImage  UISprite.spriteName=\"worldleague_medal_big_bronze\"", screens[1]);   // the world medal is next
-		Assert.Equal(3, screens[2].Split('\n').Count(l => l.Contains("PopupReward(Clone)/m_ImgEgg9") && l.Contains("\"egg02\"")));
-		string last = screens[3];
-		Assert.DoesNotContain("PopupReward", last);   // nothing left to claim
-		Assert.DoesNotContain("m_MedalInfoPanel\n", last.Replace("\r", ""));
-		Assert.Contains("/m_CountText  UILabel.text=\"3\"", last);   // the gold eggs, held in the shop
-		Assert.Contains("/m_CountText  UILabel.text=\"2\"", last);   // the spirit eggs
-	}
 	// H2: the back key in the lobby offers the cross promotion once (its page opens); afterwards the back key asks to quit.
 	[Fact]
 	public void BackKeyOffersCrossPromotionOnce()
@@ -158,25 +127,6 @@ public class SpiritAndOtherTests
 		Assert.Contains("MessageBoxE(Clone)", screens[0]);
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,700\"", screens[1]);
 		Assert.DoesNotContain("MessageBoxE(Clone)", screens[1]);
-	}
-
-	// H5, H6: entering the lobby asks the store for what is owned (nothing) and the platform for promotions and ads (none);
-	// a medal pack bought with real money is refused unpaid.
-	[Fact]
-	public void StoreAndPromotionsAnswerNothing()
-	{
-		string output = Play.Run(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
-		Assert.Contains("GoogleIAB.queryInventory: 3 products, none owned", output);
-		Assert.Single(output.Split('\n'), l => l.Contains("KaKaoMgr.ShowCaulyAd: no ads"));
-		Assert.Contains("UILabel.text=\"unpaid: ", Play.Screens(output).Last());
-		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", Play.Screens(output).Last());
-	}
-
-	// H7: the server's ping test is answered and the lobby shows the round trip (loopback: the best of three marks).
-	[Fact]
-	public void LobbyShowsThePing()
-	{
-		Assert.Contains("LobbyMgr/m_PingImage  UISprite.spriteName=\"ping_3\"", Play.Shown(Play.Lobby));
 	}
 
 	// H8: the game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,

@@ -47,7 +47,8 @@ public class TitleTests
 		Assert.DoesNotContain("m_Panel0", screens[1]);
 		Assert.Contains("TableManager/m_Panel0", screens[2]);
 		Assert.StartsWith("Login", screens[3]);
-		Assert.Contains("m_VerText  UILabel.text=\"dev/ 127.0.0.1 ", screens[3]);
+		string port = output.Split("Player: game server on 127.0.0.1:")[1].Split('\n')[0].Trim();   // the port config.txt was given
+		Assert.Contains("m_VerText  UILabel.text=\"dev/ 127.0.0.1 " + port + "\"", screens[3]);
 	}
 
 	// A1: a "real" env word in config.txt drops the table folder and still reaches the table download.
@@ -82,12 +83,14 @@ public class TitleTests
 		Assert.Contains("Application.Quit", output);
 	}
 
-	// A3: the tables load (the low-graphics question is read from them), then the bundles and the text notice.
+	// A3, A5: the tables load (the low-graphics question is read from them), then the bundles and the text notice;
+	// the phone's version and model come in, then the title connects to the game server.
 	[Fact]
-	public void TablesThenBundlesThenNotice()
+	public void TablesThenBundlesThenNoticeThenConnect()
 	{
 		string output = Play.Run("wait 5", "show", "send MessageLowType(Clone) Btn1", "wait 5", "show");
 		Assert.Contains("MessageLowType(Clone)/m_Text  UILabel.text=\"Use low graphics mode?", output);
+		Assert.Contains("PhoneModel", output);
 		string screen = Play.Screens(output).Last();
 		Assert.Contains("MessageNotice(Clone)/m_Text  UILabel.text=\"Welcome to the test server. Have fun!\"", screen);
 		Assert.Contains("m_LoadingTextImage  UISprite.spriteName=\"string_gamestart03\"", screen);
@@ -116,15 +119,6 @@ public class TitleTests
 		Assert.DoesNotContain("TitleMgr/m_StartBtn", screens[1]);
 		Assert.DoesNotContain("TitleMgr/m_LoginBtn", screens[2]);
 		Assert.Contains("TitleMgr/m_StartBtn", screens[2]);
-	}
-
-	// A5: the phone's version and model come in, then the title connects to the game server.
-	[Fact]
-	public void DeviceInfoThenConnect()
-	{
-		string output = Play.Run(ToNotice.Then("show"));
-		Assert.Contains("PhoneModel", output);
-		Assert.Contains("m_LoadingTextImage  UISprite.spriteName=\"string_gamestart03\"", Play.Screens(output).Last());
 	}
 
 	// A6: the server login fills the account; a first login opens the terms and shows the start button.

@@ -150,8 +150,7 @@ namespace GameServer
 				// the guild's data first: the client opens the panel on ResultOpenGuildUI and draws what it holds
 				if (g != null)
 				{
-					s2c.ResultMyGuildInfo(h, R, 0, g.Info);
-					s2c.ResultGuildMemberList(h, R, 0, Arr(g.Members.Select(m => Member(g, m))));
+					GuildData(h, g);
 					s2c.ResultUserGuildLobbyInfo(h, R, g.Info.m_iGuildLevel, g.Info.m_eGuildRank, g.Waiting.Count, g.Info.m_strGuildNotice);
 				}
 				return s2c.ResultOpenGuildUI(h, R, 0);
@@ -159,9 +158,7 @@ namespace GameServer
 			stub.RequestMyGuildUI = (h, c) =>
 			{
 				Guild g = GuildOf(Acc(h));
-				if (g == null) return s2c.ResultMyGuildInfo(h, R, 1, new guild_info());
-				s2c.ResultMyGuildInfo(h, R, 0, g.Info);
-				return s2c.ResultGuildMemberList(h, R, 0, Arr(g.Members.Select(m => Member(g, m))));
+				return g == null ? s2c.ResultMyGuildInfo(h, R, 1, new guild_info()) : GuildData(h, g);
 			};
 			stub.RequestOpenGuildListUI = (h, c, page) =>
 			{
@@ -274,7 +271,14 @@ namespace GameServer
 			if (a.Host == None) return;
 			s2c.ResultUserGuildInfo(a.Host, R, g.Info.m_GuildDBKey, g.Info.m_strGuildName, rank);
 			// a new member gets the guild's data before the result that shows it
-			if (rank != 4) { s2c.ResultMyGuildInfo(a.Host, R, 0, g.Info); s2c.ResultGuildMemberList(a.Host, R, 0, Arr(g.Members.Select(m => Member(g, m)))); }
+			if (rank != 4) GuildData(a.Host, g);
+		}
+
+		// The guild's data and its member list, as the guild panels draw them.
+		bool GuildData(HostID h, Guild g)
+		{
+			s2c.ResultMyGuildInfo(h, R, 0, g.Info);
+			return s2c.ResultGuildMemberList(h, R, 0, Arr(g.Members.Select(m => Member(g, m))));
 		}
 
 		void Leave(Guild g, Account a)

@@ -27,9 +27,8 @@ namespace GameServer
 				s2c.InformMemoCount(h, R, a.Memos.Count);
 				s2c.RequestPingTest(h, R, Environment.TickCount64);
 				// the client drops its ranking on entering from the title: the friends' and own scores come again
-				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); OperatorNotice(h); }
+				if (scene == 1) { s2c.InformNeighborScore(h, R, Arr(a.Neighbors.Select(id => NeighborScore(m_Accounts.TryGetValue(id, out Account f) ? f : null, id))), true); s2c.InformUserScore(h, R, Scores(a)); OperatorNotice(h); s2c.InformRevengeList(h, R, Arr(a.Revenge.Values)); }
 				if (scene == 2) OperatorPopups(a);
-				if (scene == 1) s2c.InformRevengeList(h, R, Arr(a.Revenge.Values));
 				return s2c.InformRefresh(h, R);
 			};
 			stub.RequestNeighborInfo = (h, c, ids, begin, end) =>
@@ -109,9 +108,7 @@ namespace GameServer
 				Account a = Acc(h);
 				if (a == null) return true;
 				s2c.ResultGiftHeartList(h, R, 0, a.Memos.Count);
-				var l = new FastArray<memo_info>();
-				foreach (var m in a.Memos.Values) l.Add(m);
-				return s2c.InformGiftHeartList(h, R, l, true);
+				return s2c.InformGiftHeartList(h, R, Arr(a.Memos.Values), true);
 			};
 			stub.RequestReadGiftHeart = (h, c, all, memos, end) =>
 			{
@@ -132,7 +129,7 @@ namespace GameServer
 				// the post's item moves to the inventory while it has room
 				item_info it = null;
 				bool ok = a != null && a.Items.TryGetValue(itemkey, out it) && it.m_InvenType == 1
-					&& a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) < a.Info.m_InvenCount && a.Memos.Remove(memokey);
+					&& Room(a) && a.Memos.Remove(memokey);
 				s2c.ResultMemoTakeItem(h, R, ok ? 0 : 1, memokey, itemkey);
 				if (ok) { it.m_InvenType = 0; s2c.InformAddItem(h, R, List(it)); s2c.InformMemoCount(h, R, a.Memos.Count); }
 				return true;
@@ -175,7 +172,8 @@ namespace GameServer
 		void OperatorNotice(HostID h)
 		{
 			string notice = Path.Combine(m_DataDir, "server", "Notice.txt");
-			if (File.Exists(notice) && File.ReadAllText(notice).Trim() != string.Empty) s2c.InformNotice(h, R, File.ReadAllText(notice).Trim());
+			notice = File.Exists(notice) ? File.ReadAllText(notice).Trim() : string.Empty;
+			if (notice != string.Empty) s2c.InformNotice(h, R, notice);
 		}
 
 		void OperatorPopups(Account a)
@@ -218,10 +216,11 @@ namespace GameServer
 		}
 
 		FastArray<score_info> Scores(Account a) => Arr(a.Scores.Values);
+		score_info NoScore(int mode) => new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) };
 
 		neighbor_score_info NeighborScore(Account f, string id)
 		{
-			var n = new neighbor_score_info { m_ID = id, m_CharScoreList = f != null ? Scores(f) : Arr(new[] { 1, 2 }.Select(mode => new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) })) };
+			var n = new neighbor_score_info { m_ID = id, m_CharScoreList = f != null ? Scores(f) : Arr(new[] { 1, 2 }.Select(NoScore)) };
 			if (f != null)
 			{
 				n.m_LadderRank = f.Ladder.m_iMaxLadderRank; n.m_MaxWinningStreak = f.Ladder.m_iMaxWinningStreak; n.m_ThisWeekWin = f.Ladder.m_iThisWeekWin;

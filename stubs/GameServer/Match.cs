@@ -63,9 +63,8 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				if (a == null) return true;
-				a.Mode = 4; a.Char = charkey;
 				s2c.ResultUserMatch(h, R, 0, id, charkey, dress, sub);
-				return InformMatch(a, id, false);
+				return InformMatch(a, 4, charkey, id);
 			};
 			stub.RequestConfirmUserMatch = (h, c, id, confirm, charkey, dress, sub) =>
 			{
@@ -73,10 +72,9 @@ namespace GameServer
 				if (a == null) return true;
 				s2c.ResultConfirmUserMatch(h, R, confirm ? 0 : 1, id, charkey, dress, sub);
 				if (!confirm) return true;
-				a.Mode = 4; a.Char = charkey;
-				return InformMatch(a, id, false);
+				return InformMatch(a, 4, charkey, id);
 			};
-			stub.ReportUserMatchPickChar = (h, c, charkey, equip, sub) => { Account a = Acc(h); if (a != null) a.Char = charkey; return s2c.InformUserMatchPickChar(h, R, m_StandInChar, StandInInfo(m_StandInChar).m_EquipItemRecKey, 1, 0); };
+			stub.ReportUserMatchPickChar = (h, c, charkey, equip, sub) => { Account a = Acc(h); if (a == null) return true; a.Char = charkey; return s2c.InformUserMatchPickChar(h, R, a.RivalChar, StandInInfo(a.RivalChar).m_EquipItemRecKey, 1, 0); };
 			stub.RequestUserMatchSelectChar = (h, c, charkey, equip, sub) => { Account a = Acc(h); if (a != null) a.Char = charkey; return s2c.InformUserMatchStart(h, R); };
 			stub.ReportUserMatchReady = (h, c) => s2c.InformUserMatchStart(h, R);
 			stub.ReportUserMatchWaitTimeOut = (h, c) => s2c.InformMatchCancel(h, R);
@@ -102,9 +100,8 @@ namespace GameServer
 				Account a = Acc(h);
 				if (a == null || a.Hearts <= 0 || !a.LadderOn || revenge && !a.Revenge.ContainsKey(id)) return s2c.ResultLadderMatch(h, R, 1, false, revenge, charkey, dress, sub);
 				Hearts(a, -1);
-				a.Mode = 5; a.Char = charkey;
 				// who fights whom first: the result takes the client to the pick room at once
-				InformMatch(a, revenge ? id : LadderRival, true);
+				InformMatch(a, 5, charkey, revenge ? id : LadderRival);
 				s2c.InformLadderMatchUserID(h, R, a.Rival);
 				return s2c.ResultLadderMatch(h, R, 0, false, revenge, charkey, dress, sub);
 			};
@@ -114,8 +111,7 @@ namespace GameServer
 				if (a == null) return true;
 				s2c.ResultConfirmLadderMatch(h, R, confirm ? 0 : 1, id, false, charkey, dress, sub);
 				if (!confirm) return true;
-				a.Mode = 5; a.Char = charkey;
-				return InformMatch(a, id, true);
+				return InformMatch(a, 5, charkey, id);
 			};
 			stub.RequestLadderMatchCancel = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 5) { a.Mode = 0; Hearts(a, 1); } return s2c.InformMatchCancel(h, R); };
 			stub.RequestLadderMatchOnOff = (h, c, on) => { Account a = Acc(h); if (a != null) a.LadderOn = on; return s2c.InformLadderMatchOnOff(h, R, on); };
@@ -176,7 +172,7 @@ namespace GameServer
 					new tournament_match_info { m_UserDBKey = (long)StandIn, m_iSlot = 1, m_ID = "standin" }), 5);
 				s2c.InformTournamentConfirm(h, R, 0, 5, (long)StandIn);
 				// the waiting room counts down 5 s; then the pairing is confirmed (who fights whom first: the result takes the client to the pick room)
-				At(UnityEngine.Time.time + 5, () => { if (a.Mode == 6 && a.Host == h) { InformMatch(a, "standin", true); s2c.ResultConfirmTournament(h, R, 0, "standin", false, charkey, dress, sub); } });
+				At(UnityEngine.Time.time + 5, () => { if (a.Mode == 6 && a.Host == h) { InformMatch(a, 6, charkey, "standin"); s2c.ResultConfirmTournament(h, R, 0, "standin", false, charkey, dress, sub); } });
 				return true;
 			};
 			// a player whose last tournament season earned the season reward, not yet drawn (--user champ)
@@ -203,25 +199,25 @@ namespace GameServer
 			stub.ReportUseItem = (h, c, reckey) => true;
 		}
 
-		short m_StandInChar;
 		const string LadderRival = "zed";	// the seeded player (no guild) a ladder search finds
 		const short SeasonReward = 4000;	// the tournament season reward (RankRewardTable ID) whose eggs wait to be drawn
 
-
-		// Runs a once the clock of the player in this process reaches time (seconds): the stand-in's timed steps.
+		// Runs a once the clock of the player in this process reaches time (seconds): the stand-in's timed steps. The server's
+		// thread runs only what clients send, so a runs under the lock every handler takes (Stub).
 		void At(float time, Action a) =>
-			System.Threading.Tasks.Task.Run(() => { while (m_Net != null && UnityEngine.Time.time < time) System.Threading.Thread.Sleep(1); if (m_Net != null) a(); });
+			System.Threading.Tasks.Task.Run(() => { while (m_Net != null && UnityEngine.Time.time < time) System.Threading.Thread.Sleep(1); lock (stub) if (m_Net != null) a(); });
 
-		// Tells the client who fights whom: the player on the left, the stand-in on the right.
-		bool InformMatch(Account a, string otherId, bool ladder)
+		// Starts a user (mode 4), ladder (5) or tournament (6) match and tells the client who fights whom: the player on the
+		// left, the stand-in on the right.
+		bool InformMatch(Account a, int mode, short charkey, string otherId)
 		{
-			m_StandInChar = RandomChar();
+			bool ladder = mode != 4;
+			a.Mode = mode; a.Char = charkey; a.RivalChar = RandomChar();
 			a.Rival = otherId;
-			match_info other = StandInInfo(m_StandInChar);
+			match_info other = StandInInfo(a.RivalChar);
 			other.m_UserID = otherId;
 			if (m_Accounts.TryGetValue(otherId, out Account f)) { other.m_Nickname = f.Info.m_Nickname; other.m_PhotoUrl = other.m_Image_url = f.Info.m_Image_url; }
 			else if (!ladder) other.m_Nickname = otherId;	// a friend with no account here goes by its id, as in the friend list
-			Guild g = a.Info.m_GuildDBKey != 0 && m_Guilds.TryGetValue(a.Info.m_GuildDBKey, out Guild gg) ? gg : null;
 			return s2c.InformUserMatch(a.Host, R, a.Info.m_ID, (uint)a.Host, MatchInfo(a, a.Char), otherId, (uint)StandIn, m_Rnd.Next(1, 9), other,
 				ladder ? a.Ladder.m_iRegion : 0, 0, 0, string.Empty, 0, false);
 		}

@@ -33,8 +33,15 @@ namespace GameServer
 		public HostID Host = Server.None;
 		// current match: mode (1 AI survival, 2 time attack, 3 practice, 4 user, 5 ladder, 6 tournament), stage, char, score
 		public int Mode, Stage, Score;
-		public short Char;
+		public short Char, RivalChar;	// the player's and the stand-in's
 		public string Rival;	// the other player's ID
+	}
+
+	// The project's stub, each request handled under its lock: the stand-in's timed steps (Server.At), which run on another
+	// thread, take it too, and so never run beside a handler.
+	class Stub : C2S.Stub
+	{
+		public override bool ProcessReceivedMessage(Message msg, HostID remote, RmiContext rmiContext) { lock (this) return base.ProcessReceivedMessage(msg, remote, rmiContext); }
 	}
 
 	public partial class Server
@@ -45,7 +52,7 @@ namespace GameServer
 		NetServer m_Net;
 		S2C.Proxy s2c = new S2C.Proxy();
 		C2S.Proxy peer = new C2S.Proxy();
-		C2S.Stub stub = new C2S.Stub();
+		C2S.Stub stub = new Stub();
 		string m_IP, m_DataDir;
 		int m_Port;
 		long m_NextKey = 1000;
@@ -58,7 +65,7 @@ namespace GameServer
 		{
 			m_DataDir = dataDir ?? ".";
 			// data/cdn/Table/<ver>/TableAndroid.unity3d/Table/<Name>.txt: the newest version folder found
-			string root = Path.Combine(dataDir ?? ".", "cdn");
+			string root = Path.Combine(m_DataDir, "cdn");
 			string dir = Directory.Exists(root) ? Directory.GetDirectories(root, "Table", SearchOption.AllDirectories)
 				.Where(d => Path.GetFileName(Path.GetDirectoryName(d)) == "TableAndroid.unity3d").OrderBy(d => d).LastOrDefault() : null;
 			if (dir != null)
@@ -78,7 +85,7 @@ namespace GameServer
 			m_Net.AttachProxy(s2c);
 			m_Net.AttachProxy(peer);
 			m_Net.AttachStub(stub);
-			m_Net.ClientLeaveHandler = h => { if (m_Sessions.TryGetValue(h, out Account a)) { a.Host = None; m_Sessions.Remove(h); } };
+			m_Net.ClientLeaveHandler = h => { lock (stub) if (m_Sessions.TryGetValue(h, out Account a)) { a.Host = None; m_Sessions.Remove(h); } };
 			m_IP = string.IsNullOrEmpty(ip) || ip == "0.0.0.0" ? "127.0.0.1" : ip;
 			m_Port = m_Net.Start(ip, port, Vars.m_Version);
 			return m_Port;
@@ -125,7 +132,7 @@ namespace GameServer
 			foreach (var q in Table("QuestTable").Where(r => I(r, "BeforeQuest") == 0 && I(r, "NotIssue") == 0))
 				a.Quests[(short)I(q, "Index")] = new quest_info { m_RecKey = (short)I(q, "Index"), m_iQuestCompleteType = 1 };
 			for (int mode = 1; mode <= 2; mode++)
-				a.Scores[mode] = new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) };
+				a.Scores[mode] = NoScore(mode);
 			a.Tour.m_iPunchCount = a.Punches;
 			// a new account's gift box holds a welcome post with the first accessory (inventory type 1: post)
 			var acc = Table("AccessaryTable").FirstOrDefault();
@@ -232,7 +239,7 @@ namespace GameServer
 		short RandomChar()
 		{
 			var keys = Table("CharacterTable").Select(r => I(r, "Key")).ToList();
-			return (short)(keys.Count > 0 ? keys[new Random().Next(keys.Count)] : 1);
+			return (short)(keys.Count > 0 ? keys[m_Rnd.Next(keys.Count)] : 1);
 		}
 	}
 }

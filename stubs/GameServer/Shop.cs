@@ -2,6 +2,7 @@
 // Prices and amounts come from the client's own tables. Item types: 0 consumable, 1 costume, 2 accessory, 3 cubic, 4 etc, 5 spirit;
 // inventory types (as the client sorts them): 0 owned, 1 post box, 2 random-box result not yet kept.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Nettention.Proud;
 using Protocol;
@@ -18,27 +19,13 @@ namespace GameServer
 			{
 				Account a = Acc(h);
 				var r = Row(type == 1 ? "DressTable" : "ConsumeTable", reckey);
-				bool owned = type == 1 && a != null && a.Items.Values.Any(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
+				bool owned = type == 1 && Dress(a, reckey) != null;
 				if (a == null || owned || !PayRow(a, r, medal)) return s2c.ResultAddItem(h, R, 1, reckey, type);
 				AddItem(a, reckey, type, type == 1 ? 1 : Math.Max(1, I(r, "Count")));
 				return s2c.ResultAddItem(h, R, 0, reckey, type);
 			};
-			stub.RequestAddHeartItem = (h, c, reckey, type, medal) =>
-			{
-				Account a = Acc(h);
-				var r = Row("ConsumeTable", reckey);
-				if (a == null || !PayRow(a, r, medal)) return s2c.ResultAddHeartItem(h, R, 1);
-				Hearts(a, Math.Max(1, I(r, "Count")));
-				return s2c.ResultAddHeartItem(h, R, 0);
-			};
-			stub.RequestAddPunch = (h, c, reckey, type, medal) =>
-			{
-				Account a = Acc(h);
-				var r = Row("ConsumeTable", reckey);
-				if (a == null || !PayRow(a, r, medal)) return s2c.ResultAddPunch(h, R, 1);
-				Punch(a, Math.Max(1, I(r, "Count")));
-				return s2c.ResultAddPunch(h, R, 0);
-			};
+			stub.RequestAddHeartItem = (h, c, reckey, type, medal) => s2c.ResultAddHeartItem(h, R, BuyCount(Acc(h), reckey, medal, Hearts));
+			stub.RequestAddPunch = (h, c, reckey, type, medal) => s2c.ResultAddPunch(h, R, BuyCount(Acc(h), reckey, medal, Punch));
 			// gold, badges and hearts are bought with medals: BuyMedal -> ChargeCount
 			stub.RequestAddPoint = (h, c, reckey) => s2c.ResultAddPoint(h, R, Charge(Acc(h), "GoldTable", reckey, (a, n) => Give(a, "Point", n)));
 			stub.RequestAddBadge = (h, c, reckey) => s2c.ResultAddBadge(h, R, Charge(Acc(h), "BadgeTable", reckey, (a, n) => Give(a, "Badge", n)));
@@ -66,7 +53,7 @@ namespace GameServer
 			stub.RequestReinforceItem = (h, c, reckey) =>
 			{
 				Account a = Acc(h);
-				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
+				item_info it = Dress(a, reckey);
 				var d = Row("DressTable", reckey);
 				if (it == null || (I(d, "MaxUpgrade") > 0 && it.m_byReinforceLv >= I(d, "MaxUpgrade"))
 					|| !Pay(a, "Point", I(Row(I(d, "DressType") == 1 ? "DressUpgreadeTable" : "SubDressUpgradeTable", it.m_byReinforceLv + 1), "Cost")))
@@ -151,7 +138,7 @@ namespace GameServer
 			stub.RequestDressOption = (h, c, charkey, dresskey, index) =>
 			{
 				Account a = Acc(h);
-				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
+				item_info it = Dress(a, dresskey);
 				// as the room's wheel offers them: the normal (type 0) or special (type 1) options of the dress's table, 2 steps for an outfit, 3 for a sub-dress
 				var dr = Row("DressTable", dresskey);
 				bool sub = I(dr, "DressType") == 2, special = index >= I(dr, "OptionCount");
@@ -167,7 +154,7 @@ namespace GameServer
 			stub.RequestDressSocket = (h, c, dresskey, charkey) =>
 			{
 				Account a = Acc(h);
-				item_info it = a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == dresskey);
+				item_info it = Dress(a, dresskey);
 				if (it == null || !Pay(a, "Medal", I(Row("DressTable", dresskey), "SpecialSocketCost"))) return s2c.ResultDressSocket(h, R, 1, dresskey, 0, new option_info());
 				var o = new option_info();	// the socket opens empty (step 0); its wheel fills it
 				it.m_OptionList.Add(o);
@@ -222,6 +209,15 @@ namespace GameServer
 			return 0;
 		}
 
+		// Buys a ConsumeTable row's Count of hearts or punches.
+		int BuyCount(Account a, short reckey, bool medal, Action<Account, int> give)
+		{
+			var r = Row("ConsumeTable", reckey);
+			if (a == null || !PayRow(a, r, medal)) return 1;
+			give(a, Math.Max(1, I(r, "Count")));
+			return 0;
+		}
+
 		void Punch(Account a, int add)
 		{
 			a.Punches = Math.Max(0, a.Punches + add);
@@ -230,16 +226,21 @@ namespace GameServer
 		}
 
 		static readonly string[] ItemTables = { "ConsumeTable", "DressTable", "AccessaryTable", "CubicTable", "EtcTable", "SpiritTable" };
+		Dictionary<string, string> ItemRow(item_info it) => Row(ItemTables[Math.Min(it.m_ItemType, 5)], it.m_RecKey);
+		item_info Dress(Account a, short reckey) => a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
 
 		void Sell(Account a, item_info it)
 		{
 			DeleteItem(a, it);
-			Give(a, "Point", I(Row(ItemTables[Math.Min(it.m_ItemType, 5)], it.m_RecKey), "SellCost") * Math.Max(1, it.m_iCount));
+			Give(a, "Point", I(ItemRow(it), "SellCost") * Math.Max(1, it.m_iCount));
 		}
+
+		// The inventory has room while its accessories, cubics, etc and spirits are fewer than its size.
+		bool Room(Account a) => a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) < a.Info.m_InvenCount;
 
 		bool Keep(Account a, item_info it)
 		{
-			if (it.m_InvenType != 2 || a.Items.Values.Count(x => x.m_InvenType == 0 && x.m_ItemType >= 2) >= a.Info.m_InvenCount) return false;
+			if (it.m_InvenType != 2 || !Room(a)) return false;
 			it.m_InvenType = 0;
 			return true;
 		}
@@ -258,8 +259,8 @@ namespace GameServer
 			Account a = Acc(h);
 			if (a == null || target == material || !a.Items.TryGetValue(target, out item_info t) || !a.Items.TryGetValue(material, out item_info m))
 				return s2c.ResultEnchantItem(h, R, 1, target, 0);
-			var tr = Row(ItemTables[Math.Min(t.m_ItemType, 5)], t.m_RecKey);
-			var mr = Row(ItemTables[Math.Min(m.m_ItemType, 5)], m.m_RecKey);
+			var tr = ItemRow(t);
+			var mr = ItemRow(m);
 			bool mix = t.m_ItemType == 5 && I(tr, "MaxExp") == 0, cubic = t.m_ItemType == 3;
 			// an accessory or cubic, as the level-up panel shows it: cost and exp from the enchant row of the target's grade (a cubic's level),
 			// in the column of the material's; an accessory of another enchant limit gives a third, another cubic an eleventh
