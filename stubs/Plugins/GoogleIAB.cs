@@ -1,12 +1,10 @@
 // Stands in for the Google Play in-app billing plugin. Billing stays in force: nothing is owned, and a purchase answers
-// unpaid (purchaseFailedEvent, a frame later) unless a test's own call has set paidForTest.
+// unpaid (purchaseFailedEvent, a frame later); purchaseSucceededEvent is never raised.
 using System;
-using System.Text.Json;
 using UnityEngine;
 
 public static class GoogleIAB
 {
-	public static bool paidForTest;
 	public static Action<string> purchaseFailedEvent;
 	public static Action<string, string> purchaseSucceededEvent;   // signature, signed purchase data
 
@@ -21,13 +19,6 @@ public static class GoogleIAB
 
 	public static void purchaseProduct(string sku, string developerPayload)
 	{
-		bool paid = paidForTest;
-		string signedData = JsonSerializer.Serialize(new { productId = sku, developerPayload = developerPayload });
-		KaKaoEventMgr.Later(() => {
-			if (paid && purchaseSucceededEvent != null)
-				purchaseSucceededEvent("test-signature", signedData);
-			else if (!paid && purchaseFailedEvent != null)
-				purchaseFailedEvent("unpaid: " + sku);
-		});
+		KaKaoEventMgr.Later(() => { if (purchaseFailedEvent != null) purchaseFailedEvent("unpaid: " + sku); });
 	}
 }
