@@ -1447,19 +1447,12 @@ public class ReceivePacket : MonoBehaviour
 		return true;
 	}
 
+	// A first region is taken as a change is, then the game-mode panel opens.
 	public bool ResultConfirmRegion(HostID remote, RmiContext rmiContext, int result, int region)
 	{
-		CloseMessageBox();
-		if( 0 != result )
-			return true;
-
-		MyInfoMgr.instance.m_LadderInfo.m_iRegion = region;
-		if( IsLobby() )
-		{
-			LobbyMgr.instance.m_PanelList[16].SetActive(false);
-			LobbyMgr.instance.ReSetRegion();
+		ResultChangeRegion(remote, rmiContext, result, region);
+		if( 0 == result && IsLobby() )
 			LobbyMgr.instance.GameStart();
-		}
 		return true;
 	}
 
