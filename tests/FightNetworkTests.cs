@@ -33,19 +33,12 @@ public class FightNetworkTests
 		Assert.True(e.transform.position.x > 2f);   // it walked back, away from the player, from 1.5
 	}
 
-	// An AI stage fight from the lobby (a region first: the game-mode panel needs one).
-	static readonly string[] AiFight = {
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
-		"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
-		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "send FightSceneMgr CloseTutorial", "wait 8" };
-
 	// The AI drives the enemy only. (Where it goes is not asserted: its timers run on the fight's wall clock (TableManager.GetSystemTime),
 	// which hardly moves at Speed 0, so its first random pick, a walk or a stop, holds for the whole test.)
 	[Fact]
 	public void E5_TheAiDrivesTheEnemyOnly()
 	{
-		Play.Run(Play.Lobby.Then(AiFight));
+		Play.Run(Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 8"));
 		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
 		Assert.True(MyInfoMgr.instance.m_bGamePlay);
 		Assert.True(e.GetComponent<PlayerAIScript>().enabled);
@@ -57,8 +50,8 @@ public class FightNetworkTests
 	public void E9_ItemsBoughtInTheShopAreUsedInTheFight()
 	{
 		string[] s = Play.Screens(Play.Run(Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
-			"send m_ItemObjList2 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2").Then(AiFight).Then(
-			"show", "send m_HpItemListPanel/UseItem(Clone) Btn1", "send m_SpItemListPanel/UseItem(Clone) Btn1", "wait 2", "show")));
+			"send m_ItemObjList2 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2").Then(Play.AiFight).Then(
+			"send FightSceneMgr CloseTutorial", "wait 8", "show", "send m_HpItemListPanel/UseItem(Clone) Btn1", "send m_SpItemListPanel/UseItem(Clone) Btn1", "wait 2", "show")));
 		Assert.Contains("m_SpItemListPanel/UseItem(Clone)/m_ItemCount  UILabel.text=\"2\"", s[0]);
 		Assert.Contains("m_HpItemListPanel/UseItem(Clone)/m_ItemCount  UILabel.text=\"1\"", s[0]);
 		Assert.DoesNotContain("m_SpItemListPanel", s[1]);   // used: the list closes
@@ -70,28 +63,31 @@ public class FightNetworkTests
 	}
 
 	// A ladder match of a guild leader ends (by time) on the world-league result, which offers to invite the opponent.
-	static readonly string[] Ladder = Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1",
-		"send m_PanelList8 FindUserBtn", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
-		"send FightSceneMgr CloseTutorial", "wait 115", "show");
-
 	[Fact]
 	public void E13_GuildInviteIsOfferedAfterALadderMatch()
 	{
-		string o = Play.Run(new Player.Options { UserId = "tora" }, Ladder.Then("send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
+		string o = Play.Run(new Player.Options { UserId = "tora" }, Play.Lobby.Then(Play.Ladder).Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
 		string[] s = Play.Screens(o);
 		Assert.Contains("m_WorldReward/m_GuildInviteBtn", s[0]);
 		// the opponent, Zed, is in no guild: the invite is sent and waits for him
 		Assert.DoesNotContain("m_WorldReward/m_GuildInviteBtn", s[1]);
 		Assert.DoesNotContain("MessageBoxE(Clone)", s[1]);
-		// a player in no guild is not offered it
-		Assert.DoesNotContain("m_GuildInviteBtn", Play.Screens(Play.Run(Ladder.Then()))[0]);
+		// a player in no guild (a region picked first) is not offered it on the same result
+		string none = Play.Shown(Play.Lobby.Then(Play.Region).Then(Play.Ladder));
+		Assert.Contains("FightSceneMgr/m_WorldReward\n", none.Replace("\r", ""));
+		Assert.DoesNotContain("m_GuildInviteBtn", none);
 	}
 
+	// The phone answers the rooting check at the fight's start "rooted": the client keeps it and reports it to the server.
 	[Fact]
 	public void H1_RootingIsCheckedWhenTheFightStarts()
 	{
-		string o = Friend("wait 5");
-		Assert.Contains("KaKaoMgr.CheckRooting: not rooted", o);
-		Assert.False(MyInfoMgr.instance.RootingMy);
+		KaKaoMgr.rooted = true;
+		try {
+			string o = Friend("wait 5");
+			Assert.True(MyInfoMgr.instance.RootingMy);
+			Assert.Contains("GameServer: RequestRooting True", o);
+		}
+		finally { KaKaoMgr.rooted = false; }
 	}
 }

@@ -5,11 +5,7 @@ using Xunit;
 public class FightTests
 {
 	// From the lobby: a ladder region first (the game-mode panel needs one), then the AI stage mode, the character and its outfit.
-	static readonly string[] ToFight = Play.ToLobby.Then(
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send AreaListUI(Clone) OnClick",
-		"send m_PanelList16 Area02Btn", "wait 1", "send AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
-		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12");
+	static readonly string[] ToFight = Play.Lobby.Then(Play.AiFight);
 
 	[Fact]
 	public void AiStageMatchEndsByTimeOnTheResultScreenAndGoesBackToTheLobby()

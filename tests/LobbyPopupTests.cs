@@ -2,27 +2,20 @@ using System;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static Play;
 
 // Lobby jobs B23, B24, B26, B27, B33: the popups after a better score, Kakao invites and their event reward, the operator's
 // notices. Each plays the Player from the start.
 public class LobbyPopupTests
 {
 	// An AI stage match (as FightTests plays it) that ends by time after one combo of `hits` (none: 0), back in the lobby.
-	static string[] Fight(int hits) => Play.Lobby.Then(
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send AreaListUI(Clone) OnClick",
-		"send m_PanelList16 Area02Btn", "wait 1", "send AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5",
-		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "send FightSceneMgr CloseTutorial", "wait 6",
+	static string[] Fight(int hits) => Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 6",
 		// the blank fighters land no blows: the combo's end is told as the fighter's animation tells it
 		hits > 0 ? "send FightSceneMgr SetComboScore " + hits : "wait 0", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8");
 
 	// As Play.Run, signed in with two friends who play, the Kakao friends `invite` who don't, on the data folder `data`.
 	static string Run(string invite, string data, params string[] lines) =>
 		Play.Run(new Player.Options { Friends = "2000001,2000002", Invite = invite, Data = data }, lines);
-
-	// What the lines of one `show` ending in the object path hold.
-	static string[] Labels(string show, string path) =>
-		show.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray();
 
 	[Fact]
 	public void B23_B24_ABetterScoreShowsTheBestScoreThenTheRankUp()

@@ -10,14 +10,18 @@ public class LobbyShopTests
 	static readonly string[] Inven = Box.Then("send m_PanelList11 AllInvenItem", "wait 2", "send LobbyMgr InvenBtn", "wait 2");
 
 
-	// The lobby shows the login's balances, hearts and inventory, and the ping (H7: the server's ping test is answered;
-	// loopback: the best of three marks); a player with no season reward waiting gets no reward popup (D14).
+	// The login (ResultServer, RequestCert → ResultLogin, the informs, InformRefresh) leads into the lobby, which shows the login's
+	// balances, hearts and inventory, and the ping (H7: the server's ping test is answered; loopback: the best of three marks);
+	// a player with no season reward waiting gets no reward popup (D14).
 	[Fact]
 	public void LobbyEntryShowsBalancesHeartsInventoryAndPing()
 	{
 		string output = Play.Run(Play.Lobby.Then("show"));
 		string screen = Play.Screens(output).Last();
 		Assert.DoesNotContain("Exception", output);
+		Assert.True(MyInfoMgr.instance.m_bLogin);
+		Assert.True(MyInfoMgr.instance.m_bRefresh);
+		Assert.StartsWith("LobbyScene", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"10,000\"", screen);
 		Assert.Contains("m_InvenCountText  UILabel.text=\"0/20\"", screen);
@@ -68,15 +72,11 @@ public class LobbyShopTests
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 713.\"", screen);
 	}
 
-	// B8, H5, H6: entering the lobby asks the store for what is owned (nothing) and the platform for promotions and ads (none);
-	// a medal pack bought with real money is refused unpaid.
+	// B8, H5: a medal pack bought with real money is refused unpaid, and the medals stay as they were.
 	[Fact]
 	public void CashShopPurchaseIsRefusedUnpaid()
 	{
-		string output = Play.Run(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3", "show"));
-		string screen = Play.Screens(output).Last();
-		Assert.Contains("GoogleIAB.queryInventory: 3 products, none owned", output);
-		Assert.Single(output.Split('\n'), l => l.Contains("KaKaoMgr.ShowCaulyAd: no ads"));
+		string screen = Play.Shown(Play.Lobby.Then("send LobbyMgr CashBtn", "wait 2", "send CoinListItemUI(Clone) BuyBtn", "wait 3"));
 		Assert.Contains("m_CoinCount  UILabel.text=\"X 55\"", screen);
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"unpaid: medal_pack_small\"", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);

@@ -1,5 +1,6 @@
 using System.Linq;
 using Xunit;
+using static Play;
 
 // Lobby jobs B18-B33: quests, ranking and friends, hearts, gift box, options. Each plays the Player from the start.
 public class LobbySocialTests
@@ -9,17 +10,13 @@ public class LobbySocialTests
 
 	static string RunWithFriends(string[] lines) => Play.Run(new Player.Options { Friends = "2000001,2000002" }, lines);
 
-	// What the shown lines ending in the object path hold, in order (in the last `show`).
-	static string[] Labels(string output, string path) =>
-		Play.Screens(output).LastOrDefault()?.Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray() ?? new string[0];
-
 	// B19 then B18: a quest completed with gems (10 of 50 medals), then its reward claimed.
 	[Fact]
 	public void B18_B19_GemCompleteThenRewardClaimPaysAndIssuesTheNextQuest()
 	{
 		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
 			"send m_QuestListItem(Clone) OnClickQuestRewardBtn", "wait 1", "send m_QuestBox OkBtn", "wait 2", "show");
-		string completed = "\nscene " + Play.Screens(o)[0];
+		string completed = Play.Screens(o)[0];
 		Assert.Contains("UILabel.text=\"40\"", Labels(completed, "m_CashLabel"));
 		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(completed, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
 		Assert.Contains("UILabel.text=\"10,500\"", Labels(o, "m_PointLabel"));	// 500 gold
@@ -39,10 +36,7 @@ public class LobbySocialTests
 	static string[] Fight(params string[] end)
 	{
 		string[] walk = { "send PadDirect _CheckButton 200,0,0", "wait 0.5", "send PadDirect OnPress false", "wait 0.5" };
-		return Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
-			"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2",
-			"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 AIModePlay", "wait 5", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12",
-			"send FightSceneMgr CloseTutorial", "wait 6").Then(walk).Then(walk).Then(end).Then("send LobbyMgr QuestBtn", "wait 2", "show");
+		return Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 6").Then(walk).Then(walk).Then(end).Then("send LobbyMgr QuestBtn", "wait 2", "show");
 	}
 
 	// The fight's result counts its points to "First Win" (stage 1's points); a walk is no control action, so "Step Forward" keeps 0.
@@ -61,9 +55,9 @@ public class LobbySocialTests
 	{
 		string[] shows = Play.Screens(Run("show", "send LobbyMgr WeekTab false", "send LobbyMgr LastWeekTab true", "wait 3", "show",
 			"send LobbyMgr LastWeekTab false", "send LobbyMgr VsTab true", "wait 3", "show"));
-		Assert.Equal(new[] { "2000002", "2000001", "Player" }, new[] { "1", "2", "100002" }.Select(row => Labels("\nscene " + shows[0], "m_WeekListPanel/" + row + "/m_NameText")[0].Split('"')[1]));
-		Assert.Equal(new[] { "200", "100" }, Labels("\nscene " + shows[1], "LastScoreListItem(Clone)/m_ScoreText").Select(l => l.Split('"')[1]));	// the player's 0 is left out
-		Assert.Equal(2, Labels("\nscene " + shows[2], "FriendListUI(Clone)/m_NameText").Length);
+		Assert.Equal(new[] { "2000002", "2000001", "Player" }, new[] { "1", "2", "100002" }.Select(row => Labels(shows[0], "m_WeekListPanel/" + row + "/m_NameText")[0].Split('"')[1]));
+		Assert.Equal(new[] { "200", "100" }, Labels(shows[1], "LastScoreListItem(Clone)/m_ScoreText").Select(l => l.Split('"')[1]));	// the player's 0 is left out
+		Assert.Equal(2, Labels(shows[2], "FriendListUI(Clone)/m_NameText").Length);
 		Assert.Contains("m_VsListPanel/ZListUI(Clone)", shows[2]);
 	}
 
@@ -112,7 +106,7 @@ public class LobbySocialTests
 		string[] high = Play.Lobby.Select(l => l == "send MessageLowType(Clone) Btn1" ? "send MessageLowType(Clone) Btn2" : l).ToArray();
 		string o = RunWithFriends(high.Then("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn2", "wait 1", "show",
 			"send m_CheckBtn4 OnClick", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
-		Assert.Contains("UILabel.text=\"Message 804.\"", Labels("\nscene " + Play.Screens(o)[0], "MessageBoxA(Clone)/m_Text"));
+		Assert.Contains("UILabel.text=\"Message 804.\"", Labels(Play.Screens(o)[0], "MessageBoxA(Clone)/m_Text"));
 		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn4"));	// still high after the cancel
 		Assert.EndsWith("Application.Quit", o.Trim());
 	}

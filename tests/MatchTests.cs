@@ -5,9 +5,7 @@ using Xunit;
 public class MatchTests
 {
 	// The game mode button of a new player opens the region picker; the first region, then its first town, is confirmed.
-	static readonly string[] Region = Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
-		"send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
-		"send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick", "send m_PanelList16 SetRegionBtn", "wait 2");
+	static readonly string[] Region = Play.Lobby.Then(Play.Region);
 
 	// The pick room's two presses (character, then costume) and the fight's load.
 	static readonly string[] PickAndFight = { "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "show" };

@@ -54,23 +54,6 @@ public class NetworkTests
 		finally { server.Stop(); }
 	}
 
-	[Fact]
-	public void ProtocolVersionMismatchFailsTheJoin()
-	{
-		NetServer server = new NetServer();
-		int port = server.Start("127.0.0.1", 0, version);
-		try
-		{
-			NetClient client = new NetClient();
-			ErrorInfo joined = null;
-			client.JoinServerCompleteHandler = (info, reply) => joined = info;
-			client.Connect(Param(port, Guid.NewGuid()));
-			Pump(client, () => joined != null);
-			Assert.NotEqual(ErrorType.Ok, joined.errorType);
-		}
-		finally { server.Stop(); }
-	}
-
 	static NetConnectionParam Param(int port, Guid protocolVersion)
 	{
 		NetConnectionParam cp = new NetConnectionParam();

@@ -17,6 +17,24 @@ static class Play
 	// On into the lobby, past its first-run tutorial and the event notice.
 	public static readonly string[] Lobby = ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3");
 
+	// From the lobby, the game-mode button of a new player: the region picker, the first region and its first town confirmed;
+	// the game-mode panel opens.
+	public static readonly string[] Region = { "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList16 Area01Btn", "wait 1",
+		"send m_AreaList0/AreaListUI(Clone) OnClick", "send m_PanelList16 Area02Btn", "wait 1", "send m_AreaList1/AreaListUI(Clone) OnClick",
+		"send m_PanelList16 SetRegionBtn", "wait 2" };
+
+	// On into an AI stage match: the pick room's two presses (character, outfit), the fight loaded with its tutorial up.
+	public static readonly string[] AiFight = Region.Then("send m_PanelList8 AIModePlay", "wait 5", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12");
+
+	// From the lobby, for a player with a region: a ladder match against the stand-in's player, ending by time on the world-league result.
+	public static readonly string[] Ladder = { "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1",
+		"send m_PanelList8 FindUserBtn", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
+		"send FightSceneMgr CloseTutorial", "wait 115" };
+
+	// What the lines naming the object path hold, in order, in the last `show` of an output (or in the one screen given).
+	public static string[] Labels(string shown, string path) =>
+		shown.Substring(shown.LastIndexOf("\nscene ") + 1).Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray();
+
 	public static string Run(params string[] lines) => Run(new Player.Options(), lines);
 
 	// With these settings (another user, friends, a data folder); Speed, Persistent and Port are filled in here.

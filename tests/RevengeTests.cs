@@ -6,9 +6,7 @@ using Xunit;
 public class RevengeTests
 {
 	// As the guild master Tora (region set): a lost ladder match, on to its world-league result.
-	static readonly string[] LostLadder = Play.Lobby.Then(
-		"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3",
-		"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10", "send FightSceneMgr CloseTutorial", "wait 115");
+	static readonly string[] LostLadder = Play.Lobby.Then(Play.Ladder);
 
 	// Back in the lobby, the ladder panel's revenge tab.
 	static readonly string[] RevengeTab = { "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 TabBtn2 true", "wait 2" };

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Spirit jobs G1-G4 and other jobs H2, H4, H8 (G5 is in MatchTests, H5-H7 in LobbyShopTests): played from the start as a user taps through the lobby, read off what `show` prints.
+// Spirit jobs G1-G4 and other jobs H2, H4, H8 and A11's quit (G5 is in MatchTests, H5 and H7 in LobbyShopTests): played from the start as a user taps through the lobby, read off what `show` prints.
 public class SpiritAndOtherTests
 {
 	static readonly string[] EggSelected = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
@@ -104,16 +104,23 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[1]);
 	}
 
-	// H2: the back key in the lobby offers the cross promotion once (its page opens); afterwards the back key asks to quit.
+	// H2, A11: the back key in the lobby offers the cross promotion; declined, the exit box shows. Once taken (its page opens),
+	// the back key asks to quit without it, and the exit box's OK quits.
 	[Fact]
-	public void BackKeyOffersCrossPromotionOnce()
+	public void BackKeyOffersCrossPromotionOnceThenTheExitBoxQuits()
 	{
-		string output = Play.Run(Play.Lobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn1", "wait 1", "key Escape", "wait 1", "show"));
+		string output = Play.Run(Play.Lobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn2", "wait 1", "show",
+			"send MessageBoxC(Clone) Btn2", "key Escape", "wait 1", "send MessageCrossPaltform(Clone) Btn1", "wait 1", "key Escape", "wait 1", "show",
+			"send MessageBoxC(Clone) Btn1", "wait 2"));
 		string[] screens = Play.Screens(output);
+		string exit = "MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_game_exit\"";
 		Assert.Contains("MessageCrossPaltform(Clone)/m_Text  UILabel.text=\"Try our other test game!\"", screens[0]);
-		Assert.Contains("OpenURL http://localhost/", output);
 		Assert.DoesNotContain("MessageCrossPaltform", screens[1]);
-		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_game_exit\"", screens[1]);
+		Assert.Contains(exit, screens[1]);
+		Assert.Contains("OpenURL http://localhost/", output);
+		Assert.DoesNotContain("MessageCrossPaltform", screens[2]);
+		Assert.Contains(exit, screens[2]);
+		Assert.EndsWith("Application.Quit", output.Trim());
 	}
 
 	// H4: free gems close the connection for the ad list (none is shown); the next request connects again and goes through.
@@ -130,24 +137,31 @@ public class SpiritAndOtherTests
 	}
 
 	// H8: the game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,
-	// from where the next start shows them; the player's photo (none) loads a blank.
+	// from where the next start shows them, its image gone from the CDN (a copy of data/); the player's photo (none) loads a blank.
 	[Fact]
 	public void ModeBannerIsCachedAndShownFromTheCache()
 	{
-		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N")), data = persistent + "-data", real = Player.FindData();
 		string[] lines = Play.Lobby.Then("send LobbyMgr GameStart", "wait 2", "show", "quit");
 		try {
+			foreach (string f in Directory.GetFiles(real, "*", SearchOption.AllDirectories)) {
+				string to = Path.Combine(data, Path.GetRelativePath(real, f));
+				Directory.CreateDirectory(Path.GetDirectoryName(to));
+				File.Copy(f, to);
+			}
 			foreach (int run in new[] { 1, 2 }) {
 				var output = new StringWriter();
-				Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "ace" }, new StringReader(string.Join("\n", lines)), output);
+				Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "ace", Data = data }, new StringReader(string.Join("\n", lines)), output);
 				Assert.DoesNotContain("Exception", output.ToString());
 				Assert.Contains("m_PanelList8/m_BannerObj0\n", Play.Screens(output.ToString()).Last().Replace("\r", ""));
 				Assert.DoesNotContain("m_PanelList8/m_BannerObj1", Play.Screens(output.ToString()).Last());
 				Assert.Contains("m_PanelList8/m_Photo", Play.Screens(output.ToString()).Last());
 				Assert.True(File.Exists(Path.Combine(persistent, "ModeBanner0.png")));
+				File.Delete(Path.Combine(data, "cdn", "notice", "image", "ModeBanner0.png"));	// the next start has only the cached one
 			}
 		}
 		finally {
+			Directory.Delete(data, true);
 			Directory.Delete(persistent, true);
 		}
 	}

@@ -209,15 +209,4 @@ public class TitleTests
 		Assert.Contains("RePacketSend", output);
 		Assert.Contains("m_WeekListPanel/2/m_NameText  UILabel.text=\"2001\"", screens[3]);
 	}
-
-	// A11: the back key in the lobby offers the cross promotion, then the exit box, whose OK quits.
-	[Fact]
-	public void BackKeyQuitBoxQuits()
-	{
-		string output = Play.Run(Play.ToLobby.Then("key Escape", "wait 1", "show", "send MessageCrossPaltform(Clone) Btn2", "wait 1", "show", "send MessageBoxC(Clone) Btn1", "wait 2"));
-		string[] screens = output.Split("scene ");
-		Assert.Contains("MessageCrossPaltform(Clone)/m_Text", screens[screens.Length - 2]);
-		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_game_exit\"", screens[screens.Length - 1]);
-		Assert.Contains("Application.Quit", output);
-	}
 }

@@ -78,7 +78,7 @@ namespace GameServer
 			stub.ReportPingTest = (h, c, time) => s2c.InformUserPing(h, R, Environment.TickCount64 - time);
 			stub.RequestHackMissileLog = (h, c, report) => true;
 			stub.RequestHackTime = (h, c) => true;
-			stub.RequestRooting = (h, c, rooting) => true;
+			stub.RequestRooting = (h, c, rooting) => { UnityEngine.Debug.Log("GameServer: RequestRooting " + rooting); return true; };
 			stub.ReportCPI = (h, c, id) => true;
 			stub.ReportPopupConfirmed = (h, c, key) => true;
 			stub.RequestCrossPromotion = (h, c) => { Account a = Acc(h); if (a != null) a.Info.m_IsCrossPromotion = true; return true; };

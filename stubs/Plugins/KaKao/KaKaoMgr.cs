@@ -1,6 +1,6 @@
 // Stands in for the native phone bridge (KaKaoMgr calls, KaKaoEventMgr's events). Each call is answered a frame later
 // through the event the phone would raise, for the local user of KakaoManager's settings on a plain Android phone:
-// no push id, not rooted.
+// no push id, not rooted (unless rooted is set).
 using System;
 using System.Collections;
 using System.Text.Json;
@@ -48,12 +48,13 @@ public class KaKaoEventMgr : MonoBehaviour
 public static class KaKaoMgr
 {
 	public static string SEND_USER_ID = string.Empty;
+	public static bool rooted;	// the phone is rooted (a test sets it; a plain phone is not)
 
 	public static void GetDeviceID() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.DeviceIDEvent, "device-" + KakaoManager.localUserId); }
 	public static void getGCMRegId() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.GCMRegIdEvent, string.Empty); }
 	public static void GetPhoneModel() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.PhoneModelEvent, "Android-Model"); }
 	public static void GetPhoneVersion() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.PhoneVersionEvent, "4.4.2"); }
-	public static void CheckRooting() { Debug.Log("KaKaoMgr.CheckRooting: not rooted"); KaKaoEventMgr.Raise(() => KaKaoEventMgr.RootingEvent, "false"); }
+	public static void CheckRooting() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.RootingEvent, rooted ? "true" : "false"); }
 	public static void KaKaoLocalUser() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.KaKaoLocalUserEvent, JsonSerializer.Serialize(KakaoManager.LocalUser())); }
 	public static void KaKaoFriendInfo() { KaKaoEventMgr.Raise(() => KaKaoEventMgr.KaKaoFriendInfoEvent, JsonSerializer.Serialize(KakaoManager.Friends())); }
 
