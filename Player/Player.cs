@@ -53,7 +53,7 @@ public static class Player
 	static readonly string[] runtimeFields = { "FightSceneMgr.ObjPlayer", "FightSceneMgr.ObjEnemy", "FightSceneMgr.ScrPlayer", "FightSceneMgr.ScrEnemy",
 		"PlayerScript.targetobject", "PlayerScript.targetscript", "PlayerScript.AIScript", "PlayerScript.ScrGaugeBar",
 		"RoomMgr.m_DressObj", "RoomMgr.m_ChrSelectBtn", "RoomMgr.m_MyCharObj", "RoomMgr.m_MyAccObj", "RoomMgr.m_MyChSubDress", "RoomMgr.m_EnemyCharObj", "RoomMgr.m_EnemyAccObj", "RoomMgr.m_EnemyChSubDress",
-		"TableManager.m_webViewObject", "GuildMainPanel.m_ObjSelect", "GuildPopupDataPanel.m_ObjSelect", "GuildPopupDataPanel.m_ObjEditPopup", "GuildPopupRewardPanel.m_ObjSelect" };
+		"TableManager.m_webViewObject", "LobbyMgr.m_TournamentWinNotice", "GuildMainPanel.m_ObjSelect", "GuildPopupDataPanel.m_ObjSelect", "GuildPopupDataPanel.m_ObjEditPopup", "GuildPopupRewardPanel.m_ObjSelect" };
 
 	// Scripts that the scene holds on a root's array slots (root.field: the script on each slot, as the code indexes them).
 	static readonly Dictionary<string, string[]> slotScripts = new Dictionary<string, string[]> {
@@ -219,6 +219,9 @@ public static class Player
 			SetOptionPanel opt = lobby.m_PanelList[0].GetComponent<SetOptionPanel>();
 			opt.m_Text = opt.m_Text.Append(Copy(opt.m_Text[0], "m_Text8")).ToArray();
 			opt.m_CheckBtn = opt.m_CheckBtn.Append(Copy(opt.m_CheckBtn[0], "m_CheckBtn4")).ToArray();
+			// the quality toggle starts as the gate in SetOptionPanel.LowType expects: opposite to the kept quality, so that InitOption's first
+			// setting is the one change it swallows (NGUI's Start sends it)
+			opt.m_CheckBtn[4].isChecked = PlayerPrefs.GetInt("LowType") == 1;
 			string[] toggles = { "SetBgm", "SetSound", "SetVs", "SetHeart", "LowType" };
 			for (int i = 0; i < toggles.Length; i++) {
 				opt.m_CheckBtn[i].radioButtonRoot = null;

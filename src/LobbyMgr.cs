@@ -1687,9 +1687,9 @@ public class LobbyMgr : MonoBehaviour {
 	
 	public void ReSetFriendList()
 	{
-		foreach(var item in m_FriendUIList)
+		foreach(var item in m_VsListPanel.GetComponentsInChildren<FriendListItem>())
 		{
-			item.GetComponent<FriendListItem>().ReSetUI();
+			item.ReSetUI();
 		}
 	}
 	

@@ -57,7 +57,7 @@ public class ReceivePacket : MonoBehaviour
 
 	bool IsFight()
 	{
-		return eSceneType.eSceneType_Game == MyInfoMgr.instance.m_SceneType && null != FightSceneMgr.instance.ScrEnemy;
+		return eSceneType.eSceneType_Game == MyInfoMgr.instance.m_SceneType && null != FightSceneMgr.instance.ScrPlayer;
 	}
 
 	// Removes the loading box or the message box shown while a request was pending.
@@ -684,7 +684,7 @@ public class ReceivePacket : MonoBehaviour
 		CloseMessageBox();
 		if( 0 != result )
 		{
-			MessageBox.CallMessageBox(MessageBoxType.OK, 712);
+			MessageBox.CallMessageBox(MessageBoxType.OK, 713);
 			return true;
 		}
 
@@ -891,7 +891,7 @@ public class ReceivePacket : MonoBehaviour
 		if( 0 != result )
 		{
 			CloseMessageBox();
-			MessageBox.CallMessageBox(MessageBoxType.OK, 712);
+			MessageBox.CallMessageBox(MessageBoxType.OK, 713);
 			return true;
 		}
 
@@ -1032,7 +1032,10 @@ public class ReceivePacket : MonoBehaviour
 		if( !bspirit && IsLobby() )
 			LobbyMgr.instance.m_PanelList[(int)PanelType.ITEMUPGRADE].GetComponent<ItmeUpGradePanel>().m_bRankUpFx = true;
 		if( IsLobby() )
+		{
+			LobbyMgr.instance.m_PanelList[13].GetComponent<ItemShopPanel>().ItemRefresh();
 			LobbyMgr.instance.SetInvenCount();
+		}
 		return true;
 	}
 
@@ -1056,7 +1059,10 @@ public class ReceivePacket : MonoBehaviour
 			MyInfoMgr.instance.InvenItemList[itemdbkey].m_Exp = exp;
 		MyInfoMgr.instance.InvenItemList.Remove(subitemdbkey);
 		if( IsLobby() )
+		{
+			LobbyMgr.instance.m_PanelList[13].GetComponent<ItemShopPanel>().ItemRefresh();
 			LobbyMgr.instance.SetInvenCount();
+		}
 		return true;
 	}
 	#endregion
@@ -1784,6 +1790,9 @@ public class ReceivePacket : MonoBehaviour
 
 	public bool ResultInviteGuildConfirmToMaster(HostID remote, RmiContext rmiContext, int result, string strUserName)
 	{
+		// the open guild panel is drawn again from the guild's data, which holds the new member (ResultOpenGuildUI)
+		if( 0 == result && IsLobby() && LobbyMgr.instance.m_PanelList[(int)PanelType.GUILDPANEL].activeSelf )
+			SendPacket.instance.RequestOpenGuildUI();
 		return true;
 	}
 
@@ -2138,6 +2147,13 @@ public class ReceivePacket : MonoBehaviour
 		MyInfoMgr.instance.m_iTournamentWinCount = iWinCount;
 		if( !bWin )
 			MyInfoMgr.instance.m_bTournamentMode = false;
+		if( IsFight() )
+		{
+			FightSceneMgr.instance.m_TournamentReward.m_bTournamentEndRecv = true;
+			// after SetReward the reward screen is up: its countdown to the lobby starts now
+			if( FightSceneMgr.instance.m_TournamentReward.gameObject.activeSelf )
+				FightSceneMgr.instance.m_TournamentReward.OpenGotoLobby();
+		}
 		return true;
 	}
 

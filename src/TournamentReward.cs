@@ -44,8 +44,8 @@ public class TournamentReward : MonoBehaviour
 		// 토너먼트 종료 상태라면 로비 자동 이동 코루틴 호출
 		if( m_bTournamentEndRecv )
 		{
-			// The countdown starts only after the tournament end message has set the flag;
-			// otherwise the player stays on this screen.
+			// The tournament end message came first and set the flag; one that comes later
+			// starts the countdown itself.
 			OpenGotoLobby();
 		}
 

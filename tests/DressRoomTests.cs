@@ -40,20 +40,27 @@ public class DressRoomTests
 		Assert.Contains("m_PanelList14/m_UpBtn  UISprite.spriteName=\"btn_inven_costume_levelup_normal\"", lobby);
 	}
 
-	// Characters are bought with medals (50 at the start): character 3 (150) is refused by the server, character 2 (40) is bought.
+	// Characters are bought with medals (50 at the start): character 3 (150) is refused by the server (box 713: medals short), character 2 (40)
+	// is bought; the 10 left are too few for the Blue Scarf's special socket (30), refused with the same box.
 	[Fact]
 	public void BuyingACharacterIsRefusedWhenMedalsAreShortThenSucceeds()
 	{
 		string refused = Play.Shown(Inven.Then("send 3 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
-		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", refused);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 713.\"", refused);
 		Assert.Contains("m_PanelList14/m_UpBtn  UISprite.spriteName=\"btn_inven_char_buy_normal\"", refused);
 		Assert.Contains("LobbyMgr/m_CashLabel  UILabel.text=\"50\"", refused);
 
-		string bought = Play.Shown(Inven.Then("send 2 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2"));
+		string[] s = Play.Screens(Play.Run(Inven.Then("send 2 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2", "show",
+			"send 1 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 5", "send DressTab2 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 BuyBtn", "wait 1",
+			"send MessageBoxA(Clone) Btn1", "wait 2", "send m_DressItemObj(Clone)#1 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 OnClick", "wait 2",
+			"send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show")));
+		string bought = s[0];
 		Assert.Contains("m_PanelList14/m_NameImage  UISprite.spriteName=\"ff_main_fight_text_character_Ch_2\"", bought);
 		Assert.Contains("m_PanelList14/m_UpBtn  UISprite.spriteName=\"btn_inven_costume_levelup_normal\"", bought);
 		Assert.Contains("LobbyMgr/m_CashLabel  UILabel.text=\"10\"", bought);
 		Assert.DoesNotContain("ChBuyMessage(Clone)", bought);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 713.\"", s[1]);
+		Assert.Contains("RoomMgr/m_CashLabel  UILabel.text=\"10\"", s[1]);
 	}
 
 	[Fact]

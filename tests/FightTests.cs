@@ -23,6 +23,17 @@ public class FightTests
 		Assert.StartsWith("LobbyScene", s[3]);
 	}
 
+	// D3: the result screen's retry after a lost stage spends a heart and starts the same stage again.
+	[Fact]
+	public void RetryOnTheResultScreenStartsTheStageAgain()
+	{
+		string[] s = Play.Screens(Play.Run(ToFight.Then("send FightSceneMgr CloseTutorial", "wait 118", "show", "send FightSceneMgr BtnReStart", "wait 15", "show")));
+		Assert.Contains("FightSceneMgr/m_GameOver", s[0]);
+		Assert.DoesNotContain("FightSceneMgr/m_GameOver", s[1]);
+		Assert.Equal(2, s[1].Split('\n').Count(l => l.EndsWith("Android.unity3d(Clone)")));   // both fighters entered again
+		Assert.Contains("m_TimeImage1  UISprite.spriteName=\"ff_fight_mode_text_num_9\"", s[1]);
+	}
+
 	[Fact]
 	public void PauseMenuStopsTheClockAndShowsTheCommandList()
 	{

@@ -109,13 +109,19 @@ public class GuildTests
 		Assert.DoesNotContain("GuildEditPopup(Clone)\n", o);
 	}
 
+	// Then the officer is handed Leader: the master's own row steps down to Member, and its kick (Mina's row) is refused.
 	[Fact]
-	public void F10_MasterMakesAMemberOfficer()
+	public void F10_MasterMakesAMemberOfficerThenLeader()
 	{
-		string o = As("tora", Manage.Then("send GuildListItemManagement(Clone)#2 OnClick", "send m_PanelList19/m_Popup0 BtnUserLevel", "wait 1", "send m_PanelList19/m_Popup2 BtnOpenList",
-			"send GuildListItemLevelAuthority(Clone)#2 OnClick", "send m_PanelList19/m_Popup2 BtnApply", "wait 2", "show"));
+		string[] kenji = { "send GuildListItemManagement(Clone)#2 OnClick", "send m_PanelList19/m_Popup0 BtnUserLevel", "wait 1", "send m_PanelList19/m_Popup2 BtnOpenList" };
+		string o = As("tora", Manage.Then(kenji).Then("send GuildListItemLevelAuthority(Clone)#2 OnClick", "send m_PanelList19/m_Popup2 BtnApply", "wait 2", "show").Then(kenji).Then(
+			"send GuildListItemLevelAuthority(Clone)#1 OnClick", "send m_PanelList19/m_Popup2 BtnApply", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+			"send GuildListItemManagement(Clone)#3 BtnBanish", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show"));
 		string row = Panel + "m_Popup0/m_ListPanel1/GuildListItemManagement(Clone)/m_Text";
-		Assert.Contains(Label(row + "Name", "Kenji") + "\n" + Label(row + "Level", "Officer"), o);
+		Assert.Contains(Label(row + "Name", "Kenji") + "\n" + Label(row + "Level", "Officer"), Play.Screens(o)[0]);
+		Assert.Contains(Label(row + "Name", "Tora") + "\n" + Label(row + "Level", "Member"), Play.Screens(o)[1]);
+		Assert.Contains(Label(row + "Name", "Kenji") + "\n" + Label(row + "Level", "Leader"), Play.Screens(o)[1]);
+		Assert.Contains(Label(row + "Name", "Mina"), Play.Screens(o)[1]);
 	}
 
 	[Fact]

@@ -70,10 +70,11 @@ public class LobbySocialTests
 		Assert.Contains("UISprite.spriteName=\"game_string_timeattack\"", Labels(o, "m_UserInfoPanel/m_ModeTextImage"));
 	}
 
+	// The friends tab is opened first, so the gift also refreshes its rows (its list ends with a footer row, no friend's).
 	[Fact]
 	public void B25_HeartGiftStartsTheCooldownAndASecondTapIsIgnored()
 	{
-		string o = Run("send m_WeekListPanel/1 HeartBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "send m_WeekListPanel/1 HeartBtn", "wait 1", "show");
+		string o = Run("send LobbyMgr VsTab true", "wait 2", "send LobbyMgr VsTab false", "send LobbyMgr WeekTab true", "wait 2", "send m_WeekListPanel/1 HeartBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "send m_WeekListPanel/1 HeartBtn", "wait 1", "show");
 		Assert.Contains("UISprite.spriteName=\"coin_wait\"", Labels(o, "m_WeekListPanel/1/m_HeartBtn"));
 		Assert.Empty(Labels(o, "MessageBoxA(Clone)/m_Text"));
 	}
@@ -108,6 +109,15 @@ public class LobbySocialTests
 			"send m_CheckBtn4 OnClick", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
 		Assert.Contains("UILabel.text=\"Message 804.\"", Labels(Play.Screens(o)[0], "MessageBoxA(Clone)/m_Text"));
 		Assert.Equal(new[] { "UICheckbox.isChecked" }, Labels(o, "m_PanelList0/m_CheckBtn4"));	// still high after the cancel
+		Assert.EndsWith("Application.Quit", o.Trim());
+	}
+
+	// From low quality (the start's choice) the toggle's first tap offers high, and confirming restarts.
+	[Fact]
+	public void B31_FromLowQualityTheToggleOffersHigh()
+	{
+		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 3");
+		Assert.Contains("UILabel.text=\"Message 803.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));
 		Assert.EndsWith("Application.Quit", o.Trim());
 	}
 

@@ -155,7 +155,7 @@ public class MatchTests
 	public void D12_D13_TournamentRankingWaitingRoomAndFight()
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 TournamentPlay", "wait 3", "show",
-			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 30", "show"));
+			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 30", "show", "wait 80", "show"));
 		string week = Play.Screens(o)[0];
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Rival 1\"", week);
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Player\"", week);
@@ -164,6 +164,7 @@ public class MatchTests
 		Assert.True(Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI1") && !Has(waiting, "LobbyMgr/m_PanelList20/m_ObjUI0"));
 		Assert.Contains("m_ObjGropBack/m_ArrImgGropBack4(Clone)", waiting);   // the player's own slot in the bracket
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
+		Assert.StartsWith("LobbyScene", Play.Screens(o)[3]);   // the reward screen counted down to the lobby
 	}
 
 	// A player with no punch left (--user spent) gets the buy box instead of the entry; five punches bought for 20 medals let it go on.

@@ -68,7 +68,7 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[3]);
 	}
 
-	// G4: materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade; a tap without a material sends nothing.
+	// G4: materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade (the spirit tab beneath follows); a tap without a material sends nothing.
 	[Fact]
 	public void SpiritLevelsUpWithMaterials()
 	{
@@ -80,9 +80,11 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"50 / 100\"", screens[1]);
 		Assert.Contains("m_PointLabel  UILabel.text=\"6,800\"", screens[1]);
 		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", screens[1]);
+		Assert.DoesNotContain(Row + "2/m_ItemImage", screens[1]);   // the spirit tab under the panel has lost the material
 		Assert.Contains("m_UpGradeItmeName  UILabel.text=\"Blaze Spirit\"", screens[2]);
 		Assert.Contains("m_UpGradeTitle  UILabel.text=\"Label 1045\"", screens[2]);   // now at its top level: mix
 		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[2]);
+		Assert.Contains(Row + "0/m_ItemImage  UISprite.spriteName=\"spirit03\"", screens[2]);   // its row shows the upgrade
 	}
 
 	// G4: two spirits at their top level mix into the upgrade (result popup, panel closed, mix cost paid); only a top-level

@@ -15,8 +15,6 @@ namespace SNetwork
 			m_Writer = new BinaryWriter(m_Stream);
 		}
 
-		public byte[] ToArray() { return m_Stream.ToArray(); }
-
 		public void Write(bool value) { m_Writer.Write(value); }
 		public void Write(byte value) { m_Writer.Write(value); }
 		public void Write(short value) { m_Writer.Write(value); }

@@ -135,9 +135,10 @@ namespace GameServer
 			};
 			stub.RequestLeaveGuildToMaster = (h, c, userkey) =>
 			{
-				Guild g = GuildOf(Acc(h));
+				Account a = Acc(h);
+				Guild g = GuildOf(a);
 				Account u = g?.Members.FirstOrDefault(x => x.DBKey == userkey && x.Info.m_GuildMemberRank != 1);
-				if (u == null) return s2c.ResultLeaveGuildToMaster(h, R, 1, string.Empty);
+				if (u == null || a.Info.m_GuildMemberRank > 2) return s2c.ResultLeaveGuildToMaster(h, R, 1, string.Empty);
 				Leave(g, u);
 				if (u.Host != None) s2c.ResultLeaveGuildToUser(u.Host, R, 0, g.Info.m_strGuildName);
 				s2c.ResultMyGuildInfo(h, R, 0, g.Info);
@@ -193,7 +194,7 @@ namespace GameServer
 				Account u = g?.Members.FirstOrDefault(x => x.DBKey == userkey);
 				if (u == null || u == a || a.Info.m_GuildMemberRank != 1 || rank < 1 || rank > 3) return s2c.ResultChangeGuildMemberRank(h, R, 1, string.Empty, rank);
 				u.Info.m_GuildMemberRank = rank;
-				if (rank == 1) { a.Info.m_GuildMemberRank = 3; g.Info.m_GuildMasterDBkey = u.DBKey; g.Info.m_strGuildMasterNick = u.Info.m_Nickname; }
+				if (rank == 1) { a.Info.m_GuildMemberRank = 3; g.Info.m_GuildMasterDBkey = u.DBKey; g.Info.m_strGuildMasterNick = u.Info.m_Nickname; s2c.ResultChangeGuildMemberRank(h, R, 0, a.Info.m_Nickname, 3); }
 				return s2c.ResultChangeGuildMemberRank(h, R, 0, u.Info.m_Nickname, rank);
 			};
 			stub.RequestInviteGuild = (h, c, nick) =>

@@ -92,28 +92,16 @@ public class UICheckbox : MonoBehaviour
 
 public class UICheckboxControlledComponent : MonoBehaviour
 {
-	public GameObject target;
-	public bool inverse;
-
-	void OnActivate(bool isActive)
-	{
-		if (enabled && target != null)
-			target.SetActive(inverse ? !isActive : isActive);
-	}
 }
 
-/// <summary>Lays out its active children in name order, one cell apart.</summary>
+/// <summary>Lays out its active children in name order, one under another, 200 apart.</summary>
 public class UIGrid : MonoBehaviour
 {
-	public bool vertical = true;
-	public float cellWidth = 200f;
-	public float cellHeight = 200f;
-
 	public void Reposition()
 	{
 		List<Transform> children = transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).OrderBy(t => t.name, System.StringComparer.Ordinal).ToList();
 		for (int i = 0; i < children.Count; ++i)
-			children[i].localPosition = vertical ? new Vector3(0f, -cellHeight * i, 0f) : new Vector3(cellWidth * i, 0f, 0f);
+			children[i].localPosition = new Vector3(0f, -200f * i, 0f);
 	}
 }
 
