@@ -98,24 +98,45 @@ public class DressRoomTests
 	}
 
 	// After the Champion Suit (9,000 of 10,000 points) and the Blue Scarf (500): the scarf's special socket takes 30 medals,
-	// the suit's first level-up 500 points, and the second (1,000) is refused.
+	// the suit's first level-up 500 points, and the second (1,000) is refused. A level-up that fails its chance (the next level's
+	// SuccessChance, 80 in 100) is paid and keeps the level. With 10 medals left (character 2 bought), the socket is refused.
 	[Fact]
 	public void CostumeLevelUpAndSpecialSocketThenTooFewPoints()
 	{
-		string[] bought = Room.Then(BuyChampion).Then("send DressTab2 OnClick", "wait 1",
-			"send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
-			"send m_DressItemObj(Clone)#1 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 OnClick", "wait 2");
-		string socket = Play.Shown(bought.Then("send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3"));
-		Assert.Contains("m_OptionBgImage2  UISprite.spriteName=\"btn_costume_option_list01_normal\"", socket);   // the socket opens empty
-		Assert.Contains("m_CashLabel  UILabel.text=\"20\"", socket);
+		string[] scarf = { "send DressTab2 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
+			"send m_DressItemObj(Clone)#1 OnClick", "wait 1", "send m_DressItemObj(Clone)#2 OnClick", "wait 2" };
+		string[] bought = Room.Then(BuyChampion).Then(scarf), socket = { "send RoomMgr AddSpecialBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3" };
+		string opened = Play.Shown(bought.Then(socket));
+		Assert.Contains("m_OptionBgImage2  UISprite.spriteName=\"btn_costume_option_list01_normal\"", opened);   // the socket opens empty
+		Assert.Contains("m_CashLabel  UILabel.text=\"20\"", opened);
+		string refused = Play.Shown(Inven.Then("send 2 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 1", "send ChBuyMessage(Clone) Btn1", "wait 2",
+			"send 1 OnClick", "wait 1", "send m_PanelList14 DressBtn", "wait 5").Then(scarf).Then(socket));
+		Assert.DoesNotContain("m_OptionBgImage2  UISprite.spriteName=\"btn_costume_option_list01_normal\"", refused);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=", refused);
+		Assert.Contains("m_CashLabel  UILabel.text=\"10\"", refused);
 
-		string screen = Play.Shown(bought.Then("send DressTab1 OnClick", "wait 1", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1",
-			"send MessageBoxA(Clone) Btn1", "wait 2", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1"));
+		string[] levelUp = bought.Then("send DressTab1 OnClick", "wait 1", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 0.2");
+		string screen = Play.Shown(levelUp.Then("wait 2", "send m_DressItemObj(Clone)#3 BuyBtn", "wait 1"));
 		Assert.Contains("m_LevelText  UILabel.text=\"1\"", screen);
 		Assert.Contains("m_PriceText  UILabel.text=\"1,000\"", screen);
 		Assert.Contains("m_LevelUpFxImage  UISprite.spriteName=\"costume_levelup_text_s\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"0\"", screen);
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 712.\"", screen);
+		string failed = Play.Screens(Play.Run(new[] { 0.99 }, levelUp.Then("show")))[0];
+		Assert.Contains("m_LevelUpFxImage  UISprite.spriteName=\"costume_levelup_text_f\"", failed);
+		Assert.Contains("m_LevelText  UILabel.text=\"0\"", failed);
+		Assert.Contains("m_PriceText  UILabel.text=\"500\"", failed);
+		Assert.Contains("m_PointLabel  UILabel.text=\"0\"", failed);
+	}
+
+	// A guild member (tora: Tigers, level 2) is charged the hand level-up the room shows, less the guild's 2 %: 980 of 1,000.
+	[Fact]
+	public void GuildMemberPaysTheDiscountedLevelUp()
+	{
+		string[] s = Play.Screens(Play.Run(new Player.Options { UserId = "tora" }, Room.Then("show", "send RoomMgr HandLevelUpBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show")));
+		Assert.Contains("m_ChLevelGold0  UILabel.text=\"980\"", s[0]);
+		Assert.Contains("m_PointLabel  UILabel.text=\"9,020\"", s[1]);
+		Assert.Contains("m_ChLevelGold0  UILabel.text=\"1,470\"", s[1]);
 	}
 
 	[Fact]

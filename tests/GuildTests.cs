@@ -16,10 +16,15 @@ public class GuildTests
 	static string Label(string path, string text) => path + "  UILabel.text=\"" + text + "\"";
 	static int Count(string output, string line) => output.Split('\n').Count(l => l == line);
 
+	// The lobby's guild line shows the guild's level, rank and notice from the login on, before the panel is first opened.
 	[Fact]
 	public void F1_PanelShowsMyGuildMembersAndAllGuilds()
 	{
-		string o = As("tora", "send LobbyMgr BtnMyGuild", "wait 2", "show", "send m_PanelList19 BtnAll true", "wait 2", "show");
+		string o = As("tora", "send LobbyMgr GuildBtn true", "wait 1", "show", "send LobbyMgr BtnMyGuild", "wait 2", "show", "send m_PanelList19 BtnAll true", "wait 2", "show");
+		string line = Play.Screens(o)[0];
+		Assert.Contains(Label("LobbyMgr/m_TextGuildLevelValue", "Lv.2"), line);
+		Assert.Contains(Label("LobbyMgr/m_TextGuildRankValue", "1th"), line);
+		Assert.Contains(Label("LobbyMgr/m_TextGuildNoticeValue", "Train at nine."), line);
 		string my = o.Substring(0, o.LastIndexOf("\nscene "));
 		Assert.Contains(Label(Panel + "m_TextTitleName", "Tigers"), my);
 		Assert.Contains(Label(Panel + "m_TextUserCountValue", "3 members"), my);

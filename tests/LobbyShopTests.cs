@@ -31,6 +31,14 @@ public class LobbyShopTests
 		Assert.DoesNotContain("PopupReward(Clone)", screen);
 	}
 
+	// H7: an online friend's ping shows in the friend list with the server's next ping test.
+	[Fact]
+	public void FriendListShowsTheFriendsPing()
+	{
+		string screen = Play.Screens(Play.Run(new Player.Options { Friends = "2000001" }, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 10", "show"))).Last();
+		Assert.Matches("FriendListUI\\(Clone\\)/m_PingTimeText  UILabel.text=\"\\d+ms\"", screen);
+	}
+
 	[Fact]
 	public void TutorialPagesThenEventNotice()
 	{
@@ -129,15 +137,32 @@ public class LobbyShopTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"9/20\"", screen);
 	}
 
+	// A cubic sells for what the box offers: its SellCost (100) and 50 a level (+1).
 	[Fact]
 	public void InventoryEquipsSellsAndRefusesToSellWhatIsEquipped()
 	{
-		string screen = Play.Shown(Inven.Then("send m_PanelList13 EquipInvenItem", "wait 2", "send m_InvenItem1 OnClick", "wait 1",
-			"send m_PanelList13 SellInvenItem", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2",
-			"send m_InvenItem0 OnClick", "wait 1", "send m_PanelList13 SellInvenItem", "wait 1"));
+		string[] s = Play.Screens(Play.Run(Inven.Then("send m_PanelList13 EquipInvenItem", "wait 2", "send m_InvenItem1 OnClick", "wait 1",
+			"send m_PanelList13 SellInvenItem", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 2",
+			"send m_InvenItem0 OnClick", "wait 1", "send m_PanelList13 SellInvenItem", "wait 1", "show")));
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"150Message 211.\"", s[0]);
+		string screen = s[1];
 		Assert.Contains("m_EquipBtn  UISprite.spriteName=\"btn_inven_equip_off_normal\"", screen);   // the first item is worn
 		Assert.Contains("m_InvenCountText  UILabel.text=\"9/20\"", screen);
-		Assert.Contains("m_PointLabel  UILabel.text=\"10,100\"", screen);
+		Assert.Contains("m_PointLabel  UILabel.text=\"10,150\"", screen);
 		Assert.Contains("UILabel.text=\"Message 523.\"", screen);
+	}
+
+	// B12: accessories go to the slots of their type: a ring (type 6) to the second, then the third; a band (type 5) to the first;
+	// a third ring finds both ring slots taken (box 51).
+	[Fact]
+	public void AccessoriesAreWornInTheSlotsOfTheirType()
+	{
+		string[] wear = { "send m_PanelList13 EquipInvenItem", "wait 2", "show" };
+		string[] s = Play.Screens(Play.Run(Inven.Then("send m_InvenItem2#2 OnClick", "wait 1").Then(wear).Then("send m_InvenItem1#2 OnClick", "wait 1").Then(wear)
+			.Then("send m_InvenItem0#2 OnClick", "wait 1").Then(wear).Then("send m_InvenItem4#2 OnClick", "wait 1").Then(wear)));
+		Assert.Contains("m_PanelList14/m_EqitemList1  UISprite.spriteName=\"acc_ring\"", s[0]);
+		Assert.Contains("m_PanelList14/m_EqitemList0  UISprite.spriteName=\"acc_band\"", s[1]);
+		Assert.Contains("m_PanelList14/m_EqitemList2  UISprite.spriteName=\"acc_ring\"", s[2]);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 51.\"", s[3]);
 	}
 }

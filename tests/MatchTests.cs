@@ -36,6 +36,21 @@ public class MatchTests
 		Assert.True(Has(open, "LobbyMgr/m_PanelList8") && !Has(open, "LobbyMgr/m_PanelList16"));
 	}
 
+	// D2: a region ticket bought in the shop is used through the region picker: the ladder region moves (zed's, from Hill Town) to
+	// the town picked, and the ticket is spent.
+	[Fact]
+	public void D2_ARegionTicketMovesTheLadderRegion()
+	{
+		string o = Play.Run(new Player.Options { UserId = "zed" }, Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 SetItemSelect 22", "wait 1",
+			"send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 UseBtn", "wait 1", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
+			"send m_PanelList16 Area02Btn", "wait 1", "send AreaListUI(Clone)#2 OnClick", "send m_PanelList16 SetRegionBtn", "wait 2", "show",
+			"send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "show"));
+		string used = Play.Screens(o)[0];
+		Assert.True(Has(used, "LobbyMgr/m_PanelList13/m_ItemObjList11") && !Has(used, "LobbyMgr/m_PanelList13/m_ItemObjList11/m_CountText"));
+		Assert.False(Has(used, "LobbyMgr/m_PanelList16") || Has(used, "LobbyMgr/m_PanelList13/m_UseBtn"));
+		Assert.Contains("m_PanelList8/m_MyAreaText  UILabel.text=\"Lake Town\"", Play.Screens(o)[1]);
+	}
+
 	[Theory]
 	[InlineData("AIModePlay")]
 	[InlineData("TimeAtkModePlay")]
@@ -47,6 +62,23 @@ public class MatchTests
 		string fight = Play.Screens(o)[1];
 		FightIsUp(fight, 1, 0);
 		Assert.Matches("FightSceneMgr/m_StageText  UILabel.text=\".* 1\"", fight);
+	}
+
+	// D4: a time item bought in the shop is offered when a time-attack round is down to 20 s, and adds 10 s to it.
+	[Fact]
+	public void D4_ATimeItemAddsTenSecondsToATimeAttackRound()
+	{
+		string o = Play.Run(new Player.Options { UserId = "zed" }, Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 SetItemSelect 46", "wait 1",
+			"send m_PanelList13 BuyBtn", "wait 2", "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 TimeAtkModePlay", "wait 5", "send Stage0 OnClick",
+			"send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 12", "send FightSceneMgr CloseTutorial", "wait 84", "show",
+			"send UseItem(Clone) Btn1", "wait 0.5", "show"));
+		string[] s = Play.Screens(o);
+		Assert.Contains("m_TimeItemPos/UseItem(Clone)/m_ItemIcon  UISprite.spriteName=\"item_time\"", s[0]);
+		Assert.Contains("m_TimeImage1  UISprite.spriteName=\"ff_fight_mode_text_num_2\"", s[0]);
+		Assert.Contains("m_TimeImage0  UISprite.spriteName=\"ff_fight_mode_text_num_0\"", s[0]);
+		Assert.DoesNotContain("UseItem(Clone)", s[1]);
+		Assert.Contains("m_TimeImage1  UISprite.spriteName=\"ff_fight_mode_text_num_3\"", s[1]);
+		Assert.Contains("m_TimeImage0  UISprite.spriteName=\"ff_fight_mode_text_num_0\"", s[1]);
 	}
 
 	[Fact]
@@ -113,6 +145,7 @@ public class MatchTests
 		string o = Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3", "show", "wait 30", "show"));
 		Assert.StartsWith("Room", Play.Screens(o)[0]);
 		Assert.Contains("RoomMgr/m_SelectTime1  UISprite.spriteName=\"ff_main_fight_text_select_count_1\"", Play.Screens(o)[0]);
+		Assert.Matches("RoomMgr/m_PingImageMatch  UISprite.spriteName=\"ping_\\d\"", Play.Screens(o)[0]);   // H7: the opponent's ping
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[1]);   // the 15 s pick timer chose for the player
 	}
 

@@ -59,6 +59,28 @@ static class Play
 	// The screen that a `show` after these lines prints.
 	public static string Shown(params string[] lines) => Screens(Run(lines.Then("show"))).Last();
 
+	// As Run, with the stand-in server's draws at these values in [0, 1), the last one repeated: a draw of n choices takes
+	// (int)(value * n), so 0 takes the first choice and a chance's success, 0.99 the last choice and its failure.
+	public static string Run(double[] draws, params string[] lines)
+	{
+		var was = GameServer.Server.Draws;
+		GameServer.Server.Draws = () => new Drawn(draws);
+		try {
+			return Run(lines);
+		}
+		finally {
+			GameServer.Server.Draws = was;
+		}
+	}
+
+	class Drawn : Random
+	{
+		readonly double[] values;
+		int next;
+		public Drawn(double[] values) { this.values = values; }
+		protected override double Sample() => values[Math.Min(next++, values.Length - 1)];
+	}
+
 	public static string[] Then(this string[] first, params string[] more)
 	{
 		string[] all = new string[first.Length + more.Length];

@@ -7,6 +7,8 @@ using Xunit;
 public class SpiritAndOtherTests
 {
 	static readonly string[] EggSelected = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
+	// The server's draws at 0: each Spirit Egg hatches a Fire Spirit (its first rate, A, and that rate's first spirit), each enchant succeeds.
+	static readonly double[] First = { 0 };
 	const string Row = "m_ItemUIList/InvenList(Clone)/m_InvenItem", Stuff = "m_StuffItemList/InvenList(Clone)/m_InvenItem";
 
 	// n eggs bought and hatched, each hatch popup closed, then the spirit tab.
@@ -24,11 +26,12 @@ public class SpiritAndOtherTests
 	static string[] Feed(string row) { return new[] { "send " + Stuff + row + " SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2" }; }
 
 	// G1, G2: the hatch button shows only while an egg is held; an egg bought in the shop hatches into a spirit (popup),
-	// and the spirit tab lists what hatched.
+	// and the spirit tab lists what hatched: a spirit of the rate that the egg's row draws (the first egg, drawn at 0, its A rate, 1,
+	// and of that rate Fire; the second, at 0.5, its B rate, 2, and of that rate the second, Storm).
 	[Fact]
 	public void HatchedEggsFillTheSpiritTab()
 	{
-		string output = Play.Run(EggSelected.Then("show", "send m_PanelList13 BuyBtn", "wait 1", "show", "send m_PanelList13 BuyBtn", "wait 1",
+		string output = Play.Run(new[] { 0, 0, 0.5 }, EggSelected.Then("show", "send m_PanelList13 BuyBtn", "wait 1", "show", "send m_PanelList13 BuyBtn", "wait 1",
 			"send m_PanelList13 BtnHatch", "wait 3", "show", "send PopupResultEggItem(Clone) BtnOk",
 			"send m_PanelList13 BtnHatch", "wait 3", "send PopupResultEggItem(Clone) BtnOk", "send m_PanelList13 SpiritOpen true", "wait 1", "show"));
 		string[] screens = Play.Screens(output);
@@ -42,7 +45,7 @@ public class SpiritAndOtherTests
 		Assert.DoesNotContain("PopupResultEggItem", tab);
 		Assert.Contains("m_TitleImage  UISprite.spriteName=\"title_sprit\"", tab);
 		Assert.Contains("m_HelpText  UILabel.text=\"Message 2149.\"", tab);
-		Assert.Contains(Row + "0/m_ItemImage  UISprite.spriteName=\"spirit01\"", tab);
+		Assert.Contains(Row + "0/m_ItemImage  UISprite.spriteName=\"spirit04\"", tab);
 		Assert.Contains(Row + "1/m_ItemImage  UISprite.spriteName=\"spirit01\"", tab);
 		Assert.DoesNotContain(Row + "2/m_ItemImage", tab);
 		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", tab);
@@ -54,7 +57,7 @@ public class SpiritAndOtherTests
 	public void SpiritEquipRefuseAndUnequip()
 	{
 		string[] start = Spirits(2).Then("send m_PanelList14 ChSelect 1", "wait 1", "send " + Row + "0 SelectItem true", "show", "send m_PanelList13 EquipInvenItem", "wait 1", "show");
-		string output = Play.Run(start.Then("send " + Row + "1 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show",
+		string output = Play.Run(First, start.Then("send " + Row + "1 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show",
 			"send MessageBoxA(Clone) Btn1", "send " + Row + "0 SelectItem true", "send m_PanelList13 EquipInvenItem", "wait 1", "show"));
 		string[] screens = Play.Screens(output);
 		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[0]);
@@ -69,10 +72,16 @@ public class SpiritAndOtherTests
 	}
 
 	// G4: materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade (the spirit tab beneath follows); a tap without a material sends nothing.
+	// An enchant that fails its chance (Fire Spirit: 50 in 100) is paid and uses up the material, and the exp stays.
 	[Fact]
 	public void SpiritLevelsUpWithMaterials()
 	{
-		string output = Play.Run(Spirits(3).Then(Upgrade("0")).Then("send m_PanelList10 UpgradeBtn", "wait 1", "show").Then(Feed("0")).Then("show").Then(Feed("0")).Then("show"));
+		string failed = Play.Screens(Play.Run(new[] { 0, 0, 0, 0, 0.99 }, Spirits(2).Then(Upgrade("0")).Then(Feed("0")).Then("show"))).Last();
+		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"0 / 100\"", failed);
+		Assert.Contains("m_PointLabel  UILabel.text=\"7,800\"", failed);
+		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", failed);
+
+		string output = Play.Run(First, Spirits(3).Then(Upgrade("0")).Then("send m_PanelList10 UpgradeBtn", "wait 1", "show").Then(Feed("0")).Then("show").Then(Feed("0")).Then("show"));
 		string[] screens = Play.Screens(output);
 		Assert.DoesNotContain("Exception", output);
 		Assert.Contains("m_UpGradeItmeExp  UILabel.text=\"0 / 100\"", screens[0]);
@@ -92,7 +101,7 @@ public class SpiritAndOtherTests
 	[Fact]
 	public void TopLevelSpiritsMix()
 	{
-		string output = Play.Run(Spirits(6).Then(Upgrade("0")).Then(Feed("0")).Then(Feed("0"))
+		string output = Play.Run(First, Spirits(6).Then(Upgrade("0")).Then(Feed("0")).Then(Feed("0"))
 			.Then("send m_PanelList10 CloseUpGradePanel", "send m_PanelList13 SpiritOpen true", "wait 1").Then(Upgrade("1")).Then(Feed("1")).Then(Feed("1"))
 			.Then("show").Then(Feed("0")).Then("show"));
 		string[] screens = Play.Screens(output);

@@ -58,10 +58,11 @@ namespace GameServer
 			return g;
 		}
 
-		// At login: the guild the player belongs to, an invitation and a season reward that waited.
+		// At login: the guild the player belongs to (with what the lobby's guild line shows), an invitation and a season reward that waited.
 		void GuildLogin(Account a)
 		{
-			if (GuildOf(a) != null) s2c.ResultUserGuildInfo(a.Host, R, a.Info.m_GuildDBKey, a.Info.m_GuildName, a.Info.m_GuildMemberRank);
+			Guild g = GuildOf(a);
+			if (g != null) { s2c.ResultUserGuildInfo(a.Host, R, a.Info.m_GuildDBKey, a.Info.m_GuildName, a.Info.m_GuildMemberRank); s2c.ResultUserGuildLobbyInfo(a.Host, R, g.Info.m_iGuildLevel, g.Info.m_eGuildRank, g.Waiting.Count, g.Info.m_strGuildNotice); }
 			if (m_Invites.TryGetValue(a, out var inv)) { m_Invites.Remove(a); s2c.ResultInviteGuildToUser(a.Host, R, inv.Item1, inv.Item2); }
 			if (m_RankRewards.TryGetValue(a, out int reward)) { m_RankRewards.Remove(a); a.EggRewards.Add(reward); s2c.InformRankReward(a.Host, R, reward); }
 		}
@@ -226,13 +227,18 @@ namespace GameServer
 				return s2c.ResultJoinGuildOnOff(h, R, 0, state);
 			};
 
-			// spirits: an egg item hatches into a spirit drawn from SpiritTable
+			// spirits: an egg item hatches by its EggTable row (the item's ID): a rate drawn by the row's chances (A to D, of the rates
+			// SpiritTable holds), then one spirit of that rate
 			stub.RequestSpiritOpen = (h, c, eggkey) =>
 			{
 				Account a = Acc(h);
 				item_info egg = a?.Items.Values.FirstOrDefault(x => x.m_RecKey == eggkey && x.m_iCount > 0 && x.m_ItemType != 5);
-				var spirits = Table("SpiritTable").Where(r => I(r, "Level") <= 1).ToList();
-				if (egg == null || spirits.Count == 0) return s2c.ResultSpiritOpen(h, R, 1, 0, false);
+				var e = egg != null ? Table("EggTable").FirstOrDefault(r => S(r, "ID") == S(ItemRow(egg), "ID")) : null;
+				var kinds = new[] { "A", "B", "C", "D" }.Where(k => I(e, k + "RateChance") > 0 && Table("SpiritTable").Any(r => I(r, "Rate") == I(e, k + "SpiritRate"))).ToList();
+				if (kinds.Count == 0) return s2c.ResultSpiritOpen(h, R, 1, 0, false);
+				int roll = m_Rnd.Next(kinds.Sum(k => I(e, k + "RateChance")));
+				int rate = I(e, kinds.First(k => (roll -= I(e, k + "RateChance")) < 0) + "SpiritRate");
+				var spirits = Table("SpiritTable").Where(r => I(r, "Rate") == rate).ToList();
 				if (--egg.m_iCount <= 0) DeleteItem(a, egg); else s2c.InformItemCount(h, R, egg.m_RecKey, egg.m_ItemType, egg.m_iCount);
 				item_info sp = AddItem(a, (short)I(spirits[m_Rnd.Next(spirits.Count)], "Key"), 5, 1);
 				return s2c.ResultSpiritOpen(h, R, 0, sp.m_RecKey, true);

@@ -74,8 +74,18 @@ namespace GameServer
 			stub.RequestItemInfo = (h, c) => { Account a = Acc(h); return a == null || s2c.InformAddItem(h, R, Arr(a.Items.Values)); };
 			stub.ReportConfirmWithdrawal = (h, c, confirm) => true;
 			stub.RequestClientLoginError = (h, c, log) => { Console.Error.WriteLine("client login error: " + log); return true; };
-			// ping: the client echoes the server's clock (ms) back, and is told the round trip
-			stub.ReportPingTest = (h, c, time) => s2c.InformUserPing(h, R, Environment.TickCount64 - time);
+			// ping: the client echoes the server's clock (ms) back, and is told the round trip; and its online friends' (their own, or
+			// this one for a friend the stand-in plays) and, in a ladder match, the opponent's (the stand-in, over this connection)
+			stub.ReportPingTest = (h, c, time) =>
+			{
+				Account a = Acc(h);
+				if (a == null) return true;
+				a.Ping = Environment.TickCount64 - time;
+				s2c.InformUserPing(h, R, a.Ping);
+				foreach (string id in a.Neighbors)
+					if (!m_Accounts.TryGetValue(id, out Account f) || f.Host != None) s2c.InformFriendPing(h, R, id, f?.Ping ?? a.Ping);
+				return a.Mode != 5 || s2c.InformLadderMatchUserPing(h, R, a.Ping, false);
+			};
 			stub.RequestHackMissileLog = (h, c, report) => true;
 			stub.RequestHackTime = (h, c) => true;
 			stub.RequestRooting = (h, c, rooting) => { UnityEngine.Debug.Log("GameServer: RequestRooting " + rooting); return true; };
@@ -211,9 +221,15 @@ namespace GameServer
 			s2c.InformMemoCount(h, R, a.Memos.Count);
 			s2c.InformInviteCount(h, R, a.InviteCount, false);
 			GuildLogin(a);
+			PingTest(a, h);
 			s2c.InformSendDataComplete(h, R);
 			return s2c.InformRefresh(h, R);
 		}
+
+		// The ping test again every PingEvery seconds of the player's clock while the client stays signed in, so that the pings
+		// shown (its own, its friends' in the lists, the opponent's) follow what is open.
+		const int PingEvery = 10;
+		void PingTest(Account a, HostID h) => At(UnityEngine.Time.time + PingEvery, () => { if (a.Host == h) { s2c.RequestPingTest(h, R, Environment.TickCount64); PingTest(a, h); } });
 
 		FastArray<score_info> Scores(Account a) => Arr(a.Scores.Values);
 		score_info NoScore(int mode) => new score_info { m_GameMode = mode, m_ScoreList = Arr(new int[Stages]), m_CharList = Arr(new short[Stages]) };

@@ -272,6 +272,7 @@ namespace GameServer
 			a.Tour.m_iWeekScore += I(r, "TournamentScore");
 			if (r != null) { Reward(a, S(r, "RewardID1"), I(r, "RewardNumber1")); Reward(a, S(r, "RewardID2"), I(r, "RewardNumber2")); }
 			s2c.ResultTournamentEnd(a.Host, R, win, win ? 1 : 0);
+			if (win) foreach (HostID h in m_Sessions.Keys) s2c.InformTournamentNotice(h, R, a.Info.m_Nickname);	// the winner's name, to the signed-in players' tickers
 			s2c.InformTournamentScore(a.Host, R, a.Tour.m_iWeekScore);
 			if (r != null) s2c.InformTournamentReward(a.Host, R, 0, (short)I(r, "ID"));
 			return s2c.InformMyTournamentInfo(a.Host, R, 0, a.Tour);

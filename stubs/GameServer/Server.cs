@@ -31,6 +31,7 @@ namespace GameServer
 		public HashSet<long> Popups = new HashSet<long>();	// the operator's popups shown
 		public Dictionary<string, revenge_info> Revenge = new Dictionary<string, revenge_info>();	// who beat this player in the ladder, by ID
 		public HostID Host = Server.None;
+		public long Ping;	// the round trip last measured (ms)
 		// current match: mode (1 AI survival, 2 time attack, 3 practice, 4 user, 5 ladder, 6 tournament), stage, char, score
 		public int Mode, Stage, Score;
 		public short Char, RivalChar;	// the player's and the stand-in's

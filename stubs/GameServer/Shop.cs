@@ -11,7 +11,9 @@ namespace GameServer
 {
 	public partial class Server
 	{
-		Random m_Rnd = new Random(1);	// one seed: a run draws the same each time
+		// The draws (boxes, wheels, level-ups, enchants, hatches), one per server: one seed, so a run draws the same each time; a test may put its own.
+		public static Func<Random> Draws = () => new Random(1);
+		Random m_Rnd = Draws();
 
 		void SetupShop()
 		{
@@ -46,7 +48,7 @@ namespace GameServer
 				Account a = Acc(h);
 				if (a == null || !a.Chars.TryGetValue(reckey, out char_info ch)) return s2c.ResultReinforceChar(h, R, 1, reckey, 0, 0);
 				byte lv = body == 0 ? ch.m_byUpperReinforceLv : ch.m_byLowerReinforceLv;
-				if (lv >= 35 || !Pay(a, "Point", I(Row("CharExtraUpgradeTable", lv + 1), "Cost"))) return s2c.ResultReinforceChar(h, R, 1, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
+				if (lv >= 35 || !Pay(a, "Point", GuildCut(a, I(Row("CharExtraUpgradeTable", lv + 1), "Cost"), body == 0 ? "HandEnchantCostDown" : "FootEnchantCostDown"))) return s2c.ResultReinforceChar(h, R, 1, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
 				if (body == 0) ch.m_byUpperReinforceLv++; else ch.m_byLowerReinforceLv++;
 				return s2c.ResultReinforceChar(h, R, 0, reckey, ch.m_byUpperReinforceLv, ch.m_byLowerReinforceLv);
 			};
@@ -55,11 +57,15 @@ namespace GameServer
 				Account a = Acc(h);
 				item_info it = Dress(a, reckey);
 				var d = Row("DressTable", reckey);
+				bool main = I(d, "DressType") == 1;
+				var u = Row(main ? "DressUpgreadeTable" : "SubDressUpgradeTable", (it?.m_byReinforceLv ?? 0) + 1);
 				if (it == null || (I(d, "MaxUpgrade") > 0 && it.m_byReinforceLv >= I(d, "MaxUpgrade"))
-					|| !Pay(a, "Point", I(Row(I(d, "DressType") == 1 ? "DressUpgreadeTable" : "SubDressUpgradeTable", it.m_byReinforceLv + 1), "Cost")))
+					|| !Pay(a, "Point", GuildCut(a, I(u, "Cost"), main ? "DressEnchantCostDown" : "SubDressEnchantCostDown")))
 					return s2c.ResultReinforceItem(h, R, 1, reckey, false, it != null ? it.m_byReinforceLv : (byte)0);
-				it.m_byReinforceLv++;
-				return s2c.ResultReinforceItem(h, R, 0, reckey, true, it.m_byReinforceLv);
+				// the next level's row: it succeeds by its SuccessChance (in 100); a failure is paid and keeps the level
+				bool up = m_Rnd.Next(100) < I(u, "SuccessChance");
+				if (up) it.m_byReinforceLv++;
+				return s2c.ResultReinforceItem(h, R, 0, reckey, up, it.m_byReinforceLv);
 			};
 			stub.RequestEquipItem = (h, c, reckey, equip) =>
 			{
@@ -229,10 +235,19 @@ namespace GameServer
 		Dictionary<string, string> ItemRow(item_info it) => Row(ItemTables[Math.Min(it.m_ItemType, 5)], it.m_RecKey);
 		item_info Dress(Account a, short reckey) => a?.Items.Values.FirstOrDefault(x => x.m_ItemType == 1 && x.m_RecKey == reckey);
 
+		// At the price the client offers: the SellCost, and 50 more a level for a cubic (not of CubicTable's item type 9).
 		void Sell(Account a, item_info it)
 		{
 			DeleteItem(a, it);
-			Give(a, "Point", I(ItemRow(it), "SellCost") * Math.Max(1, it.m_iCount));
+			var r = ItemRow(it);
+			Give(a, "Point", I(r, "SellCost") + (it.m_ItemType == 3 && I(r, "ItemType") != 9 ? 50 * it.m_byReinforceLv : 0));
+		}
+
+		// A level-up's price less the guild's cut (the GuildTable column of its level, in percent) for a member, as the client shows it.
+		int GuildCut(Account a, int cost, string col)
+		{
+			var r = GuildOf(a) != null && a.Info.m_GuildMemberRank != 4 ? Row("GuildTable", GuildOf(a).Info.m_iGuildLevel) : null;
+			return (int)(cost - cost * (I(r, col) / 100.0f));
 		}
 
 		// The inventory has room while its accessories, cubics, etc and spirits are fewer than its size.
@@ -269,11 +284,13 @@ namespace GameServer
 			var er = Row(table, grade);
 			if (!Pay(a, "Point", t.m_ItemType == 5 ? I(tr, mix ? "MixCost" : "ReinforceCost") : I(er, "Cost" + col.ToString("00")))) return s2c.ResultEnchantItem(h, R, 1, target, 0);
 			DeleteItem(a, m);
-			t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp")
+			// a spirit's enchant succeeds by its Chance, its mix by its MixChance (in 100); a failure uses up the material for nothing
+			bool ok = t.m_ItemType != 5 || m_Rnd.Next(100) < I(tr, mix ? "MixChance" : "Chance");
+			if (ok) t.m_Exp += Math.Max(1, t.m_ItemType == 5 ? I(mr, "MaterialExp")
 				: I(er, "Grade" + col.ToString("00")) / (cubic ? (m.m_RecKey == t.m_RecKey ? 1 : 11) : (I(mr, "EnchantLimit") == I(tr, "EnchantLimit") ? 1 : 3)));
-			s2c.ResultEnchantItem(h, R, 0, target, (short)(mix ? 6 : 0));
+			s2c.ResultEnchantItem(h, R, 0, target, (short)(mix && ok ? 6 : 0));
 			// full exp: a spirit becomes its upgrade, an accessory its enchant target, a cubic goes up a level while its table has one
-			var up = t.m_ItemType == 5 ? (mix || t.m_Exp >= I(tr, "MaxExp") ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null)
+			var up = t.m_ItemType == 5 ? (ok && (mix || t.m_Exp >= I(tr, "MaxExp")) ? Table("SpiritTable").FirstOrDefault(r => S(r, "ID") == S(tr, "UpgradeID")) : null)
 				: !cubic && t.m_Exp >= I(er, "UpgradePoint") ? Table("AccessaryTable").FirstOrDefault(r => S(r, "ID") == S(tr, "EnchantTaget") && r != tr) : null;
 			bool levelUp = cubic && t.m_Exp >= I(er, "UpgradePoint") && Row(table, grade + 1) != null;
 			if (up != null || levelUp) t.m_Exp = 0;
