@@ -369,7 +369,7 @@ public static class Player
 		return p.IsEnum ? Enum.Parse(p, text) : Convert.ChangeType(text, p, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
-	// Each active object's path, with the text and sprite name of what it shows.
+	// Each active object's path, with the text and sprite name of what it shows, and how full a bar is.
 	static void Show(TextWriter output)
 	{
 		output.WriteLine("scene " + Application.loadedLevelName);
@@ -378,10 +378,11 @@ public static class Player
 			for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
 			var shown = new List<string>();
 			foreach (Component c in go.GetComponents<Component>())
-				foreach (string member in new[] { "text", "spriteName", "isChecked" }) {
+				foreach (string member in new[] { "text", "spriteName", "isChecked", "fillAmount" }) {
 					object v = c.GetType().GetProperty(member)?.GetValue(c) ?? c.GetType().GetField(member)?.GetValue(c);
 					if (v is string s && s != "") shown.Add(c.GetType().Name + "." + member + "=\"" + s.Replace("\n", "\\n") + "\"");
 					if (v is true) shown.Add(c.GetType().Name + "." + member);
+					if (v is float f && f < 1f) shown.Add(c.GetType().Name + "." + member + "=" + f.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));   // a bar not full
 				}
 			output.WriteLine(path + (shown.Count > 0 ? "  " + string.Join("  ", shown) : ""));
 		}

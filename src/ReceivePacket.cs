@@ -574,10 +574,9 @@ public class ReceivePacket : MonoBehaviour
 	{
 		if( IsLobby() )
 		{
-			foreach( GameObject Item in LobbyMgr.instance.m_FriendUIList )
+			foreach( FriendListItem Friend in LobbyMgr.instance.m_VsListPanel.GetComponentsInChildren<FriendListItem>() )
 			{
-				FriendListItem Friend = Item.GetComponent<FriendListItem>();
-				if( null != Friend && Friend.m_User_info.m_ID == id )
+				if( Friend.m_User_info.m_ID == id )
 					Friend.SetPing(time);
 			}
 		}

@@ -33,6 +33,20 @@ public class FightNetworkTests
 		Assert.True(e.transform.position.x > 2f);   // it walked back, away from the player, from 1.5
 	}
 
+	// E4, E6 over the network, at the real clock's pace: the player's blows land on the other fighter, and the stand-in mirrors them
+	// back through the relayed reports; the fighter knocked out strikes no more, so the player takes both rounds of the best of three.
+	[Fact]
+	public void E4_FriendMatchHitsLandBothWaysAndTwoRoundsWin()
+	{
+		var script = FriendFight.Then("wait 8", "show");
+		for (int i = 0; i < 10; i++) script = script.Then(Play.Tapping("A", 3)).Then("show");
+		string[] s = Play.Screens(Play.RunInRealTime(new Player.Options { Friends = "2000001,2000002" }, script.Then("wait 8", "show")));
+		Assert.Contains(s, x => x.Contains("MyUI/HpBar  UIFilledSprite.fillAmount=0.") && x.Contains("TagetUI/HpBar  UIFilledSprite.fillAmount=0."));
+		Assert.Contains("MyUI/m_WinImage1  UISprite.spriteName=\"ff_fight_mode_icon_win\"", s.Last());
+		Assert.DoesNotContain("TagetUI/m_WinImage0  UISprite", s.Last());
+		Assert.Contains("m_GameOver  UISprite.spriteName=\"ff_main_text_you_win\"", s.Last());
+	}
+
 	// The AI drives the enemy only. (Where it goes is not asserted: its timers run on the fight's wall clock (TableManager.GetSystemTime),
 	// which hardly moves at Speed 0, so its first random pick, a walk or a stop, holds for the whole test.)
 	[Fact]

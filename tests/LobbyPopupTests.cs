@@ -8,19 +8,19 @@ using static Play;
 // notices. Each plays the Player from the start.
 public class LobbyPopupTests
 {
-	// An AI stage match (as FightTests plays it) that ends by time after one combo of `hits` (none: 0), back in the lobby.
+	// An AI stage match (as FightTests plays it, on Play.BlankFighters) that ends by time after one combo of `hits` (none: 0), back in the lobby.
 	static string[] Fight(int hits) => Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 6",
-		// the blank fighters land no blows: the combo's end is told as the fighter's animation tells it
+		// the blank fighters land no blows: the combo's end is told as the fighter's code tells it
 		hits > 0 ? "send FightSceneMgr SetComboScore " + hits : "wait 0", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8");
 
-	// As Play.Run, signed in with two friends who play, the Kakao friends `invite` who don't, on the data folder `data`.
-	static string Run(string invite, string data, params string[] lines) =>
-		Play.Run(new Player.Options { Friends = "2000001,2000002", Invite = invite, Data = data }, lines);
+	// As Play.Run, signed in with two friends who play, the Kakao friends `invite` who don't, on a copy of data/ with these changes.
+	static string Run(string invite, string[] data, params string[] lines) =>
+		Play.RunOnData(data, new Player.Options { Friends = "2000001,2000002", Invite = invite }, lines);
 
 	[Fact]
 	public void B23_B24_ABetterScoreShowsTheBestScoreThenTheRankUp()
 	{
-		string[] s = Play.Screens(Run("", null, Fight(10).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
+		string[] s = Play.Screens(Run("", Play.BlankFighters, Fight(10).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
 		Assert.Equal(new[] { "UILabel.text=\"600\"" }, Labels(s[0], "m_PanelList4/m_StageScoreText"));	// 10 hits: 2000 x 3% x 10
 		Assert.Equal(new[] { "UILabel.text=\"1th\"" }, Labels(s[0], "m_PanelList4/m_RankingText"));
 		Assert.Equal(new[] { "UILabel.text=\"600\"" }, Labels(s[0], "m_PanelList4/m_TotalScore"));
@@ -33,10 +33,10 @@ public class LobbyPopupTests
 	[Fact]
 	public void B23_B24_NoPopupWithoutABetterScoreAndNoRankUpWithoutPassingAFriend()
 	{
-		string o = Run("", null, Fight(0).Then("show"));
+		string o = Run("", Play.BlankFighters, Fight(0).Then("show"));
 		Assert.DoesNotContain("LobbyMgr/m_PanelList4\n", o);
 		Assert.DoesNotContain("LobbyMgr/m_PanelList2\n", o);
-		string[] s = Play.Screens(Run("", null, Fight(1).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
+		string[] s = Play.Screens(Run("", Play.BlankFighters, Fight(1).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
 		Assert.Equal(new[] { "UILabel.text=\"20\"" }, Labels(s[0], "m_PanelList4/m_StageScoreText"));	// still under both friends
 		Assert.DoesNotContain("LobbyMgr/m_PanelList2\n", s[1]);
 	}
@@ -44,7 +44,7 @@ public class LobbyPopupTests
 	[Fact]
 	public void B26_InviteCountsOnceAndTheFriendWaitsOutTheCooldown()
 	{
-		string[] s = Play.Screens(Run("3000001,3000002", null, Play.Lobby.Then("show", "send LobbyMgr FriendAddBtn", "wait 2", "show",
+		string[] s = Play.Screens(Run("3000001,3000002", new string[0], Play.Lobby.Then("show", "send LobbyMgr FriendAddBtn", "wait 2", "show",
 			"send FriendAddListUI(Clone) AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
 			"send FriendAddListUI(Clone) AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",	// again: refused
 			"send LobbyMgr FriendAddBtn", "wait 2", "send LobbyMgr FriendAddBtn", "wait 2", "show")));
@@ -65,7 +65,7 @@ public class LobbyPopupTests
 			if (k == 10) lines.Add("show");
 			lines.AddRange(new[] { "send FriendAddListUI(Clone)#" + k + " AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2" });
 		}
-		string[] s = Play.Screens(Run(string.Join(",", Enumerable.Range(3000001, 10)), null, lines.ToArray().Then("show", "send LobbyMgr CloseEventBox", "wait 1", "show")));
+		string[] s = Play.Screens(Run(string.Join(",", Enumerable.Range(3000001, 10)), new string[0], lines.ToArray().Then("show", "send LobbyMgr CloseEventBox", "wait 1", "show")));
 		Assert.DoesNotContain("LobbyMgr/m_EventBox\n", s[0]);	// nine invites
 		Assert.Contains("LobbyMgr/m_EventBox\n", s[1]);
 		Assert.Equal(new[] { "UILabel.text=\"10\"" }, Labels(s[1], "LobbyMgr/m_CountText"));
@@ -78,22 +78,11 @@ public class LobbyPopupTests
 	[Fact]
 	public void B33_TheOperatorsNoticeScrollsByAndItsPopupShowsOnce()
 	{
-		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(Path.Combine(data, "server"));
-		try {
-			foreach (string d in new[] { "cdn", "Resources", "persistent" })
-				Directory.CreateSymbolicLink(Path.Combine(data, d), Path.Combine(Player.FindData(), d));
-			File.WriteAllText(Path.Combine(data, "server", "Notice.txt"), "Server maintenance at 4 am\n");
-			File.WriteAllText(Path.Combine(data, "server", "Popup.txt"), "7\tDouble gold this weekend\thttp://localhost/event\n");
-			string[] s = Play.Screens(Run("", data, Play.ToLobby.Then("show", "send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3", "show",
-				"send MessageBoxA(Clone) Btn1", "wait 25", "show")));
-			Assert.Equal(new[] { "UILabel.text=\"Server maintenance at 4 am\"" }, Labels(s[0], "InGameNotice(Clone)/m_NoticeText"));
-			Assert.Equal(new[] { "UILabel.text=\"Double gold this weekend\"" }, Labels(s[1], "MessageBoxA(Clone)/m_Text"));
-			Assert.DoesNotContain("InGameNotice", s[2]);	// scrolled off
-			Assert.DoesNotContain("MessageBoxA", s[2]);
-		}
-		finally {
-			Directory.Delete(data, true);
-		}
+		string[] s = Play.Screens(Run("", new[] { "server/Notice.txt=Server maintenance at 4 am\n", "server/Popup.txt=7\tDouble gold this weekend\thttp://localhost/event\n" },
+			Play.ToLobby.Then("show", "send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3", "show", "send MessageBoxA(Clone) Btn1", "wait 25", "show")));
+		Assert.Equal(new[] { "UILabel.text=\"Server maintenance at 4 am\"" }, Labels(s[0], "InGameNotice(Clone)/m_NoticeText"));
+		Assert.Equal(new[] { "UILabel.text=\"Double gold this weekend\"" }, Labels(s[1], "MessageBoxA(Clone)/m_Text"));
+		Assert.DoesNotContain("InGameNotice", s[2]);	// scrolled off
+		Assert.DoesNotContain("MessageBoxA", s[2]);
 	}
 }

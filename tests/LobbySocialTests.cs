@@ -21,7 +21,7 @@ public class LobbySocialTests
 		Assert.Equal("UILabel.text=\"( 1/1 )\"", Labels(completed, "m_QuestListItem(Clone)/m_QuestCountText")[0]);
 		Assert.Contains("UILabel.text=\"10,500\"", Labels(o, "m_PointLabel"));	// 500 gold
 		Assert.Contains("UILabel.text=\"Keep Going\"", Labels(o, "m_QuestBox/m_QuestNameText"));	// the new quest's popup
-		Assert.Equal(new[] { "UILabel.text=\"First Win\"", "UILabel.text=\"Keep Going\"", "UILabel.text=\"Round Two\"", "UILabel.text=\"Step Forward\"" },
+		Assert.Equal(new[] { "UILabel.text=\"First Win\"", "UILabel.text=\"Keep Going\"", "UILabel.text=\"Round Two\"", "UILabel.text=\"Dash Forward\"" },
 			Labels(o, "m_QuestListItem(Clone)/m_QuestNameText"));
 	}
 
@@ -32,21 +32,24 @@ public class LobbySocialTests
 		Assert.Contains("UILabel.text=\"Message 713.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));	// 60 gems, 50 held
 	}
 
-	// An AI stage fight (stage 1) with the player walking forward twice, then `end` and back in the lobby, the quest panel.
+	// An AI stage fight (stage 1, on Play.BlankFighters) with the player walking forward twice, then `end` and back in the lobby, the quest panel.
 	static string[] Fight(params string[] end)
 	{
 		string[] walk = { "send PadDirect _CheckButton 200,0,0", "wait 0.5", "send PadDirect OnPress false", "wait 0.5" };
 		return Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 6").Then(walk).Then(walk).Then(end).Then("send LobbyMgr QuestBtn", "wait 2", "show");
 	}
 
-	// The fight's result counts its points to "First Win" (stage 1's points); a walk is no control action, so "Step Forward" keeps 0.
+	static string RunBlank(string[] lines) => Play.RunOnData(Play.BlankFighters, new Player.Options { Friends = "2000001,2000002" }, lines);
+
+	// The fight's result counts its points to "First Win" (stage 1's points); a walk is no dash, so "Dash Forward" keeps 0 (a dash
+	// counts: FightTests).
 	[Fact]
 	public void B20_QuestCountsOnlyItsOwnAction()
 	{
-		// the blank fighters land no blows: a combo's end is told as the fighter's animation tells it
-		string o = RunWithFriends(Fight("send FightSceneMgr SetComboScore 10", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8", "send LobbyMgr ClosePanelBtn", "wait 3"));
+		// the blank fighters land no blows: a combo's end is told as the fighter's code tells it
+		string o = RunBlank(Fight("send FightSceneMgr SetComboScore 10", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8", "send LobbyMgr ClosePanelBtn", "wait 3"));
 		Assert.Equal(new[] { "( 1/1 )", "( 0/1 )", "( 0/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
-		o = RunWithFriends(Fight("wait 110", "send FightSceneMgr AiMatchEnd", "wait 8"));	// no points
+		o = RunBlank(Fight("wait 110", "send FightSceneMgr AiMatchEnd", "wait 8"));	// no points
 		Assert.Equal(new[] { "( 0/1 )", "( 0/1 )", "( 0/2 )" }, Labels(o, "m_QuestListItem(Clone)/m_QuestCountText").Select(l => l.Split('"')[1]));
 	}
 

@@ -35,12 +35,21 @@ static class Play
 	public static string[] Labels(string shown, string path) =>
 		shown.Substring(shown.LastIndexOf("\nscene ") + 1).Split('\n').Where(l => l.Contains(path + "  ")).Select(l => l.Substring(l.IndexOf("  ") + 2).Trim()).ToArray();
 
+	// A fight button (A, B or S) tapped as fast as a thumb can, for that many seconds.
+	public static string[] Tapping(string button, double seconds) => Enumerable.Range(0, (int)(seconds / 0.06))
+		.SelectMany(i => new[] { "send FightSceneMgr Set" + button + "ButtonPress", "wait 0.03", "send FightSceneMgr Set" + button + "ButtonRelease", "wait 0.03" }).ToArray();
+
 	public static string Run(params string[] lines) => Run(new Player.Options(), lines);
 
 	// With these settings (another user, friends, a data folder); Speed, Persistent and Port are filled in here.
-	public static string Run(Player.Options options, params string[] lines)
+	public static string Run(Player.Options options, params string[] lines) => Run(options, 0, lines);
+
+	// At the real clock's pace (--speed 1): a fight's own timers run on the wall clock, so its blows land only so.
+	public static string RunInRealTime(Player.Options options, params string[] lines) => Run(options, 1, lines);
+
+	static string Run(Player.Options options, double speed, string[] lines)
 	{
-		options.Speed = 0;
+		options.Speed = speed;
 		options.Persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
 		options.Port = 0;
 		var output = new StringWriter();
@@ -52,6 +61,39 @@ static class Play
 		}
 		return output.ToString();
 	}
+
+	// On a copy of data/ where each "path=text" (path under data/) replaces a file (no text: the file or folder is taken away).
+	public static string RunOnData(string[] changes, Player.Options options, params string[] lines)
+	{
+		string temp = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N"));
+		try {
+			Copy(Player.FindData(), temp);
+			foreach (string d in changes) {
+				string[] kv = d.Split('=', 2);
+				string path = Path.Combine(temp, kv[0]);
+				if (kv[1].Length > 0) File.WriteAllText(path, kv[1]);
+				else if (Directory.Exists(path)) Directory.Delete(path, true);
+				else File.Delete(path);
+			}
+			options.Data = temp;
+			return Run(options, lines);
+		}
+		finally {
+			Directory.Delete(temp, true);
+		}
+	}
+
+	static void Copy(string from, string to)
+	{
+		Directory.CreateDirectory(to);
+		foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+		foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+	}
+
+	// The fighters' bundles without their action data (for RunOnData): at Speed 0 the fight's wall-clock timers hardly move, so the
+	// AI's blows would land by chance; blank fighters land none, and a fight runs to time.
+	public static readonly string[] BlankFighters = new[] { "", "L" }.SelectMany(l => new[] { 1, 2, 3 }
+		.Select(n => "cdn/Table/1/" + l + "Ch" + n + "Android.unity3d/mainAsset.json=")).ToArray();
 
 	// What each `show` printed, in order, from its scene's name on.
 	public static string[] Screens(string output) => output.Split("\nscene ").Skip(1).ToArray();

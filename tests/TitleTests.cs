@@ -12,31 +12,7 @@ public class TitleTests
 
 	// Runs the Player on a copy of data/ where each "path=text" line (path under data/) replaces a file
 	// (no text: the file or folder is taken away).
-	static string Run(string[] data, params string[] lines)
-	{
-		string temp = Path.Combine(Path.GetTempPath(), "title-" + Guid.NewGuid().ToString("N"));
-		try {
-			Copy(Player.FindData(), temp);
-			foreach (string d in data) {
-				string[] kv = d.Split('=', 2);
-				string path = Path.Combine(temp, kv[0]);
-				if (kv[1].Length > 0) File.WriteAllText(path, kv[1]);
-				else if (Directory.Exists(path)) Directory.Delete(path, true);
-				else File.Delete(path);
-			}
-			return Play.Run(new Player.Options { Data = temp }, lines);
-		}
-		finally {
-			Directory.Delete(temp, true);
-		}
-	}
-
-	static void Copy(string from, string to)
-	{
-		Directory.CreateDirectory(to);
-		foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-		foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-	}
+	static string Run(string[] data, params string[] lines) => Play.RunOnData(data, new Player.Options(), lines);
 
 	// A1: the logo panel comes up after a second, then the title shows the server that config.txt points at.
 	[Fact]

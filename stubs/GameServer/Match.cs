@@ -25,11 +25,12 @@ namespace GameServer
 				a.Mode = mode; a.Stage = level; a.Char = charkey; a.Score = 0;
 				return s2c.ResultAIMatch(h, R, 0, MatchInfo(a, charkey));
 			};
+			// a round won: the result names the next round's stage count
 			stub.RequestAIMatchRound = (h, c, mode, stage, score, hp, sp, time) =>
 			{
 				Account a = Acc(h);
 				if (a != null) a.Score = score;
-				return s2c.ResultAIMatchRound(h, R, a != null ? 0 : 1, stage);
+				return s2c.ResultAIMatchRound(h, R, a != null ? 0 : 1, stage + 1);
 			};
 			stub.ReportAIMatchReward = (h, c, win, mode, score, buff) =>
 			{
@@ -183,20 +184,21 @@ namespace GameServer
 			stub.RequestSearchTournamentCancle = (h, c) => { Account a = Acc(h); if (a != null && a.Mode == 6) { a.Mode = 0; Punch(a, 1); } return s2c.ResultSearchTournamentCancle(h, R, 0); };
 
 			// peer reports the client sends to the other player: the stand-in answers the start and plays the other fighter by
-			// mirroring the player's moves back as its own (from where it stands: the sender's target x); the rest it takes
+			// mirroring the player's moves, hits, blocks, projectiles and items back as its own (from where it stands: the sender's target),
+			// but for a blow that knocks it out: a fighter down strikes no more
 			stub.ReportVSStart = (h, c) => peer.ReportVSStart(h, R);
 			stub.ReportCurrentAni = (h, c, ani) => peer.ReportCurrentAni(h, R, ani);
 			stub.ReportAnimation = (h, c, ani) => peer.ReportAnimation(h, R, ani);
-			stub.ReportAttack = (h, c, ani, x, y, t) => peer.ReportAttack(h, R, ani, y, x, t);
-			stub.ReportAttackHit = (h, c, ani, hit, react, mx, my, mair, tx, ty, tair, dam, kill) => true;
-			stub.ReportDelayAttack = (h, c, ani, hit) => true;
-			stub.ReportDelayHit = (h, c, kill) => true;
-			stub.ReportAttackBlock = (h, c, ani, hit) => true;
-			stub.ReportProjStart = (h, c, ani, proj, x, y) => true;
-			stub.ReportProjHit = (h, c, type, dam, cubic, react, tx, ty, tair, kill) => true;
-			stub.ReportProjBlock = (h, c, tx, ty, tair) => true;
+			stub.ReportAttack = (h, c, ani, x, y, t) => { Account a = Acc(h); if (a != null) a.RivalX = y; return peer.ReportAttack(h, R, ani, y, x, t); };
+			stub.ReportAttackHit = (h, c, ani, hit, react, mx, my, mair, tx, ty, tair, dam, kill) => kill || peer.ReportAttackHit(h, R, ani, hit, react, tx, ty, tair, mx, my, mair, dam, kill);
+			stub.ReportDelayAttack = (h, c, ani, hit) => peer.ReportDelayAttack(h, R, ani, hit);
+			stub.ReportDelayHit = (h, c, kill) => kill || peer.ReportDelayHit(h, R, kill);
+			stub.ReportAttackBlock = (h, c, ani, hit) => peer.ReportAttackBlock(h, R, ani, hit);
+			stub.ReportProjStart = (h, c, ani, proj, x, y) => peer.ReportProjStart(h, R, ani, proj, Acc(h)?.RivalX ?? x, y);
+			stub.ReportProjHit = (h, c, type, dam, cubic, react, tx, ty, tair, kill) => kill || peer.ReportProjHit(h, R, type, dam, cubic, react, tx, ty, tair, kill);
+			stub.ReportProjBlock = (h, c, tx, ty, tair) => peer.ReportProjBlock(h, R, tx, ty, tair);
 			stub.ReportPreBlock = (h, c, type) => peer.ReportPreBlock(h, R, type);
-			stub.ReportUseItem = (h, c, reckey) => true;
+			stub.ReportUseItem = (h, c, reckey) => peer.ReportUseItem(h, R, reckey);
 		}
 
 		const string LadderRival = "zed";	// the seeded player (no guild) a ladder search finds

@@ -36,6 +36,7 @@ namespace GameServer
 		public int Mode, Stage, Score;
 		public short Char, RivalChar;	// the player's and the stand-in's
 		public string Rival;	// the other player's ID
+		public float RivalX;	// where the stand-in's fighter stands: the player's target at its last attack
 	}
 
 	// The project's stub, each request handled under its lock: the stand-in's timed steps (Server.At), which run on another

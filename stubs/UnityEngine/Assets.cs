@@ -47,7 +47,7 @@ namespace UnityEngine
 
 	public class AnimationClip : Object
 	{
-		public float length { get { return 0f; } }
+		public float length { get; internal set; }   // blank clips: 0, unless a written prefab gives it
 	}
 
 	public static class Resources
@@ -64,7 +64,7 @@ namespace UnityEngine
 				case ".prefab":
 					var prefab = (GameObject)Placeholders.Asset(path, typeof(GameObject));
 					foreach (string script in File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0))
-						prefab.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).First(t => t != null));
+						prefab.AddComponent(Placeholders.Script(script));
 					return prefab;
 				case ".png": case ".jpg": var t = new Texture2D(2, 2) { name = path }; t.LoadImage(File.ReadAllBytes(file)); return t;
 				case ".mat": return Placeholders.Asset(path, typeof(Material));
@@ -90,7 +90,14 @@ namespace UnityEngine
 		readonly string folder;
 		internal AssetBundle(string folder) { this.folder = folder; name = Path.GetFileName(folder); }
 
-		public Object mainAsset { get { return Placeholders.Asset(name, typeof(GameObject)); } }
+		// A prefab: written in <folder>/mainAsset.json (the scripts on its root and their inspector values), else blank.
+		public Object mainAsset
+		{
+			get {
+				string file = Path.Combine(folder, "mainAsset.json");
+				return File.Exists(file) ? Placeholders.Written(name, File.ReadAllText(file)) : Placeholders.Asset(name, typeof(GameObject));
+			}
+		}
 		public Object Load(string name) { return Load(name, typeof(GameObject)); }
 		public Object Load(string name, Type type)
 		{

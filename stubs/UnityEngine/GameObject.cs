@@ -13,6 +13,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelf_ = true;
 		internal bool placeholder;   // stands for a scene or prefab object whose data is not written
+		internal bool written;       // a prefab whose root's scripts are written: only engine components are made on request
 		internal bool asset;         // a loaded prefab: not in the scene
 		internal bool keep;          // DontDestroyOnLoad
 		internal int depth;          // placeholder nesting
@@ -66,7 +67,7 @@ namespace UnityEngine
 		internal Component GetComponent(Type type)
 		{
 			Component c = components.FirstOrDefault(type.IsInstanceOfType);
-			if (c == null && placeholder) c = Add(type, true);
+			if (c == null && placeholder && (!written || type.Assembly == typeof(GameObject).Assembly)) c = Add(type, true);
 			return c;
 		}
 		public T GetComponentInChildren<T>() where T : Component { return (T)GetComponentInChildren(typeof(T)); }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -47,6 +48,7 @@ namespace UnityEngine
 			List<MonoBehaviour> scripts = ActiveScripts();
 			foreach (MonoBehaviour m in scripts)
 				if (!m.started && Live(m)) { m.started = true; Call(m, "Start", null, false); }
+			Triggers();
 			foreach (MonoBehaviour m in scripts)
 				if (Live(m)) Call(m, "Update", null, false);
 			foreach (Coroutine co in coroutines.ToList())
@@ -58,6 +60,20 @@ namespace UnityEngine
 				if (d.Value <= Time.time) { doomed.Remove(d); DestroyNow(d.Key); }
 			while (pendingLevels.Count > 0) LoadPendingLevel();
 		}
+
+		// Physics, side-on as the fight is: each root collider that overlaps another along x tells its scripts OnTriggerStay.
+		static void Triggers()
+		{
+			List<Collider> colliders = objects.Where(g => g.transform.parent == null && g.activeInHierarchy)
+				.Select(g => g.components.OfType<Collider>().FirstOrDefault()).Where(c => c != null && c.enabled).ToList();
+			foreach (Collider a in colliders)
+				foreach (Collider b in colliders)
+					if (a != b && Mathf.Abs(a.transform.position.x - b.transform.position.x) < HalfWidth(a) + HalfWidth(b))
+						foreach (MonoBehaviour m in a.gameObject.components.OfType<MonoBehaviour>().ToList())
+							if (Live(m)) Call(m, "OnTriggerStay", b, true);
+		}
+
+		static float HalfWidth(Collider c) { return c is BoxCollider box ? Mathf.Abs(box.size.x * c.transform.localScale.x) / 2 : 0.5f; }
 
 		static bool Live(MonoBehaviour m) { return !m.destroyed && m.enabled && m.gameObject.activeInHierarchy; }
 
@@ -265,18 +281,69 @@ namespace UnityEngine
 			}
 			else if (t.IsArray) {
 				if (v == null) f.SetValue(target, Array.CreateInstance(t.GetElementType(), 0));
-				else if (IsObject(t.GetElementType()))
+				else if (IsObject(t.GetElementType())) {
 					for (int i = 0; i < ((Array)v).Length; i++)
 						if (((Array)v).GetValue(i) == null) ((Array)v).SetValue(Make(t.GetElementType(), f.Name + i, owner), i);
+				}
+				else if (IsData(t.GetElementType()) && nesting < MaxDepth)   // written elements: their blank fields too
+					foreach (object e in (Array)v)
+						if (e != null) foreach (FieldInfo sub in SerializedFields(e.GetType())) Fill(e, sub, owner, nesting + 1);
 			}
 			else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) {
 				if (v == null) f.SetValue(target, Activator.CreateInstance(t));
 			}
-			else if (t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t)
-				&& t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t) && nesting < MaxDepth) {
+			else if (IsData(t) && nesting < MaxDepth) {
 				if (v == null) f.SetValue(target, v = Activator.CreateInstance(t, true));
 				foreach (FieldInfo sub in SerializedFields(t)) Fill(v, sub, owner, nesting + 1);
 			}
+		}
+
+		// A [Serializable] class of the scripts' data, saved inside the script that holds it.
+		static bool IsData(Type t)
+		{
+			return t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t)
+				&& t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t);
+		}
+
+		// A prefab whose root's scripts are written, { "Script": { "field": value } }: numbers, strings, enums by name, arrays,
+		// nested data, a clip by its length; its other fields are blank, and no other game script is made on request.
+		internal static GameObject Written(string name, string json)
+		{
+			var go = new GameObject(name, true) { placeholder = true, written = true };
+			foreach (JsonProperty script in JsonDocument.Parse(json).RootElement.EnumerateObject()) {
+				Component c = go.Add(Script(script.Name), false);
+				Set(c, script.Value, name);
+				Fill(c);
+			}
+			return go;
+		}
+
+		// A script's type by its name, from whichever assembly holds it.
+		internal static Type Script(string name) { return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).First(t => t != null); }
+
+		static void Set(object target, JsonElement values, string owner)
+		{
+			foreach (JsonProperty p in values.EnumerateObject()) {
+				FieldInfo f = target.GetType().GetField(p.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				f.SetValue(target, Value(f.FieldType, p.Value, target is Component ? p.Name : owner));
+			}
+		}
+
+		static object Value(Type t, JsonElement v, string owner)
+		{
+			if (v.ValueKind == JsonValueKind.Null) return null;
+			if (t == typeof(AnimationClip)) return new AnimationClip { name = owner, length = v.GetSingle() };
+			if (t.IsEnum) return Enum.Parse(t, v.GetString());
+			if (t.IsArray) {
+				List<JsonElement> items = v.EnumerateArray().ToList();
+				Array a = Array.CreateInstance(t.GetElementType(), items.Count);
+				for (int i = 0; i < items.Count; i++) a.SetValue(Value(t.GetElementType(), items[i], owner + i), i);
+				return a;
+			}
+			if (v.ValueKind != JsonValueKind.Object) return v.Deserialize(t);
+			object o = Activator.CreateInstance(t, true);
+			Set(o, v, owner);
+			return o;
 		}
 
 		static object Make(Type t, string name, GameObject owner)

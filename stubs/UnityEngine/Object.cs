@@ -71,7 +71,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map)
 		{
-			var go = new GameObject(src.name) { placeholder = src.placeholder, tag = src.tag };
+			var go = new GameObject(src.name) { placeholder = src.placeholder, written = src.written, tag = src.tag };
 			go.activeSelf_ = src.activeSelf;
 			map[src] = go;
 			map[src.transform] = go.transform;
