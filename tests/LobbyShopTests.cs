@@ -21,6 +21,7 @@ public class LobbyShopTests
 		Assert.DoesNotContain("Exception", output);
 		Assert.True(MyInfoMgr.instance.m_bLogin);
 		Assert.True(MyInfoMgr.instance.m_bRefresh);
+		Assert.True(MyInfoMgr.instance.m_bOpenPromotion);	// H6: the platform's promotion and ad are asked for, once a session
 		Assert.StartsWith("LobbyScene", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"10,000\"", screen);
