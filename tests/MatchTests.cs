@@ -184,11 +184,14 @@ public class MatchTests
 		Assert.False(Has(Play.Screens(Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "show")))[0], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
 	}
 
+	// D12, D13, B33: the week's ranking, the waiting room, the fight (at the real clock's pace, A tapped fast: won), the reward screen
+	// counts down to the lobby, and the lobby's ticker tells of the win.
 	[Fact]
 	public void D12_D13_TournamentRankingWaitingRoomAndFight()
 	{
-		string o = Play.Run(Region.Then("send m_PanelList8 TournamentPlay", "wait 3", "show",
-			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 30", "show", "wait 80", "show"));
+		string o = Play.RunInRealTime(new Player.Options(), Region.Then("send m_PanelList8 TournamentPlay", "wait 3", "show",
+			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 27", "show",
+			"send FightSceneMgr CloseTutorial", "wait 8").Then(Play.Tapping("A", 12)).Then("wait 10", "show"));
 		string week = Play.Screens(o)[0];
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Rival 1\"", week);
 		Assert.Contains("TournamentListItem(Clone)/m_TextName  UILabel.text=\"Player\"", week);
@@ -198,6 +201,7 @@ public class MatchTests
 		Assert.Contains("m_ObjGropBack/m_ArrImgGropBack4(Clone)", waiting);   // the player's own slot in the bracket
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
 		Assert.StartsWith("LobbyScene", Play.Screens(o)[3]);   // the reward screen counted down to the lobby
+		Assert.Contains("InTournamentNotice(Clone)/m_Text  UILabel.text=\"Message 4008: Player.\"", Play.Screens(o)[3]);
 	}
 
 	// A player with no punch left (--user spent) gets the buy box instead of the entry; five punches bought for 20 medals let it go on.
