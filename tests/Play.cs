@@ -83,7 +83,8 @@ static class Play
 		}
 	}
 
-	static void Copy(string from, string to)
+	// A folder and all under it, copied.
+	public static void Copy(string from, string to)
 	{
 		Directory.CreateDirectory(to);
 		foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));

@@ -155,11 +155,7 @@ public class SpiritAndOtherTests
 		string persistent = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N")), data = persistent + "-data", real = Player.FindData();
 		string[] lines = Play.Lobby.Then("send LobbyMgr GameStart", "wait 2", "show", "quit");
 		try {
-			foreach (string f in Directory.GetFiles(real, "*", SearchOption.AllDirectories)) {
-				string to = Path.Combine(data, Path.GetRelativePath(real, f));
-				Directory.CreateDirectory(Path.GetDirectoryName(to));
-				File.Copy(f, to);
-			}
+			Play.Copy(real, data);
 			foreach (int run in new[] { 1, 2 }) {
 				var output = new StringWriter();
 				Player.Run(new Player.Options { Speed = 0, Persistent = persistent, Port = 0, UserId = "ace", Data = data }, new StringReader(string.Join("\n", lines)), output);
