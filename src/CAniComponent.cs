@@ -340,22 +340,24 @@ public class CAniComponent
 		if(anitag == enAniCode.Event_Win && GetCurAniCode() == enAniCode.Event_Win)
 			return;
 
-		AniInfo = script.GetAniInfo(anitag);
-		if(AniInfo == null)
+		CAniInfo info = script.GetAniInfo(anitag);
+		if(info == null)
 			return;
-		
-		if(AniInfo.GetAniType() == enAniType.attack)
-			RecentAttackInfo = AniInfo;
 
 		// Skill points are checked and spent before anything else changes. With too few points the
 		// call does nothing and the current animation goes on.
-		if (AniInfo.nNeedSkillPoint > 0)
+		if (info.nNeedSkillPoint > 0)
 		{
-			if(AniInfo.nNeedSkillPoint > script.ScrGaugeBar.GetSkillPoint())
+			if(info.nNeedSkillPoint > script.ScrGaugeBar.GetSkillPoint())
 				return ;
 
-			script.ScrGaugeBar.ChangeSkillTurnPoint(-AniInfo.nNeedSkillPoint);
+			script.ScrGaugeBar.ChangeSkillTurnPoint(-info.nNeedSkillPoint);
 		}
+
+		AniInfo = info;
+		
+		if(AniInfo.GetAniType() == enAniType.attack)
+			RecentAttackInfo = AniInfo;
 
 		// A jump attack keeps the jump's horizontal speed and gravity so the character keeps
 		// falling on the same arc until it lands.
@@ -1219,9 +1221,8 @@ public class CAniComponent
 		{
 			float HorRange = Mathf.Abs(script.targetobject.transform.position.x - thisobject.transform.position.x);
 			float VerRange = Mathf.Abs(script.targetobject.transform.position.y - thisobject.transform.position.y);
-			// Range and facing are checked with the HitData field, not the hitdata argument; the
-			// two only agree when the caller passes HitData.
-			if(HorRange > HitData.fHorRange || VerRange > HitData.fVecRange)
+			// Range is checked with the hitdata argument.
+			if(HorRange > hitdata.fHorRange || VerRange > hitdata.fVecRange)
 				return false;
 		
 			if(script.b_left)
