@@ -325,9 +325,9 @@ public class CComboDirectKey
             return false;
         }
 
-        // scrJoypad is read with no null check. Init assigns it only when an object tagged
+        // scrJoypad is checked for null. Init assigns it only when an object tagged
         // PadDirect exists.
-        if( scrJoypad.GetSelectedArrow() == enDirect.F )
+        if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.F )
             return true;
         else if( Input.GetKey(KeyCode.W) )
             return true;
@@ -348,7 +348,7 @@ public class CComboDirectKey
             return false;
         }
 
-        if( scrJoypad.GetSelectedArrow() == enDirect.B )
+        if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.B )
             return true;
         else if( Input.GetKey(KeyCode.S) )
             return true;
@@ -375,7 +375,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.R )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.R )
                 return true;
             else if( Input.GetKey(KeyCode.D) )
                 return true;
@@ -395,7 +395,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.L )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.L )
                 return true;
             else if( Input.GetKey(KeyCode.A) )
                 return true;
@@ -424,7 +424,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.TR )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.TR )
                 return true;
             else if( Input.GetKey(KeyCode.E) )
                 return true;
@@ -444,7 +444,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.TL )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.TL )
                 return true;
             else if( Input.GetKey(KeyCode.Q) )
                 return true;
@@ -468,7 +468,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.BR )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.BR )
                 return true;
             else if( Input.GetKey(KeyCode.C) )
                 return true;
@@ -488,7 +488,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.BL )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.BL )
                 return true;
             else if( Input.GetKey(KeyCode.Z) )
                 return true;
@@ -512,7 +512,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.L )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.L )
                 return true;
             else if( Input.GetKey(KeyCode.A) )
                 return true;
@@ -532,7 +532,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if( scrJoypad.GetSelectedArrow() == enDirect.R )
+            if( scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.R )
                 return true;
             else if( Input.GetKey(KeyCode.D) )
                 return true;
@@ -557,7 +557,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if (scrJoypad.GetSelectedArrow() == enDirect.TL)
+            if (scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.TL)
                 return true;
             else if (Input.GetKey(KeyCode.Q))
                 return true;
@@ -577,7 +577,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if (scrJoypad.GetSelectedArrow() == enDirect.TR)
+            if (scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.TR)
                 return true;
             else if (Input.GetKey(KeyCode.E))
                 return true;
@@ -603,7 +603,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if (scrJoypad.GetSelectedArrow() == enDirect.BL)
+            if (scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.BL)
                 return true;
             else if (Input.GetKey(KeyCode.Z))
                 return true;
@@ -624,7 +624,7 @@ public class CComboDirectKey
                 return false;
             }
 
-            if (scrJoypad.GetSelectedArrow() == enDirect.BR)
+            if (scrJoypad != null && scrJoypad.GetSelectedArrow() == enDirect.BR)
                 return true;
             else if (Input.GetKey(KeyCode.C))
                 return true;
