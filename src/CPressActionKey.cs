@@ -174,9 +174,12 @@ public class CPressActionKey
             {
                 bActionButtonInput[(int)Key] = true;
                 bActionButton[(int)Key] = true;
+                PressDown(Key);
             }
-
-            PressDown(Key);
+            else if (IsPressOn() == false)
+            {
+                PressDown(Key);
+            }
         }
         else
         {
