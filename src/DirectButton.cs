@@ -14,6 +14,7 @@ public class DirectButton : MonoBehaviour
     public Camera m_UICamera;   // 방향 버튼용 카메라    
 	
     private int	nSelectedFinger;
+    private int nSelectedFingerId;
     
     private enDirect tagSelectedArrow = enDirect.MAX;
     
@@ -186,9 +187,10 @@ public class DirectButton : MonoBehaviour
             {
                 if (_CheckButton(Input.GetTouch(i).position))
                 {
-                    // Stores the touch index, not the fingerId; if touch order changes, OnDrag
-                    // reads a different finger.
+                    // Stores the touch index and the fingerId; OnDrag finds the index again by
+                    // fingerId, since touch order can change.
                     nSelectedFinger = i;
+                    nSelectedFingerId = Input.GetTouch(i).fingerId;
                     break;
                 }
             }           
@@ -200,9 +202,22 @@ public class DirectButton : MonoBehaviour
         }
     }
     
+    private bool _FindSelectedTouch()
+    {
+        for (int i = 0; i < Input.touchCount; i++)
+        {
+            if (Input.GetTouch(i).fingerId == nSelectedFingerId)
+            {
+                nSelectedFinger = i;
+                return true;
+            }
+        }
+        return false;
+    }
+
     void OnDrag(Vector2 delta)
     {
-        if (Input.touchCount > 0)
+        if (_FindSelectedTouch())
         {
             if (Input.GetTouch(nSelectedFinger).phase == TouchPhase.Moved)
             {
