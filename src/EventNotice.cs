@@ -57,8 +57,7 @@ public class EventNotice : MonoBehaviour
 
     IEnumerator SetTitleLoad()
     {        
-        // Titles and images load in separate coroutines and are matched only by list position, so
-        // a failed image download shifts every later image against its title.
+        // Titles and images are matched by list position; a failed image keeps an empty slot.
         using (WWW www = new WWW(TableManager.instance.url + TableManager.instance.TablePath + "notice/EventTitle.txt"))
         {
             yield return www;   
@@ -79,6 +78,11 @@ public class EventNotice : MonoBehaviour
     
     IEnumerator SetTextureLoad()
     {        
+        yield return StartCoroutine(SetTitleLoad());
+        if (m_Title.Count == 0)
+        {
+            yield break;
+        }
         using (WWW www = new WWW(TableManager.instance.url + TableManager.instance.TablePath + "notice/Event.txt"))
 	    {
 		   yield return www;   
@@ -96,14 +100,14 @@ public class EventNotice : MonoBehaviour
                        yield return www1;
                        if (www1.error != null)
                        {
+                           m_Image.Add(null);
                        }
                        else
                        {
                            m_Image.Add(www1.texture);
                        }
                    }
-                   // m_iCount rises even when an image fails, so m_Image can hold fewer entries
-                   // than m_iCount and paging can index past it.
+                   // A failed image keeps an empty slot, so m_iCount matches the entries in m_Image.
                    m_iCount++;
                    if(m_iCount == 1)
                    {
@@ -127,10 +131,9 @@ public class EventNotice : MonoBehaviour
         m_iPage = 0;
         if(!m_bLoad)
         {
-            StartCoroutine(SetTitleLoad());
             StartCoroutine(SetTextureLoad());
         }
-        else
+        else if (m_iCount > 0)
         {
             SetPage();
         }
