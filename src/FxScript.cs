@@ -7,7 +7,7 @@ public class FxScript : MonoBehaviour
 {
     public void Init()
     {
-        UITweener[] Tweener = transform.GetComponentsInChildren<UITweener>();
+        UITweener[] Tweener = transform.GetComponentsInChildren<UITweener>(true);
         foreach (UITweener Item in Tweener)
         {
             Item.Reset();

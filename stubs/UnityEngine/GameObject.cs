@@ -75,7 +75,7 @@ namespace UnityEngine
 		{
 			return Tree(false).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType) ?? (placeholder ? GetComponent(type) : null);
 		}
-		public T[] GetComponentsInChildren<T>() where T : Component { return Tree(false).SelectMany(g => g.components).OfType<T>().ToArray(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component { return Tree(includeInactive).SelectMany(g => g.components).OfType<T>().ToArray(); }
 		public T[] GetComponents<T>() where T : Component { return components.OfType<T>().ToArray(); }
 
 		// this object and its children, depth first (inactive ones only when asked)
