@@ -117,6 +117,7 @@ public class GuildDataContributeItemUI : MonoBehaviour {
 		}
 		
 		// Arms the delayed photo load for the new data.
+		m_bPhoto = false;
 		m_bPhotoing = true;
 	}
 
