@@ -144,6 +144,7 @@ public class GuildDataManagementItemUI : MonoBehaviour {
 			}
 		}
 		
+		m_bPhoto = false;
 		m_bPhotoing = true;
 	}
 
