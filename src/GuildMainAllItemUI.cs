@@ -13,6 +13,7 @@ public class GuildMainAllItemUI : MonoBehaviour {
 	private GameObject m_objParent = null;
 	public UISprite[] m_ImgRank = new UISprite[3];
 	private long m_iDBKey = -1;
+	private Vector3[] m_vRankBasePos = null;
 
 	void OnClick() {
 		SendPacket.instance.RequestSearchGuildInfo(string.Empty, m_iDBKey);
@@ -66,6 +67,12 @@ public class GuildMainAllItemUI : MonoBehaviour {
 	public void SetRank(int iRank) {
 		// Any empty digit slot skips the whole rank display.
 		if(null != m_ImgRank[0] && null != m_ImgRank[1] && null != m_ImgRank[2]) {
+			if(null == m_vRankBasePos) {
+				m_vRankBasePos = new Vector3[3];
+				for(byte i = 0; i < 3; ++i) {
+					m_vRankBasePos[i] = m_ImgRank[i].gameObject.transform.localPosition;
+				}
+			}
 			// 1000위 이상
 			if(999 < iRank) {
 				m_ImgRank[2].gameObject.SetActive(false);
@@ -79,10 +86,10 @@ public class GuildMainAllItemUI : MonoBehaviour {
 				m_ImgRank[2].spriteName = "num_main_ranking_s_"+(iRank%10).ToString();
 				m_ImgRank[1].spriteName = "num_main_ranking_s_"+((iRank%100)/10).ToString();
 				m_ImgRank[0].spriteName = "num_main_ranking_s_"+((iRank/100)).ToString();
-				// These shifts and the 0.7 scale build up on each call, unlike the fixed positions
+				// These shifts are applied to the original placement, unlike the fixed positions
 				// used for two digits.
-				m_ImgRank[2].gameObject.transform.localPosition -= Vector3.right*5;
-				m_ImgRank[0].gameObject.transform.localPosition -= Vector3.left*5;
+				m_ImgRank[2].gameObject.transform.localPosition = m_vRankBasePos[2] - Vector3.right*5;
+				m_ImgRank[0].gameObject.transform.localPosition = m_vRankBasePos[0] - Vector3.left*5;
 				m_ImgRank[2].MakePixelPerfect();
 				m_ImgRank[1].MakePixelPerfect();
 				m_ImgRank[0].MakePixelPerfect();
