@@ -373,6 +373,8 @@ public class GuildMainPanel : MonoBehaviour
 		if (MyInfoMgr.instance.m_bLoading) return;
 		if (m_iCurrTab != (int)eGuildTab.eTab_All) return;
 
+		if (null == m_SelectGuildInfo) return;
+
 		string STR_JOIN_ASK = TableManager.instance.GetMessage(2101);
 		// This reads the guild chosen in the All list. SetInfoAll sets it once a guild has been
 		// selected or searched.
