@@ -241,8 +241,11 @@ public class GuildPopupLevelPanel : MonoBehaviour
 			}
 			if(null != m_ImgCheckReportEdit)
 			{
-				// The report-edit checkmark follows the join-rejection flag.
-				m_ImgCheckReportEdit.gameObject.SetActive(Info.m_bJoinRejection);
+				m_ImgCheckReportEdit.gameObject.SetActive(Info.m_bReport);
+			}
+			if(null != m_ImgCheckJoinRejection)
+			{
+				m_ImgCheckJoinRejection.gameObject.SetActive(Info.m_bJoinRejection);
 			}
 
 			if(null != m_TextRivalMatch)
