@@ -62,6 +62,7 @@ public class InvenItemUI : MonoBehaviour
 		// Key 0 means an empty slot: everything is hidden and selection is disabled.
 		if(ItemInfoKey == 0)
 		{
+			m_ItemInfoKey = 0;
 			GetComponent<UICheckbox>().SetState(false);
 			GetComponent<UICheckbox>().enabled = false;
 			m_EquipChImage.gameObject.SetActive(false);
