@@ -629,6 +629,9 @@ public class ItemShopPanel : MonoBehaviour {
 						}
 					}
 				}
+				for(int k = 1; k < iCount; k++) {
+					m_BundleItem[k].SetActive(true);
+				}
 			}
 		}
 	}
@@ -641,12 +644,17 @@ public class ItemShopPanel : MonoBehaviour {
 		if(MyInfoMgr.instance.m_bLoading)
 			return;
 		
-		if(m_nArray[0].m_iBuyPoint > MyInfoMgr.instance.Point) {
+		bool bCash = m_nArray[0].m_iBuyMedal > 0;
+		if(bCash && m_nArray[0].m_iBuyMedal > MyInfoMgr.instance.Medal) {
+			MessageBox.CallMessageBox (MessageBoxType.OKCANEL, 713, gameObject, "ShowCashShop", string.Empty, string.Empty, string.Empty, string.Empty);
+			return;
+		}
+		if(!bCash && m_nArray[0].m_iBuyPoint > MyInfoMgr.instance.Point) {
 			MessageBox.CallMessageBox (MessageBoxType.OKCANEL, 712, gameObject, "ShowGoldShop", string.Empty, string.Empty, string.Empty, string.Empty);
 			return;
 		}
 		if(m_nArray[1].m_ItemType == 13) {
-			SendPacket.instance.RequestAddHeartItem((short)m_nArray[0].m_iIndex, 0, false);
+			SendPacket.instance.RequestAddHeartItem((short)m_nArray[0].m_iIndex, 0, bCash);
 		} else if(m_nArray[1].m_ItemType == 17) {
 			// Type 17 purchases are refused if the bought count plus the punches already held
 			// would exceed 5.
@@ -656,7 +664,7 @@ public class ItemShopPanel : MonoBehaviour {
 			}
 			SendPacket.instance.RequestAddPunch((short)m_nArray[0].m_iIndex, 0, true);
 		} else {
-			SendPacket.instance.RequestAddItem((short)m_nArray[0].m_iIndex, 0, false);	
+			SendPacket.instance.RequestAddItem((short)m_nArray[0].m_iIndex, 0, bCash);	
 		}
 	}
 
@@ -751,6 +759,7 @@ public class ItemShopPanel : MonoBehaviour {
 		    // hold a plain integer here or int.Parse throws.
 		    if(int.Parse(m_ItemPriceText.text) <= MyInfoMgr.instance.Point) {
 				StartCoroutine("BuyItemSend", false);
+				return;
 			} else {
 				MessageBox.CallMessageBox(MessageBoxType.OKCANEL, 712, gameObject, "ShowGoldShop", string.Empty, string.Empty, string.Empty, string.Empty);
 				MyInfoMgr.instance.m_bLoading = false;
@@ -760,13 +769,13 @@ public class ItemShopPanel : MonoBehaviour {
 			// already carries the limit discount.
 			if(int.Parse(m_ItemPriceText.text) <= MyInfoMgr.instance.Medal) {
 				StartCoroutine("BuyItemSend", true);	
+				return;
 			} else {
 				MessageBox.CallMessageBox(MessageBoxType.OKCANEL, 713, gameObject, "ShowCashShop", string.Empty, string.Empty, string.Empty, string.Empty);
 				MyInfoMgr.instance.m_bLoading = false;
 			}
 		}
-		// This clears the loading flag on every path, including right after BuyItemSend is
-		// started, so the flag does not guard the request while the coroutine waits a frame.
+		// This clears the loading flag on every path that does not start BuyItemSend.
 		MyInfoMgr.instance.m_bLoading = false;
 	}
 	
