@@ -57,6 +57,10 @@ public class ItemUseUI : MonoBehaviour {
 			if(!SendPacket.instance.RequestUseItemCheck(m_Info.m_RecKey))
                 FightSceneMgr.instance.m_bUseItem = false;
 		}
+		else
+		{
+			FightSceneMgr.instance.m_bUseItem = false;
+		}
 	}
 
 	/// <summary>
