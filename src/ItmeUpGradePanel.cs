@@ -159,9 +159,9 @@ public class ItmeUpGradePanel : MonoBehaviour
             Object instantiatePrefab = Resources.Load("UI/InvenList");
             if (null != instantiatePrefab)
             {
-                // The new objects are parented under the grid but not added to m_StuffSoltList, so
-                // the list stays empty after a rebuild. SetItemList indexes this list, so its
-                // capacity is the list's count, not the grid's child count.
+                // The new rows are parented under the grid; each row's InvenItemList adds its five
+                // slots to m_StuffSoltList on Awake. SetItemList indexes this list, so its capacity is
+                // the list's count, not the grid's child count.
                 for (int i = 0; i < MyInfoMgr.instance.InvenCount / 5; ++i)
                 {
                     GameObject obj = Instantiate(instantiatePrefab) as GameObject;
@@ -751,6 +751,8 @@ public class ItmeUpGradePanel : MonoBehaviour
 
         foreach (KeyValuePair<long, Protocol.item_info> InvenItem in listSort)
         {
+            if (iCount >= m_StuffSoltList.Count)
+                break;
             if (m_UpGradeItemInfo.m_ItemType != 5 && InvenItem.Value.m_ItemType == 5)
             {
                 continue;
@@ -808,8 +810,8 @@ public class ItmeUpGradePanel : MonoBehaviour
                     // m_iItemType must match the target's.
                     if (InvenItemInfo.m_iItemType == 8 || UpgradeItemInfo.m_iItemType == InvenItemInfo.m_iItemType)
                     {
-                        // iCount is not checked against m_StuffSoltList.Count, so more eligible
-                        // items than slots throws ArgumentOutOfRange.
+                        // Listing stops once iCount reaches m_StuffSoltList.Count, so items
+                        // beyond the slots are not shown.
                         m_StuffSoltList[iCount].GetComponent<InvenItemUI>().SetItemInfo(InvenItem.Key);
                         ++iCount;
                     }
