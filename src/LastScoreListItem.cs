@@ -23,6 +23,9 @@ public class LastScoreListItem : MonoBehaviour
 
 	bool m_bPhotoing = false;
 
+	Vector3[] m_RankPos = null;
+	Vector3[] m_RankScale = null;
+
 	/// <summary>
 	/// Re-arms the pending flag so that Update tries the load again after the row is re-enabled.
 	/// </summary>
@@ -107,14 +110,33 @@ public class LastScoreListItem : MonoBehaviour
 	/// </summary>
 	void SetRank()
 	{
+		if (m_RankPos == null)
+		{
+			m_RankPos = new Vector3[3];
+			m_RankScale = new Vector3[3];
+			for (int i = 0; i < 3; i++)
+			{
+				m_RankPos[i] = m_RankObj[i].transform.localPosition;
+				m_RankScale[i] = m_RankObj[i].transform.localScale;
+			}
+		}
+		else
+		{
+			for (int i = 0; i < 3; i++)
+			{
+				m_RankObj[i].transform.localPosition = m_RankPos[i];
+				m_RankObj[i].transform.localScale = m_RankScale[i];
+			}
+		}
+
 		if (m_Score_info.Ranking > 99)
 		{
 			m_RankObj[2].GetComponent<UISprite>().spriteName = "num_main_ranking_s_" + (m_Score_info.Ranking % 10).ToString();
 			m_RankObj[1].GetComponent<UISprite>().spriteName = "num_main_ranking_s_" + ((m_Score_info.Ranking % 100) / 10).ToString();
 			m_RankObj[0].GetComponent<UISprite>().spriteName = "num_main_ranking_s_" + (m_Score_info.Ranking / 100).ToString();
 
-			// These offsets and the 0.7 scale are relative. Each call moves and shrinks the digits
-			// again, and the two-digit branch resets only x.
+			// These offsets and the 0.7 scale are relative to the layout restored at the start of
+			// each call.
 			m_RankObj[2].transform.localPosition -= Vector3.right * 5f;
 			m_RankObj[0].transform.localPosition -= Vector3.left * 5f;
 
