@@ -20,7 +20,7 @@ public class MemoListItem : MonoBehaviour
     {
         // A photo load that was stopped is marked pending again, so Update restarts it when the
         // row is visible.
-        if (m_Memo_info.m_MemoType == 0)
+        if (m_Memo_info.m_MemoType == 0 && MyInfoMgr.instance.App_FriendList.ContainsKey(m_Memo_info.m_ID))
         {
             StopCoroutine("SetPhotoImage");
             m_bPhotoing = true;
