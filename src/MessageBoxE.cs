@@ -53,13 +53,13 @@ public class MessageBoxE : MonoBehaviour {
 
 		
 		// fTime (-) 값은 무한으로 표시
-		if(fTime > 0)
+		if(fTime > 0 && fTime != 12f)
 		{
 			DestroyObject(gameObject, fTime);
 		}
 
-		// Only a lifetime of exactly 12 starts TimeCheck. The OK popup fires at 12 seconds, the
-		// same moment the delayed destroy is due.
+		// Only a lifetime of exactly 12 starts TimeCheck. The OK popup fires at 12 seconds, and
+		// TimeCheck then destroys the box.
 		if(fTime == 12f) {
 			StartCoroutine("TimeCheck");
 		}
@@ -90,6 +90,7 @@ public class MessageBoxE : MonoBehaviour {
 		yield return new WaitForSeconds (12f);
 
 		MessageBox.CallMessageBox(MessageBoxType.OK, 29, null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+		DestroyObject(gameObject);
 	}
 
 	/// <summary>
