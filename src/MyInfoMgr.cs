@@ -416,6 +416,8 @@ public class MyInfoMgr : MonoBehaviour
 		if (m_bLoading == true && bType == false)
 			return;
 		
+		m_bLoading = true;
+		
 		if (GameObject.Find("LoadingBox") != null)
 		{
 			GameObject.Find("LoadingBox").collider.enabled = true;
