@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 //옵션 설정 테이블 관련
 public class OptionTable
@@ -48,16 +49,16 @@ public class OptionTableContainer
 					else if( Column.Key.Equals("Name") ) 							tableCache.m_strName						    = Column.Value;
 					else if( Column.Key.Equals("CharacterID") )			 	tableCache.m_iChType 							= int.Parse( Column.Value );
 					else if( Column.Key.Equals("Type") ) 						tableCache.m_iOptionType = int.Parse( Column.Value );
-					else if( Column.Key.Equals("step1")) 								tableCache.m_fStep[0] 								= float.Parse( Column.Value );
-					else if( Column.Key.Equals("step2")) 								tableCache.m_fStep[1]								= float.Parse( Column.Value );
-					else if( Column.Key.Equals("step3"))								tableCache.m_fStep[2]  								= float.Parse( Column.Value );
-					else if( Column.Key.Equals("step4"))								tableCache.m_fStep[3]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step5"))								tableCache.m_fStep[4]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step6"))								tableCache.m_fStep[5]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step7"))								tableCache.m_fStep[6]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step8"))								tableCache.m_fStep[7]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step9"))								tableCache.m_fStep[8]  		 		          = float.Parse( Column.Value );
-					else if( Column.Key.Equals("step10"))								tableCache.m_fStep[9]  		 		          = float.Parse( Column.Value );
+					else if( Column.Key.Equals("step1")) 								tableCache.m_fStep[0] 								= float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step2")) 								tableCache.m_fStep[1]								= float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step3"))								tableCache.m_fStep[2]  								= float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step4"))								tableCache.m_fStep[3]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step5"))								tableCache.m_fStep[4]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step6"))								tableCache.m_fStep[5]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step7"))								tableCache.m_fStep[6]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step8"))								tableCache.m_fStep[7]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step9"))								tableCache.m_fStep[8]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
+					else if( Column.Key.Equals("step10"))								tableCache.m_fStep[9]  		 		          = float.Parse( Column.Value, CultureInfo.InvariantCulture );
 					else if( Column.Key.Equals("contents") )						tableCache.m_strContents 					= Column.Value;
 					else if( Column.Key.Equals("label") )							tableCache.m_Label								= Column.Value;					
 					else Debug.Log("Oops.. OptionTableContainer::LoadTable() ==>" + Column.Key.ToString());

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// One spirit companion row. The stat and bonus columns are read as floats, while costs, experience
@@ -79,27 +80,27 @@ public class SpiritTableContainer
                     else if( pair2.Key.Equals( "Level" ) )
                         element.m_iLevel = int.Parse( pair2.Value );
                     else if( pair2.Key.Equals( "HandPow" ) )
-                        element.m_fHandPower = float.Parse( pair2.Value );
+                        element.m_fHandPower = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "FootPow" ) )
-                        element.m_fFootPower = float.Parse( pair2.Value );
+                        element.m_fFootPower = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "Vital" ) )
-                        element.m_fVital = float.Parse( pair2.Value );
+                        element.m_fVital = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "SP" ) )
-                        element.m_fSp = float.Parse( pair2.Value );
+                        element.m_fSp = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "ChallengeScore" ) )
-                        element.m_fChallengeScore = float.Parse( pair2.Value );
+                        element.m_fChallengeScore = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "ChallengeGold" ) )
-                        element.m_fChallengeGold = float.Parse( pair2.Value );
+                        element.m_fChallengeGold = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "TimeScore" ) )
-                        element.m_fTimeScore = float.Parse( pair2.Value );
+                        element.m_fTimeScore = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "TimeGOLD" ) )
-                        element.m_fTimeGold = float.Parse( pair2.Value );
+                        element.m_fTimeGold = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "Potion" ) )
-                        element.m_fPotion = float.Parse( pair2.Value );
+                        element.m_fPotion = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "DamageDrop" ) )
-                        element.m_fDamageDrop = float.Parse( pair2.Value );
+                        element.m_fDamageDrop = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "WorldScore" ) )
-                        element.m_fWorldScore = float.Parse( pair2.Value );
+                        element.m_fWorldScore = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
                     else if( pair2.Key.Equals( "Icon" ) )
                         element.m_strIcon = pair2.Value;
                     else if( pair2.Key.Equals( "SellCost" ) )

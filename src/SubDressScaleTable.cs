@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic; 
+using System.Globalization;
 
 /// <summary>
 /// Costume placement row. The three Vector3 fields are structs and start at zero, so any axis
@@ -27,8 +28,7 @@ public class SubDressScaleTableContainer
 	}
 	
 	/// <summary>
-	/// Returns false only on a parser failure. A float cell that fails to parse throws, and
-	/// float.Parse follows the current culture's decimal separator.
+	/// Returns false only on a parser failure. A float cell that fails to parse throws.
 	/// </summary>
 	public bool LoadTable( TextAsset Table )
 	{
@@ -52,23 +52,23 @@ public class SubDressScaleTableContainer
 					else if( pair2.Key.Equals( "Name" ) )
 						element.m_strName = pair2.Value;
 					else if( pair2.Key.Equals( "PosX" ) )
-						element.vPos.x = float.Parse( pair2.Value );
+						element.vPos.x = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "PosY" ) )
-						element.vPos.y = float.Parse( pair2.Value );
+						element.vPos.y = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "PosZ" ) )
-						element.vPos.z = float.Parse( pair2.Value );
+						element.vPos.z = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "ScX" ) )
-						element.vScale.x = float.Parse( pair2.Value );
+						element.vScale.x = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "ScY" ) )
-						element.vScale.y = float.Parse( pair2.Value );
+						element.vScale.y = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "ScZ" ) )
-						element.vScale.z = float.Parse( pair2.Value );
+						element.vScale.z = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "RotateX" ) )
-						element.vRotate.x = float.Parse( pair2.Value );
+						element.vRotate.x = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "RotateY" ) )
-						element.vRotate.y = float.Parse( pair2.Value );
+						element.vRotate.y = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else if( pair2.Key.Equals( "RotateZ" ) )
-						element.vRotate.z = float.Parse( pair2.Value );
+						element.vRotate.z = float.Parse( pair2.Value, CultureInfo.InvariantCulture );
 					else
 						Debug.Log( "Oops.. SubDressScaleTableContainer::LoadTable() ==>" + pair2.Key.ToString() );
 				}
