@@ -3119,11 +3119,9 @@ public class PlayerScript : MonoBehaviour
         ArrayAniClip[(int)enAniCode.Attack_Basic01] = AniInfo_Attack_Basic01.AniClip;
         ArrayAniClip[(int)enAniCode.Attack_Basic02] = AniInfo_Attack_Basic02.AniClip;
         ArrayAniClip[(int)enAniCode.Attack_Basic03] = AniInfo_Attack_Basic03.AniClip;
-        // The clip for Attack_Basic05 is stored in the Attack_Basic04 slot and the clip for
-        // Attack_Basic04 in the Attack_Basic05 slot, so playing either code plays the other one's
-        // clip. Every other entry maps its code to its own clip.
-        ArrayAniClip[(int)enAniCode.Attack_Basic05] = AniInfo_Attack_Basic04.AniClip;
-        ArrayAniClip[(int)enAniCode.Attack_Basic04] = AniInfo_Attack_Basic05.AniClip;
+        // Every entry maps its code to its own clip.
+        ArrayAniClip[(int)enAniCode.Attack_Basic04] = AniInfo_Attack_Basic04.AniClip;
+        ArrayAniClip[(int)enAniCode.Attack_Basic05] = AniInfo_Attack_Basic05.AniClip;
         ArrayAniClip[(int)enAniCode.Attack_Basic06] = AniInfo_Attack_Basic06.AniClip;
         ArrayAniClip[(int)enAniCode.Attack_Basic07] = AniInfo_Attack_Basic07.AniClip;
         ArrayAniClip[(int)enAniCode.Attack_Basic08] = AniInfo_Attack_Basic08.AniClip;
@@ -3617,7 +3615,7 @@ public class PlayerScript : MonoBehaviour
         // join 목록에 있는 케릭터들이 기존의 AI character 일 때는 필요없지만,
         // 상대 character 가 유저인 경우는 필요하다
         float fReconsider = 0;
-        // In PvP, or for the non-controlled fighter, the bonus uses this fighter's own level: the
+        // In PvP, or for the non-controlled fighter, the bonus uses the attacker's level: the
         // lower level for foot hits and the upper level for the rest. Otherwise the enemy's AI
         // level is used.
         if (MyInfoMgr.instance.IsPvPMode() == true || bControl == false)
@@ -3626,11 +3624,11 @@ public class PlayerScript : MonoBehaviour
             {
                 // The level bonus adds 3/35 per level. For example, level 35 gives 1 + 3 = 4 times
                 // the base, and level 0 gives 1 times.
-                fReconsider = original * (1.0f + 3.0f * m_CharInfo.m_LowerLevel / 35.0f);
+                fReconsider = original * (1.0f + 3.0f * targetscript.m_CharInfo.m_LowerLevel / 35.0f);
             }
             else
             {
-                fReconsider = original * (1.0f + 3.0f * m_CharInfo.m_UpperLevel / 35.0f);
+                fReconsider = original * (1.0f + 3.0f * targetscript.m_CharInfo.m_UpperLevel / 35.0f);
             }
         }
         else
@@ -3722,7 +3720,7 @@ public class PlayerScript : MonoBehaviour
         {
             if (projData.DamType == enDamType.Foot)
             {
-                // Unlike CheckDamage, the level here comes from the attacker's m_CharInfo, not
+                // As in CheckDamage, the level here comes from the attacker's m_CharInfo, not
                 // from this fighter's.
                 fReconsider = original * (1.0f + 3.0f * targetscript.m_CharInfo.m_LowerLevel / 35.0f);
             }
