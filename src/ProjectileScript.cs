@@ -99,6 +99,10 @@ public class ProjectileScript : MonoBehaviour
 
 		fMoveRange = moverange;
 		tmMoveTime = movetime;
+
+		m_VecStartPos = transform.position;
+		m_fMoveSpeed = fMoveRange / tmMoveTime;
+		bHit = false;
 	}
 
 	private void _Effect(GameObject prefab, bool hit)
