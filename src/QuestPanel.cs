@@ -81,9 +81,9 @@ public class QuestPanel : MonoBehaviour {
 	public void ReSetList()
 	{
 		// 리스트 비우기.
-		foreach(GameObject i_Obj in m_QuestList) Destroy(i_Obj);
-		// Destroy only takes effect at the end of the frame, so the old entries are still grid
-		// children when the new ones are added.
+		foreach(GameObject i_Obj in m_QuestList) { i_Obj.transform.parent = null; Destroy(i_Obj); }
+		// Destroy only takes effect at the end of the frame, so the old entries are detached from
+		// the grid first to keep them out of the new layout.
 		m_QuestList.Clear();
 		// 리스트 만들기.
 		SetQuestList();
