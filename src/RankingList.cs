@@ -29,6 +29,9 @@ public class RankingList : MonoBehaviour {
 			return -1;
 		
 	
+		if (a.strID == b.strID)
+			return 0;
+		
 		if (MyInfoMgr.instance.ID == a.strID)
 			return -1;
 		
