@@ -8,6 +8,7 @@ using System.Collections;
 public class RankingPanel : MonoBehaviour
 {
 	private Ranking_score				m_FriendInfo				= null;
+	private bool						m_bPosCaptured				= false;
 	
 	public	UITexture[]					m_Photo						= new UITexture[2];
 	public	UISprite[]					m_MyRankCount				= new UISprite[3];
@@ -22,10 +23,14 @@ public class RankingPanel : MonoBehaviour
 
 	void OnEnable()
 	{
-		// Base positions are captured before SetRankCount moves these objects, so the offsets
+		// Base positions are captured once, before SetRankCount first moves these objects, so the offsets
 		// always start from the inspector layout.
-		m_Pos[0] = m_AlphaObj[0].transform.localPosition;
-		m_Pos[1] = m_AlphaObj[1].transform.localPosition;
+		if(!m_bPosCaptured)
+		{
+			m_Pos[0] = m_AlphaObj[0].transform.localPosition;
+			m_Pos[1] = m_AlphaObj[1].transform.localPosition;
+			m_bPosCaptured = true;
+		}
 		
 		m_NameText[0].text = MyInfoMgr.instance.Nickname;
 		TableManager.instance.LoadPhotoFile(MyInfoMgr.instance.ID, MyInfoMgr.instance.Image_url, m_Photo[0]);
