@@ -172,7 +172,7 @@ public class Reward : MonoBehaviour
                 m_TotalDot[0].SetActive(true);
             }
 
-            for (int i = 6; i > -1; --i)
+            for (int i = strCount.Length - 1; i > -1 && strCount.Length - i - 1 < m_TotalCount.Length; --i)
             {
                 if (strCount.Length <= i)
                 {
@@ -250,7 +250,7 @@ public class Reward : MonoBehaviour
                 m_TotalDot[0].SetActive(true);
             }
 
-            for (int i = 6; i > -1; --i)
+            for (int i = strCount.Length - 1; i > -1 && strCount.Length - i - 1 < m_TotalCount.Length; --i)
             {
                 if (strCount.Length <= i)
                 {
