@@ -1478,6 +1478,8 @@ public class RoomMgr : MonoBehaviour
 				// In practice mode the first press does not open a separate outfit step. It
 				// switches the prompt to enemy selection and re-clicks the chosen character
 				// button. m_ChrSelectBtn must therefore already be set here.
+				if(null == m_ChrSelectBtn)
+					return;
 				m_bSelect = true;
 				m_TextImage.spriteName = "ff_main_fight_text_character_select_enermy";
 				m_TextImage.MakePixelPerfect();
