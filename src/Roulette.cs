@@ -250,9 +250,17 @@ public class Roulette : MonoBehaviour {
 
 	void OnEnable()
 	{
+		if(!m_bStop)
+		{
+			m_bStop = true;
+			m_bEnd = true;
+			m_fSpeed = 0.0f;
+			MyInfoMgr.instance.m_bLoading = false;
+			RoomMgr.instance.ReLevelUp();
+		}
 		Init ();
-		// Init runs first so the option count and labels match the current item before any state
-		// is reset.
+		// Init runs before the coroutines are cleared so the option count and labels match the
+		// current item.
 		StopAllCoroutines();
 		m_FxObj.SetActive(false);
 
