@@ -94,7 +94,7 @@ public class RoundScore : MonoBehaviour {
 	private void SetTotalScore(UISprite[] Count, string strScore)
 	{
 		// Seven or more digits need both separators. With 1234567, slot 6 and slot 3 hold
-		// separators and the digits fill 0-2, 4-5 and 7.
+		// separators and the digits fill 0-2, 4-5 and 7-8.
 		if (strScore.Length > 6)
 		{
 			Count[6].gameObject.SetActive(true);
@@ -107,33 +107,33 @@ public class RoundScore : MonoBehaviour {
 			Count[3].spriteName = "ff_fight_text_score_num_type2_dot";
 			Count[3].MakePixelPerfect();
 
-			// Strings longer than nine characters are only partly read.
-			for (int i = 8; i > -1; i--)
+			// Only the seven lowest digits fit beside the two separators.
+			for (int i = 8; i > -1 && strScore.Length - i < 8; i--)
 			{
 				if (strScore.Length <= i)
 				{
 					Count[i].gameObject.SetActive(false);
 				}
-				else if (strScore.Length - i > 6)
+				else if (strScore.Length - i > 5)
+				{
+					Count[strScore.Length - i + 1].gameObject.SetActive(true);
+					Count[strScore.Length - i + 1].gameObject.SetActive(true);
+					Count[strScore.Length - i + 1].spriteName = "ff_fight_text_score_num_type2_" + strScore[i];
+					Count[strScore.Length - i + 1].MakePixelPerfect();
+				}
+				else if (strScore.Length - i > 3)
 				{
 					Count[strScore.Length - i].gameObject.SetActive(true);
 					Count[strScore.Length - i].gameObject.SetActive(true);
 					Count[strScore.Length - i].spriteName = "ff_fight_text_score_num_type2_" + strScore[i];
 					Count[strScore.Length - i].MakePixelPerfect();
 				}
-				else if (strScore.Length - i > 3)
+				else
 				{
 					Count[strScore.Length - i - 1].gameObject.SetActive(true);
 					Count[strScore.Length - i - 1].gameObject.SetActive(true);
 					Count[strScore.Length - i - 1].spriteName = "ff_fight_text_score_num_type2_" + strScore[i];
 					Count[strScore.Length - i - 1].MakePixelPerfect();
-				}
-				else
-				{
-					Count[strScore.Length - i - 2].gameObject.SetActive(true);
-					Count[strScore.Length - i - 2].gameObject.SetActive(true);
-					Count[strScore.Length - i - 2].spriteName = "ff_fight_text_score_num_type2_" + strScore[i];
-					Count[strScore.Length - i - 2].MakePixelPerfect();
 				}
 			}
 		}
