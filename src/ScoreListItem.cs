@@ -28,6 +28,7 @@ public class ScoreListItem : MonoBehaviour {
     public GameObject m_LevelBg;
     private bool m_bPhoto = false;
     private bool m_bPhotoing = false;
+    private bool m_bSmallRank = false;
 
     /// <summary>
     /// Stops a pending photo load and sets m_bPhotoing, so Update retries once the row is active
@@ -168,6 +169,7 @@ public class ScoreListItem : MonoBehaviour {
         }
 
         // Makes Update load the photo once the row is visible.
+        m_bPhoto = false;
         m_bPhotoing = true;
 
         // A zero total shows a table string in place of a number.
@@ -236,8 +238,16 @@ public class ScoreListItem : MonoBehaviour {
     private void SetRank()
     {
         // Three digits use small sprites in all three slots, scaled by 0.7 and nudged inwards.
-        // Both changes add up on each call, so redrawing the same row keeps shifting and shrinking
-        // it.
+        // Both changes are undone at the start of the next call.
+        if (m_bSmallRank)
+        {
+            m_RankObj[2].transform.localPosition += Vector3.right * 5f;
+            m_RankObj[0].transform.localPosition += Vector3.left * 5f;
+            for (byte i = 0; i < 3; ++i)
+                m_RankObj[i].transform.localScale /= 0.7f;
+            m_bSmallRank = false;
+        }
+
         if (m_Score_info.Ranking > 99)
         {
             m_RankObj[2].GetComponent<UISprite>().spriteName = "num_main_ranking_s_" + (m_Score_info.Ranking % 10).ToString();
@@ -254,6 +264,7 @@ public class ScoreListItem : MonoBehaviour {
                 m_RankObj[i].SetActive(true);
                 m_RankObj[i].transform.localScale *= 0.7f;
             }
+            m_bSmallRank = true;
         }
         else if (m_Score_info.Ranking > 9)
         {
