@@ -148,7 +148,7 @@ public class SendPacket :  MonoBehaviour
 			case "RequestConfirmLadderMatch":	RequestConfirmLadderMatch((string)m_PacketList[0],bool.Parse((string)m_PacketList[1])); m_PacketList.RemoveAt(0);												break;
 			case "ReportLadderMatchResult":		ReportLadderMatchResult();																														break;
 			// 리벤지 아이디 넘긴거 처리
-			case "RequestLadderMatch":			RequestLadderMatch(); m_PacketList.RemoveAt(0);																									break;
+			case "RequestLadderMatch":			RequestLadderMatch(bool.Parse((string)m_PacketList[0]),(string)m_PacketList[1]); m_PacketList.RemoveRange(0,2);																									break;
 			case "RequestEquipInvenItem":		RequestEquipInvenItem(long.Parse((string)m_PacketList[0]),short.Parse((string)m_PacketList[1]),bool.Parse((string)m_PacketList[2]),int.Parse((string)m_PacketList[3])); m_PacketList.RemoveRange(0,4);	break;
 			
 			case "RequestSellInvenItem":		RequestSellInvenItem(long.Parse((string)m_PacketList[0])); m_PacketList.RemoveAt(0);															break;
@@ -870,7 +870,7 @@ public class SendPacket :  MonoBehaviour
 
 	public bool RequestLadderMatch(bool bRevenge = false,string id = "")
 	{
-		if(!NetManager.instance.IsConnected()){ m_PacketList.Add("RequestLadderMatch"); m_PacketList.Add(id); if(!MyInfoMgr.instance.m_bReConnect) NetworkConnected();return false; }
+		if(!NetManager.instance.IsConnected()){ m_PacketList.Add("RequestLadderMatch"); m_PacketList.Add(bRevenge.ToString()); m_PacketList.Add(id); if(!MyInfoMgr.instance.m_bReConnect) NetworkConnected();return false; }
 		
 		NetManager.instance.c2sProxy.RequestLadderMatch(HostID.HostID_Server, RmiContext.ReliableSend ,bRevenge, id, MyInfoMgr.instance.CurrCharacter,MyInfoMgr.instance.CharList[MyInfoMgr.instance.CurrCharacter].m_EquipItemRecKey, MyInfoMgr.instance.CharList[MyInfoMgr.instance.CurrCharacter].m_EquipItemRecKey2);
 		
