@@ -626,6 +626,11 @@ public class TableManager : MonoBehaviour {
         yield return www;
         m_Tablebundle = www.assetBundle;        
         www = null;
+        if (m_Tablebundle == null)
+        {
+            MessageBox.CallMessageBoxC(MessageBoxType.OK, "ff_fight_popup_internet_01", gameObject, "GameQuit", string.Empty);
+            yield break;
+        }
         LoadTables();
 	}
 
@@ -1501,7 +1506,7 @@ public class TableManager : MonoBehaviour {
                 strTemp = "Lch15";
                 break;
             case (int)CharKey.PRO_TF_CHAR_NARU:
-                strTemp = "Ch16";
+                strTemp = "LCh16";
                 break;
             case (int)CharKey.PRO_TF_CHAR_TAEKON:
                 strTemp = "LCh17";
