@@ -248,9 +248,10 @@ public class TitleMgr : MonoBehaviour
         using (WWW www = new WWW(TableManager.instance.url + TableManager.instance.TablePath + "notice/Version.txt"))
         {
             yield return www;
-            // On a download error nothing continues, so the title stops at this step.
+            // On a download error the player is told and the game quits from the message box.
             if (www.error != null)
             {
+                MessageBox.CallMessageBoxC(MessageBoxType.OK, "ff_fight_popup_internet_01", gameObject, "GameQuit", string.Empty);
             }
             else
             {

@@ -47,7 +47,8 @@ public class TitleTests
 		Assert.Contains("Application.Quit", output);
 	}
 
-	// A2: a client older than the path version is sent to the store and quits.
+	// A2: a client older than the path version is sent to the store and quits; a version file that fails to download
+	// is told as a network failure, whose OK quits.
 	[Fact]
 	public void OldClientGoesToStoreAndQuits()
 	{
@@ -57,6 +58,9 @@ public class TitleTests
 		Assert.DoesNotContain("MessageLowType", output);
 		Assert.Contains("OpenURL market://details?id=", output);
 		Assert.Contains("Application.Quit", output);
+		string missing = Run(new[] { "cdn/notice/Version.txt=" }, "wait 5", "show", "send MessageBoxC(Clone) Btn1", "wait 1");
+		Assert.Contains("MessageBoxC(Clone)/m_Type  UISprite.spriteName=\"ff_fight_popup_internet_01\"", missing);
+		Assert.Contains("Application.Quit", missing);
 	}
 
 	// A3, A5: the tables load (the low-graphics question is read from them), then the bundles and the text notice;
