@@ -59,8 +59,8 @@ public class Tutorial : MonoBehaviour {
 		else
 			m_Btn[0].SetActive(true);						
 		
-		// m_iLoadPage counts every image URL tried, failed ones included, so it can be larger than
-		// m_Image.Count.
+		// m_iLoadPage counts every image URL tried, failed ones included; a failed image keeps a
+		// null entry, so it matches m_Image.Count.
 		if( m_iPage == (m_iLoadPage-1) )
 			m_Btn[1].SetActive(false);		
 		else
@@ -94,6 +94,10 @@ public class Tutorial : MonoBehaviour {
 	
 	IEnumerator SetTextureLoad() 
     {
+		yield return StartCoroutine ( SetTitleLoad() );
+		if( m_Title.Count == 0 )
+			yield break;
+		
 		string FilePath = TableManager.instance.url + TableManager.instance.TablePath + "notice/Tutorial.txt";
 		
  		using (WWW www = new WWW (FilePath)) 
@@ -116,6 +120,11 @@ public class Tutorial : MonoBehaviour {
 						{
 							m_Image.Add(tex.texture);
 						}
+						else
+						{
+							// Keep the slot so each title stays paired with its image.
+							m_Image.Add(null);
+						}
 					}				
 					
 					// The first page is shown as soon as one image arrives. Later images only
@@ -132,10 +141,10 @@ public class Tutorial : MonoBehaviour {
 					
 					yield return null;
 				}
+				// This is set only when the list download succeeds, so OnEnable retries otherwise.
+				m_bLoad = true;
 			}
 		}
-		// This is set even when the list download fails, so OnEnable will not retry the download.
-		m_bLoad = true;		
 	}
 	
 	void OnEnable()
@@ -148,9 +157,10 @@ public class Tutorial : MonoBehaviour {
 		
 		if( m_bLoad == false )
 		{
-			// Both downloads run at the same time, so the titles may not be in yet when page 0 is
-			// shown.
-			StartCoroutine ( SetTitleLoad() );
+			m_Title.Clear();
+			m_Image.Clear();
+			m_iLoadPage = 0;
+			// The titles are downloaded before the images, so they are in when page 0 is shown.
 			StartCoroutine ( SetTextureLoad() );
 		}
 		else

@@ -49,6 +49,12 @@ public class LobbyShopTests
 		string notice = Play.Shown(Play.ToLobby.Then("send LobbyMgr CloseTutoria", "wait 2"));
 		Assert.Contains("m_EventNotice/m_TetleText  UILabel.text=\"Weekend gold bonus\"", notice);
 		Assert.DoesNotContain("m_Tutorial", notice);
+		// The first page's image fails to download: its title still shows, and the next page keeps its own title.
+		string[] missing = Play.Screens(Play.RunOnData(new[] { "cdn/notice/image/tutorial01.png=" }, new Player.Options(),
+			Play.ToLobby.Then("show", "send m_Tutorial NextBtn", "wait 1", "show")));
+		Assert.Contains("m_Tutorial/m_TetleText  UILabel.text=\"Moving and attacking\"", missing[^2]);
+		Assert.Contains("m_Tutorial/m_TetleText  UILabel.text=\"Special moves\"", missing[^1]);
+		Assert.DoesNotContain("m_Tutorial/m_Btn1", missing[^1]);
 	}
 
 	[Fact]
