@@ -103,7 +103,7 @@ public class XMLStringReader : MonoBehaviour {
 				string s = root.SelectSingleNode("localizableStrings/group/string[@id='"
 			         + id
 			         + "']/text[@lang='"
-			         + level + "']").InnerText + e.Message ;
+			         + level + "']").InnerText ;
 				return s ;
 			} catch (System.NullReferenceException d) {
 				string s = "Missing string (" + d + ")" ;
