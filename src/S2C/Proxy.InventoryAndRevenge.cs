@@ -41,9 +41,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, itemdbkey ); 
 			// RmiSend only accepts an array of hosts, so the one remote is wrapped in a
 			// one-element array. Every single-target method in this class does the same.
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultSellInvenItem, (Nettention.Proud.RmiID)2086); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultSellInvenItem, (Nettention.Proud.RmiID)2086); 
 		}
 		/// <summary>
 		/// Array form of the sell result. Its field layout must stay identical to the single-target
@@ -69,9 +69,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, itemdbkey ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultMoveItem, (Nettention.Proud.RmiID)2087); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultMoveItem, (Nettention.Proud.RmiID)2087); 
 		}
 		public bool ResultMoveItem( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, long itemdbkey) 
 		{
@@ -95,9 +95,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, key ); 
 			Nettention.Proud.Marshaler.Write( __msg, comment ); 
 			Nettention.Proud.Marshaler.Write( __msg, weburl ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformPopup, (Nettention.Proud.RmiID)2088); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformPopup, (Nettention.Proud.RmiID)2088); 
 		}
 		public bool InformPopup( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long key, string comment, string weburl) 
 		{
@@ -118,9 +118,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2089;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultSellAllInvenItem, (Nettention.Proud.RmiID)2089); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultSellAllInvenItem, (Nettention.Proud.RmiID)2089); 
 		}
 		public bool ResultSellAllInvenItem( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result) 
 		{
@@ -140,9 +140,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, invencount ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultIncreaseInvenCount, (Nettention.Proud.RmiID)2090); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultIncreaseInvenCount, (Nettention.Proud.RmiID)2090); 
 		}
 		public bool ResultIncreaseInvenCount( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, int invencount) 
 		{
@@ -163,9 +163,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, days ); 
 			Nettention.Proud.Marshaler.Write( __msg, badge ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLoginEventReward, (Nettention.Proud.RmiID)2091); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLoginEventReward, (Nettention.Proud.RmiID)2091); 
 		}
 		public bool InformLoginEventReward( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int days, int badge) 
 		{
@@ -185,9 +185,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2092;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, on ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLadderMatchOnOff, (Nettention.Proud.RmiID)2092); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLadderMatchOnOff, (Nettention.Proud.RmiID)2092); 
 		}
 		public bool InformLadderMatchOnOff( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,bool on) 
 		{
@@ -208,9 +208,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, time ); 
 			Nettention.Proud.Marshaler.Write( __msg, bpenalty ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLadderMatchUserPing, (Nettention.Proud.RmiID)2093); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLadderMatchUserPing, (Nettention.Proud.RmiID)2093); 
 		}
 		public bool InformLadderMatchUserPing( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long time, bool bpenalty) 
 		{
@@ -232,9 +232,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, gamemode ); 
 			Nettention.Proud.Marshaler.Write( __msg, rewardstage ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformRewardStage, (Nettention.Proud.RmiID)2094); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformRewardStage, (Nettention.Proud.RmiID)2094); 
 		}
 		public bool InformRewardStage( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int gamemode, uint rewardstage) 
 		{
@@ -256,9 +256,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, testid ); 
 			Nettention.Proud.Marshaler.Write( __msg, weburl ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultEventPrize, (Nettention.Proud.RmiID)2095); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultEventPrize, (Nettention.Proud.RmiID)2095); 
 		}
 		public bool ResultEventPrize( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, int testid, string weburl) 
 		{
@@ -283,9 +283,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, region ); 
 			// This must stay after region; the receiver reads the int region before the list.
 			Protocol.Marshaler.Write( __msg, RankingList ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLadderRankingInfo, (Nettention.Proud.RmiID)2096); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLadderRankingInfo, (Nettention.Proud.RmiID)2096); 
 		}
 		/// <summary>
 		/// Array form of the ranking broadcast. The same list is serialized once and sent to all
@@ -310,9 +310,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, couponid ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultCoupon, (Nettention.Proud.RmiID)2097); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultCoupon, (Nettention.Proud.RmiID)2097); 
 		}
 		public bool ResultCoupon( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, string couponid) 
 		{
@@ -334,9 +334,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, itemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, luckyreckey ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultEnchantItem, (Nettention.Proud.RmiID)2098); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultEnchantItem, (Nettention.Proud.RmiID)2098); 
 		}
 		public bool ResultEnchantItem( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, long itemdbkey, short luckyreckey) 
 		{
@@ -361,9 +361,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, subitemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, changereckey ); 
 			Nettention.Proud.Marshaler.Write( __msg, bspirit ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformChangeItemRecord, (Nettention.Proud.RmiID)2099); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformChangeItemRecord, (Nettention.Proud.RmiID)2099); 
 		}
 		public bool InformChangeItemRecord( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long itemdbkey, long subitemdbkey, short changereckey, bool bspirit) 
 		{
@@ -388,9 +388,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, itemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, subitemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, grade ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformChangeItemGrade, (Nettention.Proud.RmiID)2100); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformChangeItemGrade, (Nettention.Proud.RmiID)2100); 
 		}
 		public bool InformChangeItemGrade( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long itemdbkey, long subitemdbkey, int grade) 
 		{
@@ -414,9 +414,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, itemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, subitemdbkey ); 
 			Nettention.Proud.Marshaler.Write( __msg, exp ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformChangeItemExp, (Nettention.Proud.RmiID)2101); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformChangeItemExp, (Nettention.Proud.RmiID)2101); 
 		}
 		public bool InformChangeItemExp( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long itemdbkey, long subitemdbkey, int exp) 
 		{
@@ -438,9 +438,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2102;
 			__msg.Write(__rmiID);
 			Protocol.Marshaler.Write( __msg, revengelist ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformRevengeList, (Nettention.Proud.RmiID)2102); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformRevengeList, (Nettention.Proud.RmiID)2102); 
 		}
 		public bool InformRevengeList( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.FastArray<Protocol.revenge_info> revengelist) 
 		{
@@ -459,9 +459,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2103;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, id ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformDeleteRevenge, (Nettention.Proud.RmiID)2103); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformDeleteRevenge, (Nettention.Proud.RmiID)2103); 
 		}
 		public bool InformDeleteRevenge( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string id) 
 		{
@@ -480,9 +480,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2104;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultRevengeRemove, (Nettention.Proud.RmiID)2104); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultRevengeRemove, (Nettention.Proud.RmiID)2104); 
 		}
 		public bool ResultRevengeRemove( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result) 
 		{
@@ -503,9 +503,9 @@ namespace S2C
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, id ); 
 			Nettention.Proud.Marshaler.Write( __msg, takeonoff ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultRevengeTakeHeart, (Nettention.Proud.RmiID)2105); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultRevengeTakeHeart, (Nettention.Proud.RmiID)2105); 
 		}
 		public bool ResultRevengeTakeHeart( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, string id, bool takeonoff) 
 		{
@@ -527,9 +527,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, charreckey ); 
 			Nettention.Proud.Marshaler.Write( __msg, count ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLadderPlayCount, (Nettention.Proud.RmiID)2106); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLadderPlayCount, (Nettention.Proud.RmiID)2106); 
 		}
 		public bool InformLadderPlayCount( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,short charreckey, int count) 
 		{
@@ -549,9 +549,9 @@ namespace S2C
 			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)2107;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, id ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_InformLadderMatchUserID, (Nettention.Proud.RmiID)2107); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_InformLadderMatchUserID, (Nettention.Proud.RmiID)2107); 
 		}
 		public bool InformLadderMatchUserID( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string id) 
 		{
@@ -572,9 +572,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, region ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultConfirmRegion, (Nettention.Proud.RmiID)2108); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultConfirmRegion, (Nettention.Proud.RmiID)2108); 
 		}
 		public bool ResultConfirmRegion( Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int result, int region) 
 		{
@@ -595,9 +595,9 @@ namespace S2C
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write( __msg, result ); 
 			Nettention.Proud.Marshaler.Write( __msg, region ); 
-			Nettention.Proud.HostID[] temp2_remotes = new Nettention.Proud.HostID[1];
-			temp2_remotes[0] = remote;
-			return base.RmiSend(temp2_remotes,rmiContext, __msg, RmiName_ResultChangeRegion, (Nettention.Proud.RmiID)2109); 
+			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
+			__sendTo[0] = remote;
+			return base.RmiSend(__sendTo,rmiContext, __msg, RmiName_ResultChangeRegion, (Nettention.Proud.RmiID)2109); 
 		}
 	}
 }
