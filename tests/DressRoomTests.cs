@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// Character and dressing jobs C1-C6: from the lobby's inventory into the dress room (Room in dress mode), read off `show`.
+// Character and dressing: from the lobby's inventory into the dress room (Room in dress mode), read off `show`.
 public class DressRoomTests
 {
 	// Into the lobby past the first-run tutorial and event notice, then the inventory (character 1 selected).

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// The fight against another player (issue 14, jobs E2, E4, E9, E13) and the AI opponent (E5), hack reporting (issue 16, H1).
+// The fight against another player and the AI opponent, and hack reporting.
 // The stand-in server plays the other player of a friend match.
 public class FightNetworkTests
 {
@@ -13,7 +13,7 @@ public class FightNetworkTests
 	static string Friend(params string[] more) { return Play.Run(new Player.Options { Friends = "2000001,2000002" }, FriendFight.Then(more)); }
 
 	[Fact]
-	public void E2_BothSidesReadyThenTheRoundClockRuns()
+	public void BothSidesReadyThenTheRoundClockRuns()
 	{
 		string[] s = Play.Screens(Friend("wait 3", "show", "wait 5", "show"));
 		Assert.Contains("Prefab_ReadyEffect(Clone)", s[0]);
@@ -23,7 +23,7 @@ public class FightNetworkTests
 	}
 
 	[Fact]
-	public void E4_TheOtherFighterActsOnTheRelayedReports()
+	public void TheOtherFighterActsOnTheRelayedReports()
 	{
 		Friend("wait 8", "send PadDirect _CheckButton -200,0,0", "wait 1");
 		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
@@ -33,10 +33,10 @@ public class FightNetworkTests
 		Assert.True(e.transform.position.x > 2f);   // it walked back, away from the player, from 1.5
 	}
 
-	// E4, E6 over the network, at the real clock's pace: the player's blows land on the other fighter, and the stand-in mirrors them
+	// Over the network, at the real clock's pace: the player's blows land on the other fighter, and the stand-in mirrors them
 	// back through the relayed reports; the fighter knocked out strikes no more, so the player takes both rounds of the best of three.
 	[Fact]
-	public void E4_FriendMatchHitsLandBothWaysAndTwoRoundsWin()
+	public void FriendMatchHitsLandBothWaysAndTwoRoundsWin()
 	{
 		var script = FriendFight.Then("wait 8", "show");
 		for (int i = 0; i < 10; i++) script = script.Then(Play.Tapping("A", 3)).Then("show");
@@ -50,7 +50,7 @@ public class FightNetworkTests
 	// The AI drives the enemy only. (Where it goes is not asserted: its timers run on the fight's wall clock (TableManager.GetSystemTime),
 	// which hardly moves at Speed 0, so its first random pick, a walk or a stop, holds for the whole test.)
 	[Fact]
-	public void E5_TheAiDrivesTheEnemyOnly()
+	public void TheAiDrivesTheEnemyOnly()
 	{
 		Play.Run(Play.Lobby.Then(Play.AiFight).Then("send FightSceneMgr CloseTutorial", "wait 8"));
 		PlayerScript p = FightSceneMgr.instance.ScrPlayer, e = FightSceneMgr.instance.ScrEnemy;
@@ -61,7 +61,7 @@ public class FightNetworkTests
 
 	// An energy drink (SP) and a health drink bought in the shop, then used in an AI stage fight.
 	[Fact]
-	public void E9_ItemsBoughtInTheShopAreUsedInTheFight()
+	public void ItemsBoughtInTheShopAreUsedInTheFight()
 	{
 		string[] s = Play.Screens(Play.Run(Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2",
 			"send m_ItemObjList2 OnClick", "wait 1", "send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 BuyBtn", "wait 2").Then(Play.AiFight).Then(
@@ -78,7 +78,7 @@ public class FightNetworkTests
 
 	// A ladder match of a guild leader ends (by time) on the world-league result, which offers to invite the opponent.
 	[Fact]
-	public void E13_GuildInviteIsOfferedAfterALadderMatch()
+	public void GuildInviteIsOfferedAfterALadderMatch()
 	{
 		string o = Play.Run(new Player.Options { UserId = "tora" }, Play.Lobby.Then(Play.Ladder).Then("show", "send m_WorldReward GulidInviteBtn", "wait 0.5", "show"));
 		string[] s = Play.Screens(o);
@@ -94,7 +94,7 @@ public class FightNetworkTests
 
 	// The phone answers the rooting check at the fight's start "rooted": the client keeps it and reports it to the server.
 	[Fact]
-	public void H1_RootingIsCheckedWhenTheFightStarts()
+	public void RootingIsCheckedWhenTheFightStarts()
 	{
 		KaKaoMgr.rooted = true;
 		try {

@@ -2,7 +2,7 @@ using System.Globalization;
 using System.Linq;
 using Xunit;
 
-// The fight scene (issue 9, jobs E1, E3, E5–E8, E10–E12, B20's action quest): an AI stage match from the room to the result screen; blows land at the
+// The fight scene (and the action quest): an AI stage match from the room to the result screen; blows land at the
 // real clock's pace only (RunInRealTime), as the fight's own timers run on the wall clock.
 public class FightTests
 {
@@ -20,7 +20,7 @@ public class FightTests
 	static int Drawn(string screen, string row) => int.Parse("0" + string.Concat(Enumerable.Range(0, 9).Reverse()
 		.Select(i => Play.Labels(screen, row + i).FirstOrDefault()).Where(l => l != null && !l.EndsWith("dot\"")).Select(l => l[l.Length - 2])));
 
-	// E3, E6: in practice (the dummy stands still, and is healed 3 s after the last blow) A lands in reach, a second A in the first
+	// In practice (the dummy stands still, and is healed 3 s after the last blow) A lands in reach, a second A in the first
 	// one's link window lands its follow-up, A out of reach lands nothing, and B's projectile flies there and hits.
 	[Fact]
 	public void PracticeBlowsLandInReachAndTheProjectileFarther()
@@ -40,7 +40,7 @@ public class FightTests
 		Assert.Contains("RightDamageFont(Clone)/m_DamageFont0  UISprite.spriteName=\"ff_text_hit_effect_back_2\"", s[2]);
 	}
 
-	// E3, E5, E7, E8, E12, B20: the player holds back (a block) while the AI opens, then dashes twice (forward, forward), which the
+	// The player holds back (a block) while the AI opens, then dashes twice (forward, forward), which the
 	// action quest counts; A tapped fast lands blow on blow (the enemy reels in between: a combo) to a KO. The round won shows its
 	// five score lines and adds them to the total; the server gives the next round (stage 2). There the player stands still: the AI's
 	// blows land, and the lost fight ends on game over.
@@ -81,7 +81,7 @@ public class FightTests
 		Assert.StartsWith("LobbyScene", s[3]);
 	}
 
-	// D3: the result screen's retry after a lost stage spends a heart and starts the same stage again.
+	// The result screen's retry after a lost stage spends a heart and starts the same stage again.
 	[Fact]
 	public void RetryOnTheResultScreenStartsTheStageAgain()
 	{

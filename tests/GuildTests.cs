@@ -18,7 +18,7 @@ public class GuildTests
 
 	// The lobby's guild line shows the guild's level, rank and notice from the login on, before the panel is first opened.
 	[Fact]
-	public void F1_PanelShowsMyGuildMembersAndAllGuilds()
+	public void PanelShowsMyGuildMembersAndAllGuilds()
 	{
 		string o = As("tora", "send LobbyMgr GuildBtn true", "wait 1", "show", "send LobbyMgr BtnMyGuild", "wait 2", "show", "send m_PanelList19 BtnAll true", "wait 2", "show");
 		string line = Play.Screens(o)[0];
@@ -35,7 +35,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F2_SearchShowsTheGuild()
+	public void SearchShowsTheGuild()
 	{
 		string o = As("1000001", "send LobbyMgr BtnGuildJoin", "wait 2", "send m_PanelList19/m_InputSearch OnInput Falcons", "send m_PanelList19 BtnSearch", "wait 2",
 			"send GuildListItemAll(Clone) OnClick", "wait 2", "show");
@@ -45,7 +45,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F3_CreateGuildChargesAndOpensIt()
+	public void CreateGuildChargesAndOpensIt()
 	{
 		string o = As("1000001", new[] { "send LobbyMgr BtnGuildJoin", "wait 2" }.Then(Create).Then("show"));
 		Assert.Contains(Label(Panel + "m_TextTitleName", "Lions"), o);
@@ -54,7 +54,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F4_JoinRequestThenCancel()
+	public void JoinRequestThenCancel()
 	{
 		string o = As("1000001", "send LobbyMgr BtnGuildJoin", "wait 2", "send m_PanelList19 BtnJoinRequest", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
 			"send m_PanelList19 BtnJoinRequestCancel", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show");
@@ -65,7 +65,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F5_MasterRefusesOneRequestAndAcceptsAnother()
+	public void MasterRefusesOneRequestAndAcceptsAnother()
 	{
 		string o = As("tora", Manage.Then("send m_PanelList19/m_Popup0 BtnJoinRequest", "wait 2", "show", "send GuildListItemRequestJoin(Clone) BtnInfo", "wait 1",
 			"send m_PanelList19/m_Popup4 BtnCancel", "wait 2", "send GuildListItemRequestJoin(Clone) BtnInfo", "wait 1", "send m_PanelList19/m_Popup4 BtnAccept", "wait 2", "show"));
@@ -78,7 +78,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F6_InvitationAcceptedOpensTheGuild()
+	public void InvitationAcceptedOpensTheGuild()
 	{
 		string o = As("rookie", "show", "send GuildPopup(Clone) BtnInviteAccept", "wait 2", "show");
 		Assert.Contains(Label("UI Root/Camera/GuildPopup(Clone)/m_TextInviteRequest", "Tigers invites you to join."), o);
@@ -87,7 +87,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F7_MemberLeavesTheGuild()
+	public void MemberLeavesTheGuild()
 	{
 		string o = As("rookie", new[] { "send GuildPopup(Clone) BtnInviteAccept", "wait 2" }.Then(Disband).Then("show"));
 		Assert.Equal(3, Count(o, Panel + "m_ListPanel1/GuildListItemAll(Clone)"));
@@ -96,7 +96,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F8_MasterKicksAMember()
+	public void MasterKicksAMember()
 	{
 		string o = As("tora", Manage.Then("send GuildListItemManagement(Clone)#2 BtnBanish", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show"));
 		Assert.DoesNotContain(Label(Panel + "m_ListPanel0/GuildListItemMy(Clone)/m_TextName", "Kenji"), o);
@@ -105,7 +105,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F9_MasterEditsTheNotice()
+	public void MasterEditsTheNotice()
 	{
 		string o = As("tora", Manage.Then("send m_PanelList19/m_Popup0 BtnNoticeEdit", "wait 1", "send GuildEditPopup(Clone)/m_Input OnInput " + new string('\b', 14) + "Meet at ten",
 			"send GuildEditPopup(Clone) InputEdit", "send GuildEditPopup(Clone) BtnApply", "wait 2", "show"));
@@ -116,7 +116,7 @@ public class GuildTests
 
 	// Then the officer is handed Leader: the master's own row steps down to Member, and its kick (Mina's row) is refused.
 	[Fact]
-	public void F10_MasterMakesAMemberOfficerThenLeader()
+	public void MasterMakesAMemberOfficerThenLeader()
 	{
 		string[] kenji = { "send GuildListItemManagement(Clone)#2 OnClick", "send m_PanelList19/m_Popup0 BtnUserLevel", "wait 1", "send m_PanelList19/m_Popup2 BtnOpenList" };
 		string o = As("tora", Manage.Then(kenji).Then("send GuildListItemLevelAuthority(Clone)#2 OnClick", "send m_PanelList19/m_Popup2 BtnApply", "wait 2", "show").Then(kenji).Then(
@@ -130,7 +130,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F11_MasterClosesJoinRequests()
+	public void MasterClosesJoinRequests()
 	{
 		string o = As("tora", Manage.Then("send m_PanelList19/m_Popup0 BtnJoinRejection true", "wait 1", "send m_PanelList19/m_Popup0 BtnClose",
 			"send m_PanelList19 BtnData", "wait 1", "send m_PanelList19/m_Popup0 BtnManagement true", "wait 1", "show"));
@@ -138,7 +138,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F12_DataRanksMembersByPointsAndShowsLevel()
+	public void DataRanksMembersByPointsAndShowsLevel()
 	{
 		string o = As("tora", "send LobbyMgr BtnMyGuild", "wait 2", "send m_PanelList19 BtnData", "wait 1", "show", "send m_PanelList19/m_Popup0 BtnSeason true", "wait 1", "show",
 			"send m_PanelList19/m_Popup0 BtnManagement true", "wait 1", "show");
@@ -151,7 +151,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F13_RewardListLocksLevelsAboveTheGuild()
+	public void RewardListLocksLevelsAboveTheGuild()
 	{
 		string o = As("tora", "send LobbyMgr BtnMyGuild", "wait 2", "send m_PanelList19 BtnReward", "wait 1", "show");
 		string item = Panel + "m_Popup1/m_List/GuildListItemReward(Clone)/";
@@ -162,7 +162,7 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void F14_SeasonRewardEggsAndGuildRanking()
+	public void SeasonRewardEggsAndGuildRanking()
 	{
 		string o = As("mina", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
 			"send LobbyMgr GameStart", "wait 2", "send m_PanelList8 BtnGuild true", "wait 2", "show");

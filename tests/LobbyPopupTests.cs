@@ -4,7 +4,7 @@ using System.Linq;
 using Xunit;
 using static Play;
 
-// Lobby jobs B23, B24, B26, B27, B33: the popups after a better score, Kakao invites and their event reward, the operator's
+// Lobby: the popups after a better score, Kakao invites and their event reward, the operator's
 // notices. Each plays the Player from the start.
 public class LobbyPopupTests
 {
@@ -18,7 +18,7 @@ public class LobbyPopupTests
 		Play.RunOnData(data, new Player.Options { Friends = "2000001,2000002", Invite = invite }, lines);
 
 	[Fact]
-	public void B23_B24_ABetterScoreShowsTheBestScoreThenTheRankUp()
+	public void ABetterScoreShowsTheBestScoreThenTheRankUp()
 	{
 		string[] s = Play.Screens(Run("", Play.BlankFighters, Fight(10).Then("show", "send LobbyMgr ClosePanelBtn", "wait 3", "show")));
 		Assert.Equal(new[] { "UILabel.text=\"600\"" }, Labels(s[0], "m_PanelList4/m_StageScoreText"));	// 10 hits: 2000 x 3% x 10
@@ -31,7 +31,7 @@ public class LobbyPopupTests
 	}
 
 	[Fact]
-	public void B23_B24_NoPopupWithoutABetterScoreAndNoRankUpWithoutPassingAFriend()
+	public void NoPopupWithoutABetterScoreAndNoRankUpWithoutPassingAFriend()
 	{
 		string o = Run("", Play.BlankFighters, Fight(0).Then("show"));
 		Assert.DoesNotContain("LobbyMgr/m_PanelList4\n", o);
@@ -42,7 +42,7 @@ public class LobbyPopupTests
 	}
 
 	[Fact]
-	public void B26_InviteCountsOnceAndTheFriendWaitsOutTheCooldown()
+	public void InviteCountsOnceAndTheFriendWaitsOutTheCooldown()
 	{
 		string[] s = Play.Screens(Run("3000001,3000002", new string[0], Play.Lobby.Then("show", "send LobbyMgr FriendAddBtn", "wait 2", "show",
 			"send FriendAddListUI(Clone) AddBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
@@ -58,7 +58,7 @@ public class LobbyPopupTests
 	}
 
 	[Fact]
-	public void B27_TheTenthInvitePaysTheEventReward()
+	public void TheTenthInvitePaysTheEventReward()
 	{
 		var lines = Play.Lobby.Then("send LobbyMgr FriendAddBtn", "wait 2").ToList();
 		for (int k = 1; k <= 10; k++) {
@@ -76,7 +76,7 @@ public class LobbyPopupTests
 	}
 
 	[Fact]
-	public void B33_TheOperatorsNoticeScrollsByAndItsPopupShowsOnce()
+	public void TheOperatorsNoticeScrollsByAndItsPopupShowsOnce()
 	{
 		string[] s = Play.Screens(Run("", new[] { "server/Notice.txt=Server maintenance at 4 am\n", "server/Popup.txt=7\tDouble gold this weekend\thttp://localhost/event\n" },
 			Play.ToLobby.Then("show", "send LobbyMgr CloseTutoria", "wait 2", "send LobbyMgr CloseEventNotice", "wait 3", "show", "send MessageBoxA(Clone) Btn1", "wait 25", "show")));

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-// Lobby jobs B1-B16: played from the start as a user taps through the lobby, read off what `show` and the log print.
+// Lobby and shop: played from the start as a user taps through the lobby, read off what `show` and the log print.
 public class LobbyShopTests
 {
 	static readonly string[] Shop = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2");
@@ -11,8 +11,8 @@ public class LobbyShopTests
 
 
 	// The login (ResultServer, RequestCert → ResultLogin, the informs, InformRefresh) leads into the lobby, which shows the login's
-	// balances, hearts and inventory, and the ping (H7: the server's ping test is answered; loopback: the best of three marks);
-	// a player with no season reward waiting gets no reward popup (D14).
+	// balances, hearts and inventory, and the ping (the server's ping test is answered; loopback: the best of three marks);
+	// a player with no season reward waiting gets no reward popup.
 	[Fact]
 	public void LobbyEntryShowsBalancesHeartsInventoryAndPing()
 	{
@@ -21,7 +21,7 @@ public class LobbyShopTests
 		Assert.DoesNotContain("Exception", output);
 		Assert.True(MyInfoMgr.instance.m_bLogin);
 		Assert.True(MyInfoMgr.instance.m_bRefresh);
-		Assert.True(MyInfoMgr.instance.m_bOpenPromotion);	// H6: the platform's promotion and ad are asked for, once a session
+		Assert.True(MyInfoMgr.instance.m_bOpenPromotion);	// the platform's promotion and ad are asked for, once a session
 		Assert.StartsWith("LobbyScene", screen);
 		Assert.Contains("m_CashLabel  UILabel.text=\"50\"", screen);
 		Assert.Contains("m_PointLabel  UILabel.text=\"10,000\"", screen);
@@ -32,7 +32,7 @@ public class LobbyShopTests
 		Assert.DoesNotContain("PopupReward(Clone)", screen);
 	}
 
-	// H7: an online friend's ping shows in the friend list with the server's next ping test.
+	// An online friend's ping shows in the friend list with the server's next ping test.
 	[Fact]
 	public void FriendListShowsTheFriendsPing()
 	{
@@ -87,7 +87,7 @@ public class LobbyShopTests
 		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"Message 713.\"", screen);
 	}
 
-	// B8, H5: a medal pack bought with real money is refused unpaid, and the medals stay as they were.
+	// A medal pack bought with real money is refused unpaid, and the medals stay as they were.
 	[Fact]
 	public void CashShopPurchaseIsRefusedUnpaid()
 	{
@@ -159,7 +159,7 @@ public class LobbyShopTests
 		Assert.Contains("UILabel.text=\"Message 523.\"", screen);
 	}
 
-	// B12: accessories go to the slots of their type: a ring (type 6) to the second, then the third; a band (type 5) to the first;
+	// Accessories go to the slots of their type: a ring (type 6) to the second, then the third; a band (type 5) to the first;
 	// a third ring finds both ring slots taken (box 51).
 	[Fact]
 	public void AccessoriesAreWornInTheSlotsOfTheirType()

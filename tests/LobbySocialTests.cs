@@ -2,7 +2,7 @@ using System.Linq;
 using Xunit;
 using static Play;
 
-// Lobby jobs B18-B33: quests, ranking and friends, hearts, gift box, options. Each plays the Player from the start.
+// Lobby: quests, ranking and friends, hearts, gift box, options. Each plays the Player from the start.
 public class LobbySocialTests
 {
 	// Into the lobby with two friends signed in.
@@ -10,9 +10,9 @@ public class LobbySocialTests
 
 	static string RunWithFriends(string[] lines) => Play.Run(new Player.Options { Friends = "2000001,2000002" }, lines);
 
-	// B19 then B18: a quest completed with gems (10 of 50 medals), then its reward claimed.
+	// A quest completed with gems (10 of 50 medals), then its reward claimed.
 	[Fact]
-	public void B18_B19_GemCompleteThenRewardClaimPaysAndIssuesTheNextQuest()
+	public void GemCompleteThenRewardClaimPaysAndIssuesTheNextQuest()
 	{
 		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone) CashCompleteBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
 			"send m_QuestListItem(Clone) OnClickQuestRewardBtn", "wait 1", "send m_QuestBox OkBtn", "wait 2", "show");
@@ -26,7 +26,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B19_GemCompleteIsRefusedWhenMedalsAreShort()
+	public void GemCompleteIsRefusedWhenMedalsAreShort()
 	{
 		string o = Run("send LobbyMgr QuestBtn", "wait 2", "send m_QuestListItem(Clone)#2 CashCompleteBtn", "wait 1", "show");
 		Assert.Contains("UILabel.text=\"Message 713.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));	// 60 gems, 50 held
@@ -44,7 +44,7 @@ public class LobbySocialTests
 	// The fight's result counts its points to "First Win" (stage 1's points); a walk is no dash, so "Dash Forward" keeps 0 (a dash
 	// counts: FightTests).
 	[Fact]
-	public void B20_QuestCountsOnlyItsOwnAction()
+	public void QuestCountsOnlyItsOwnAction()
 	{
 		// the blank fighters land no blows: a combo's end is told as the fighter's code tells it
 		string o = RunBlank(Fight("send FightSceneMgr SetComboScore 10", "wait 110", "send FightSceneMgr AiMatchEnd", "wait 8", "send LobbyMgr ClosePanelBtn", "wait 3"));
@@ -54,7 +54,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B21_WeeklyAndLastWeekRankingsOrderFriendsByScore()
+	public void WeeklyAndLastWeekRankingsOrderFriendsByScore()
 	{
 		string[] shows = Play.Screens(Run("show", "send LobbyMgr WeekTab false", "send LobbyMgr LastWeekTab true", "wait 3", "show",
 			"send LobbyMgr LastWeekTab false", "send LobbyMgr VsTab true", "wait 3", "show"));
@@ -65,7 +65,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B22_UserInfoPopupShowsTheSelectedFriend()
+	public void UserInfoPopupShowsTheSelectedFriend()
 	{
 		string o = Run("send m_WeekListPanel/2 OnClick", "wait 2", "send m_UserInfoPanel TabBtn2 true", "wait 1", "show");
 		Assert.Contains("UILabel.text=\"2000001\"", Labels(o, "m_UserInfoPanel/m_NickNameText"));
@@ -75,7 +75,7 @@ public class LobbySocialTests
 
 	// The friends tab is opened first, so the gift also refreshes its rows (its list ends with a footer row, no friend's).
 	[Fact]
-	public void B25_HeartGiftStartsTheCooldownAndASecondTapIsIgnored()
+	public void HeartGiftStartsTheCooldownAndASecondTapIsIgnored()
 	{
 		string o = Run("send LobbyMgr VsTab true", "wait 2", "send LobbyMgr VsTab false", "send LobbyMgr WeekTab true", "wait 2", "send m_WeekListPanel/1 HeartBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "send m_WeekListPanel/1 HeartBtn", "wait 1", "show");
 		Assert.Contains("UISprite.spriteName=\"coin_wait\"", Labels(o, "m_WeekListPanel/1/m_HeartBtn"));
@@ -83,7 +83,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B28_B29_GiftBoxHeartsAndPostItem()
+	public void GiftBoxHeartsAndPostItem()
 	{
 		string o = Run("send LobbyMgr MessageBtn", "wait 3", "send LobbyMgr AllMemo", "wait 3", "show");
 		Assert.Equal(7, o.Substring(o.LastIndexOf("\nscene ")).Split('\n').Count(l => l.StartsWith("LobbyMgr/m_HeartList")));	// 5 + two friends' hearts
@@ -95,7 +95,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B30_OptionTogglesAreKeptWhenThePanelOpensAgain()
+	public void OptionTogglesAreKeptWhenThePanelOpensAgain()
 	{
 		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn0 OnClick", "send m_CheckBtn3 OnClick", "wait 1",
 			"send LobbyMgr OptionBtn", "wait 1", "send LobbyMgr OptionBtn", "wait 1", "show");
@@ -105,7 +105,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B31_GraphicsQualityCancelKeepsItAndConfirmRestarts()
+	public void GraphicsQualityCancelKeepsItAndConfirmRestarts()
 	{
 		string[] high = Play.Lobby.Select(l => l == "send MessageLowType(Clone) Btn1" ? "send MessageLowType(Clone) Btn2" : l).ToArray();
 		string o = RunWithFriends(high.Then("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn2", "wait 1", "show",
@@ -117,7 +117,7 @@ public class LobbySocialTests
 
 	// From low quality (the start's choice) the toggle's first tap offers high, and confirming restarts.
 	[Fact]
-	public void B31_FromLowQualityTheToggleOffersHigh()
+	public void FromLowQualityTheToggleOffersHigh()
 	{
 		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_CheckBtn4 OnClick", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 3");
 		Assert.Contains("UILabel.text=\"Message 803.\"", Labels(o, "MessageBoxA(Clone)/m_Text"));
@@ -125,7 +125,7 @@ public class LobbySocialTests
 	}
 
 	[Fact]
-	public void B32_LogoutAsksThenQuitsAndWithdrawalLeavesTheSignIn()
+	public void LogoutAsksThenQuitsAndWithdrawalLeavesTheSignIn()
 	{
 		string o = Run("send LobbyMgr OptionBtn", "wait 1", "send m_PanelList0 BtnSecession", "wait 3", "send m_PanelList0 LogOut", "wait 1", "show",
 			"send MessageBoxA(Clone) Btn1", "wait 3");

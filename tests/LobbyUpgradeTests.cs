@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using Xunit;
 
-// Lobby jobs B14 (item enchant), B17 (costume option roulette, in the dress room) and B3's event web view, played from the start.
+// Lobby: item enchant, costume option roulette (in the dress room) and the event web view, played from the start.
 public class LobbyUpgradeTests
 {
 	// Ten random-box items kept, then the inventory. Its first row holds cubics (Punch, Punch, Kick, Punch), its second accessories
@@ -17,7 +17,7 @@ public class LobbyUpgradeTests
 	static string[] Upgrade(string item) { return new[] { "send " + item + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
 	static readonly string[] Feed = { "send m_StuffItemList/InvenList(Clone)/m_InvenItem0 SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2", "show" };
 
-	// B14: a Punch Cube fed another rises to +2 with the rank-up pop; a Kick Cube then gives it an eleventh of the exp.
+	// A Punch Cube fed another rises to +2 with the rank-up pop; a Kick Cube then gives it an eleventh of the exp.
 	[Fact]
 	public void EnchantRaisesACubicAndUsesUpTheMaterial()
 	{
@@ -34,7 +34,7 @@ public class LobbyUpgradeTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"8/20\"", screens[1]);
 	}
 
-	// B14: an Iron Ring +1 fed the first material offered (an Iron Ring +2, priced 200) reaches full exp and becomes its enchant
+	// An Iron Ring +1 fed the first material offered (an Iron Ring +2, priced 200) reaches full exp and becomes its enchant
 	// target, the Iron Ring +2.
 	[Fact]
 	public void EnchantedAccessoryBecomesItsNextGrade()
@@ -45,7 +45,7 @@ public class LobbyUpgradeTests
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,800\"", screen);
 	}
 
-	// B14: a second enchant of the Kick Cube (still +1) needs 6,000 of the 4,000 points left: refused, nothing used up.
+	// A second enchant of the Kick Cube (still +1) needs 6,000 of the 4,000 points left: refused, nothing used up.
 	[Fact]
 	public void EnchantIsRefusedWhenPointsAreShort()
 	{
@@ -58,7 +58,7 @@ public class LobbyUpgradeTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"9/20\"", screens[1]);
 	}
 
-	// B17: the roll spins the wheel and stops it on the option the costume now shows; the re-roll costs 40 %, too much for
+	// The roll spins the wheel and stops it on the option the costume now shows; the re-roll costs 40 %, too much for
 	// the points left, and is refused.
 	[Fact]
 	public void OptionRouletteStopsOnTheRolledOptionThenARerollIsRefused()
@@ -82,7 +82,7 @@ public class LobbyUpgradeTests
 		Assert.Contains(tile + option + "\"", screens[2]);
 	}
 
-	// B17 on a sub-dress: the Blue Scarf's special socket (30 medals) opens empty; the special wheel fills it for 100 points
+	// On a sub-dress: the Blue Scarf's special socket (30 medals) opens empty; the special wheel fills it for 100 points
 	// and stops on the option the scarf's special slot now shows.
 	[Fact]
 	public void SpecialOptionRouletteOnTheScarfStopsOnTheRolledOption()
@@ -102,7 +102,7 @@ public class LobbyUpgradeTests
 		Assert.Contains("m_PointLabel  UILabel.text=\"9,400\"", stopped);
 	}
 
-	// B3: the event button closes the connection and opens the platform page with the player's key and base64 nickname;
+	// The event button closes the connection and opens the platform page with the player's key and base64 nickname;
 	// the back key closes it and reconnects, so a coin purchase goes through again.
 	[Fact]
 	public void EventWebViewOpensThePageAndTheBackKeyClosesIt()

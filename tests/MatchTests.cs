@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Matches (jobs D1-D14, and G5, the eggs of the medals D10 claims): from the lobby through the game mode panel, the pick room and the loading scene to the fight.
+// Matches (and the eggs of the claimed medals): from the lobby through the game mode panel, the pick room and the loading scene to the fight.
 public class MatchTests
 {
 	// The game mode button of a new player opens the region picker; the first region, then its first town, is confirmed.
@@ -21,7 +21,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void D1_D2_GameModeAsksForARegionFirstThenOpens()
+	public void GameModeAsksForARegionFirstThenOpens()
 	{
 		string o = Play.Run(Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2",
 			"send m_PanelList16 Area02Btn", "wait 1", "show",   // a town list before a region: refused, stays empty
@@ -36,10 +36,10 @@ public class MatchTests
 		Assert.True(Has(open, "LobbyMgr/m_PanelList8") && !Has(open, "LobbyMgr/m_PanelList16"));
 	}
 
-	// D2: a region ticket bought in the shop is used through the region picker: the ladder region moves (zed's, from Hill Town) to
+	// A region ticket bought in the shop is used through the region picker: the ladder region moves (zed's, from Hill Town) to
 	// the town picked, and the ticket is spent.
 	[Fact]
-	public void D2_ARegionTicketMovesTheLadderRegion()
+	public void ARegionTicketMovesTheLadderRegion()
 	{
 		string o = Play.Run(new Player.Options { UserId = "zed" }, Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 SetItemSelect 22", "wait 1",
 			"send m_PanelList13 BuyBtn", "wait 2", "send m_PanelList13 UseBtn", "wait 1", "send m_PanelList16 Area01Btn", "wait 1", "send m_AreaList0/AreaListUI(Clone) OnClick",
@@ -54,7 +54,7 @@ public class MatchTests
 	[Theory]
 	[InlineData("AIModePlay")]
 	[InlineData("TimeAtkModePlay")]
-	public void D3_D4_StageMatchRunsToTheFight(string mode)
+	public void StageMatchRunsToTheFight(string mode)
 	{
 		// a locked stage (2) can't be picked: the fight is stage 1
 		string o = Play.Run(Region.Then("send m_PanelList8 " + mode, "wait 5", "send Stage1 OnClick", "send Stage0 OnClick", "show").Then(PickAndFight));
@@ -64,9 +64,9 @@ public class MatchTests
 		Assert.Matches("FightSceneMgr/m_StageText  UILabel.text=\".* 1\"", fight);
 	}
 
-	// D4: a time item bought in the shop is offered when a time-attack round is down to 20 s, and adds 10 s to it.
+	// A time item bought in the shop is offered when a time-attack round is down to 20 s, and adds 10 s to it.
 	[Fact]
-	public void D4_ATimeItemAddsTenSecondsToATimeAttackRound()
+	public void ATimeItemAddsTenSecondsToATimeAttackRound()
 	{
 		string o = Play.Run(new Player.Options { UserId = "zed" }, Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 2", "send m_PanelList13 SetItemSelect 46", "wait 1",
 			"send m_PanelList13 BuyBtn", "wait 2", "send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 TimeAtkModePlay", "wait 5", "send Stage0 OnClick",
@@ -82,7 +82,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void D5_PracticeAgainstThePickedNpc()
+	public void PracticeAgainstThePickedNpc()
 	{
 		string o = Play.Run(Region.Then("send LobbyMgr PracticeStart", "wait 5", "send RoomMgr GameStart", "wait 1", "send ChSelect3 OnClick", "wait 2", "show", "send RoomMgr GameStart", "wait 10", "show"));
 		Assert.Contains("RoomMgr/m_ChName1  UISprite.spriteName=\"ff_main_fight_text_character_Ch_3\"", Play.Screens(o)[0]);
@@ -91,7 +91,7 @@ public class MatchTests
 
 	// A double tap on start is sent once (the second press comes before the enemy model); with no enemy picked, it is one's own character.
 	[Fact]
-	public void D5_ADoubleTapSendsOnceAndTheEnemyIsOnesOwnCharacter()
+	public void ADoubleTapSendsOnceAndTheEnemyIsOnesOwnCharacter()
 	{
 		string o = Play.Run(Region.Then("send LobbyMgr PracticeStart", "wait 5", "send RoomMgr GameStart", "send RoomMgr GameStart", "wait 2", "show", "send RoomMgr GameStart", "wait 10", "show"));
 		Assert.True(Play.Screens(o)[0].StartsWith("Room") && Has(Play.Screens(o)[0], "RoomMgr/m_NpcSelectBtn"));
@@ -99,7 +99,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void D6_D7_FriendChallengeGoesThroughThePickRoom()
+	public void FriendChallengeGoesThroughThePickRoom()
 	{
 		string o = Play.Run(new Player.Options { Friends = "2000001,2000002" }, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2",
 			"send FriendListUI(Clone) VsBtn", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3",
@@ -116,7 +116,7 @@ public class MatchTests
 	static Player.Options Friends => new Player.Options { Friends = "2000001,2000002" };
 
 	[Fact]
-	public void D6_PracticeChallengeGoesThroughThePickRoomToTheFight()
+	public void PracticeChallengeGoesThroughThePickRoomToTheFight()
 	{
 		string o = Play.Run(Friends, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2", "send FriendListUI(Clone) PracticeVsBtn", "wait 1", "show",
 			"send MessageBoxA(Clone) Btn1", "wait 3", "show").Then(PickAndFight));
@@ -128,7 +128,7 @@ public class MatchTests
 
 	// After a battle (given up), a second battle challenge to the same friend within 30 s is refused (box 725); a practice one is not.
 	[Fact]
-	public void D6_ABattleChallengeAgainTooSoonIsRefused()
+	public void ABattleChallengeAgainTooSoonIsRefused()
 	{
 		string[] challenge = { "send LobbyMgr VsTab true", "wait 2", "send FriendListUI(Clone) VsBtn", "wait 1" };
 		string o = Play.Run(Friends, Play.Lobby.Then(challenge).Then("send MessageBoxA(Clone) Btn1", "wait 3", "send RoomMgr GameStart", "wait 1", "send RoomMgr GameStart", "wait 10",
@@ -140,17 +140,17 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void D8_LadderSearchFindsAnOpponentAndTheRoomPicksByTime()
+	public void LadderSearchFindsAnOpponentAndTheRoomPicksByTime()
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3", "show", "wait 30", "show"));
 		Assert.StartsWith("Room", Play.Screens(o)[0]);
 		Assert.Contains("RoomMgr/m_SelectTime1  UISprite.spriteName=\"ff_main_fight_text_select_count_1\"", Play.Screens(o)[0]);
-		Assert.Matches("RoomMgr/m_PingImageMatch  UISprite.spriteName=\"ping_\\d\"", Play.Screens(o)[0]);   // H7: the opponent's ping
+		Assert.Matches("RoomMgr/m_PingImageMatch  UISprite.spriteName=\"ping_\\d\"", Play.Screens(o)[0]);   // the opponent's ping
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[1]);   // the 15 s pick timer chose for the player
 	}
 
 	[Fact]
-	public void D9_LadderRankingsAndSwitchingLadderOff()
+	public void LadderRankingsAndSwitchingLadderOff()
 	{
 		string o = Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "send m_PanelList8 TabBtn1 true", "wait 1", "show",
 			"send m_LadderStateBtn OnClick", "wait 1", "send m_PanelList8 FindUserBtn", "wait 3", "show"));
@@ -162,9 +162,9 @@ public class MatchTests
 		Assert.True(Has(off, "LobbyMgr/m_PanelList8/m_LadderStateBtn"));
 	}
 
-	// D10, G5: the region medal is claimed before the world medal; each claim brings a reward popup whose eggs are drawn once.
+	// The region medal is claimed before the world medal; each claim brings a reward popup whose eggs are drawn once.
 	[Fact]
-	public void D10_G5_RegionMedalIsClaimedBeforeTheWorldMedalAndEachDrawsEggs()
+	public void RegionMedalIsClaimedBeforeTheWorldMedalAndEachDrawsEggs()
 	{
 		string o = Play.Run(new Player.Options { UserId = "ace" }, Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 LadderMatchPlay", "wait 1", "show",
 			"send m_PanelList8 GetMedalBtn", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 2", "show", "send PopupReward(Clone) BtnOk", "wait 1",
@@ -184,10 +184,10 @@ public class MatchTests
 		Assert.False(Has(Play.Screens(Play.Run(Region.Then("send m_PanelList8 LadderMatchPlay", "wait 1", "show")))[0], "LobbyMgr/m_PanelList8/m_MedalInfoPanel"));
 	}
 
-	// D12, D13, B33: the week's ranking, the waiting room, the fight (at the real clock's pace, A tapped fast: won), the reward screen
+	// The week's ranking, the waiting room, the fight (at the real clock's pace, A tapped fast: won), the reward screen
 	// counts down to the lobby, and the lobby's ticker tells of the win.
 	[Fact]
-	public void D12_D13_TournamentRankingWaitingRoomAndFight()
+	public void TournamentRankingWaitingRoomAndFight()
 	{
 		string o = Play.RunInRealTime(new Player.Options(), Region.Then("send m_PanelList8 TournamentPlay", "wait 3", "show",
 			"send m_PanelList20 BtnUserFind", "wait 1", "send MessageBoxA(Clone) Btn1", "wait 3", "show", "wait 27", "show",
@@ -206,7 +206,7 @@ public class MatchTests
 
 	// A player with no punch left (--user spent) gets the buy box instead of the entry; five punches bought for 20 medals let it go on.
 	[Fact]
-	public void D13_WithNoPunchLeftTheEntryOffersPunchesToBuy()
+	public void WithNoPunchLeftTheEntryOffersPunchesToBuy()
 	{
 		string o = Play.Run(new Player.Options { UserId = "spent" }, Play.Lobby.Then("send LobbyMgr MatchInfoCheck", "wait 2", "send m_PanelList8 TournamentPlay", "wait 3",
 			"send m_PanelList20 BtnUserFind", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 1", "show", "send MessageBoxA(Clone) Btn1", "wait 2", "show",
@@ -221,7 +221,7 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void D14_SeasonRewardPopupDrawsItsEggs()
+	public void SeasonRewardPopupDrawsItsEggs()
 	{
 		string o = Play.Run(new Player.Options { UserId = "champ" }, Play.Lobby.Then("show", "send PopupReward(Clone) BtnOk", "wait 2", "show"));
 		Assert.Contains("PopupReward(Clone)/m_TextMessage1  UILabel.text=\"Tournament season reward\"", Play.Screens(o)[0]);

@@ -1,8 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Revenge (issue 13, job D11): the ladder search finds the seeded player Zed, the stand-in plays him, and a ladder match
-// ends by time in a loss. (The guild invite of the defeated opponent, E13, is in FightNetworkTests.)
+// Revenge: the ladder search finds the seeded player Zed, the stand-in plays him, and a ladder match
+// ends by time in a loss. (The guild invite of the defeated opponent is in FightNetworkTests.)
 public class RevengeTests
 {
 	// As the guild master Tora (region set): a lost ladder match, on to its world-league result.
@@ -16,7 +16,7 @@ public class RevengeTests
 	const string Row = "m_RevengeListPanel/RevengeListUI(Clone)";
 
 	[Fact]
-	public void D11_TheWinnerIsListedAndARevengeLoadsTheFight()
+	public void TheWinnerIsListedAndARevengeLoadsTheFight()
 	{
 		string[] s = Play.Screens(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then("show",
 			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3", "show",
@@ -31,7 +31,7 @@ public class RevengeTests
 
 	// A second revenge on the same player within 30 s is refused (box 725); a row deleted leaves the list.
 	[Fact]
-	public void D11_RevengeAgainTooSoonIsRefusedAndARowIsDeleted()
+	public void RevengeAgainTooSoonIsRefusedAndARowIsDeleted()
 	{
 		string[] s = Play.Screens(Tora(LostLadder.Then("send FightSceneMgr AiMatchEnd", "wait 8").Then(RevengeTab).Then(
 			"send RevengeListUI(Clone) SendRevengeBtn", "wait 0.5", "send MessageBoxA(Clone) Btn1", "wait 3",

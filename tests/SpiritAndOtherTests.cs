@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Spirit jobs G1-G4 and other jobs H2, H4, H8 and A11's quit (G5 is in MatchTests, H5 and H7 in LobbyShopTests): played from the start as a user taps through the lobby, read off what `show` prints.
+// Spirits and other jobs (the back key's quit, free gems, banners): played from the start as a user taps through the lobby, read off what `show` prints.
 public class SpiritAndOtherTests
 {
 	static readonly string[] EggSelected = Play.Lobby.Then("send LobbyMgr ShopBtn", "wait 1", "send m_PanelList13 SetItemSelect 50", "wait 1");
@@ -25,7 +25,7 @@ public class SpiritAndOtherTests
 	static string[] Upgrade(string row) { return new[] { "send " + Row + row + " SelectItem true", "send m_PanelList13 UpGradeBtn", "wait 1" }; }
 	static string[] Feed(string row) { return new[] { "send " + Stuff + row + " SelectItem true", "send m_PanelList10 UpgradeBtn", "wait 2" }; }
 
-	// G1, G2: the hatch button shows only while an egg is held; an egg bought in the shop hatches into a spirit (popup),
+	// The hatch button shows only while an egg is held; an egg bought in the shop hatches into a spirit (popup),
 	// and the spirit tab lists what hatched: a spirit of the rate that the egg's row draws (the first egg, drawn at 0, its A rate, 1,
 	// and of that rate Fire; the second, at 0.5, its B rate, 2, and of that rate the second, Storm).
 	[Fact]
@@ -51,7 +51,7 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"2/20\"", tab);
 	}
 
-	// G3: one spirit is worn by the character (its slot and hand damage show it); a second is refused while the slot is taken;
+	// One spirit is worn by the character (its slot and hand damage show it); a second is refused while the slot is taken;
 	// taking the first off empties the slot.
 	[Fact]
 	public void SpiritEquipRefuseAndUnequip()
@@ -71,7 +71,7 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_HendDamageText  UILabel.text=\"Label 55109Label 70\"", screens[3]);
 	}
 
-	// G4: materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade (the spirit tab beneath follows); a tap without a material sends nothing.
+	// Materials raise a spirit's exp (50 / 100), at its max exp it becomes its upgrade (the spirit tab beneath follows); a tap without a material sends nothing.
 	// An enchant that fails its chance (Fire Spirit: 50 in 100) is paid and uses up the material, and the exp stays.
 	[Fact]
 	public void SpiritLevelsUpWithMaterials()
@@ -96,7 +96,7 @@ public class SpiritAndOtherTests
 		Assert.Contains(Row + "0/m_ItemImage  UISprite.spriteName=\"spirit03\"", screens[2]);   // its row shows the upgrade
 	}
 
-	// G4: two spirits at their top level mix into the upgrade (result popup, panel closed, mix cost paid); only a top-level
+	// Two spirits at their top level mix into the upgrade (result popup, panel closed, mix cost paid); only a top-level
 	// spirit of the same rate is offered as the other half.
 	[Fact]
 	public void TopLevelSpiritsMix()
@@ -115,7 +115,7 @@ public class SpiritAndOtherTests
 		Assert.Contains("m_InvenCountText  UILabel.text=\"1/20\"", screens[1]);
 	}
 
-	// H2, A11: the back key in the lobby offers the cross promotion; declined, the exit box shows. Once taken (its page opens),
+	// The back key in the lobby offers the cross promotion; declined, the exit box shows. Once taken (its page opens),
 	// the back key asks to quit without it, and the exit box's OK quits.
 	[Fact]
 	public void BackKeyOffersCrossPromotionOnceThenTheExitBoxQuits()
@@ -134,7 +134,7 @@ public class SpiritAndOtherTests
 		Assert.EndsWith("Application.Quit", output.Trim());
 	}
 
-	// H4: free gems close the connection for the ad list (none is shown); the next request connects again and goes through.
+	// Free gems close the connection for the ad list (none is shown); the next request connects again and goes through.
 	[Fact]
 	public void FreeGemsShowNoAdAndTheGameReconnects()
 	{
@@ -147,7 +147,7 @@ public class SpiritAndOtherTests
 		Assert.DoesNotContain("MessageBoxE(Clone)", screens[1]);
 	}
 
-	// H8: the game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,
+	// The game-mode panel's banners come from the notice list (a 0 hides one) and are kept in the persistent folder,
 	// from where the next start shows them, its image gone from the CDN (a copy of data/); the player's photo (none) loads a blank.
 	[Fact]
 	public void ModeBannerIsCachedAndShownFromTheCache()

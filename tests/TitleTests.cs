@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Start, title and login jobs A1-A11: played from the start as a user taps through the title, read off what `show` and the log print.
+// Start, title and login: played from the start as a user taps through the title, read off what `show` and the log print.
 public class TitleTests
 {
 	static readonly string[] ToNotice = { "wait 5", "send MessageLowType(Clone) Btn1", "wait 5" };
@@ -14,7 +14,7 @@ public class TitleTests
 	// (no text: the file or folder is taken away).
 	static string Run(string[] data, params string[] lines) => Play.RunOnData(data, new Player.Options(), lines);
 
-	// A1: the logo panel comes up after a second, then the title shows the server that config.txt points at.
+	// The logo panel comes up after a second, then the title shows the server that config.txt points at.
 	[Fact]
 	public void LogoThenTitleShowsConfiguredServer()
 	{
@@ -27,7 +27,7 @@ public class TitleTests
 		Assert.Contains("m_VerText  UILabel.text=\"dev/ 127.0.0.1 " + port + "\"", screens[3]);
 	}
 
-	// A1: a "real" env word in config.txt drops the table folder and still reaches the table download.
+	// A "real" env word in config.txt drops the table folder and still reaches the table download.
 	[Fact]
 	public void ConfigEnvWordPicksTablePath()
 	{
@@ -36,7 +36,7 @@ public class TitleTests
 		Assert.Contains("MessageLowType(Clone)", screen);
 	}
 
-	// A2: the check notice comes first, and its OK quits the game.
+	// The check notice comes first, and its OK quits the game.
 	[Fact]
 	public void CheckNoticeQuits()
 	{
@@ -47,7 +47,7 @@ public class TitleTests
 		Assert.Contains("Application.Quit", output);
 	}
 
-	// A2: a client older than the path version is sent to the store and quits; a version file that fails to download
+	// A client older than the path version is sent to the store and quits; a version file that fails to download
 	// is told as a network failure, whose OK quits.
 	[Fact]
 	public void OldClientGoesToStoreAndQuits()
@@ -63,7 +63,7 @@ public class TitleTests
 		Assert.Contains("Application.Quit", missing);
 	}
 
-	// A3, A5: the tables load (the low-graphics question is read from them), then the bundles and the text notice;
+	// The tables load (the low-graphics question is read from them), then the bundles and the text notice;
 	// the phone's version and model come in, then the title connects to the game server.
 	[Fact]
 	public void TablesThenBundlesThenNoticeThenConnect()
@@ -77,7 +77,7 @@ public class TitleTests
 		Assert.DoesNotContain("Download failed", output);
 	}
 
-	// A3: the low-graphics answer picks the bundle set; a missing bundle ends in box 711 and quits.
+	// The low-graphics answer picks the bundle set; a missing bundle ends in box 711 and quits.
 	[Fact]
 	public void LowGraphicsAnswerPicksBundles()
 	{
@@ -89,7 +89,7 @@ public class TitleTests
 		Assert.Contains("Application.Quit", normal);
 	}
 
-	// A4: a phone not signed in to Kakao shows the login button; tapping it signs in and the server login follows.
+	// A phone not signed in to Kakao shows the login button; tapping it signs in and the server login follows.
 	[Fact]
 	public void LoginButtonSignsIn()
 	{
@@ -101,7 +101,7 @@ public class TitleTests
 		Assert.Contains("TitleMgr/m_StartBtn", screens[2]);
 	}
 
-	// A6: the server login fills the account; a first login opens the terms and shows the start button.
+	// The server login fills the account; a first login opens the terms and shows the start button.
 	[Fact]
 	public void ServerLoginOpensTerms()
 	{
@@ -112,7 +112,7 @@ public class TitleTests
 		Assert.DoesNotContain("TitleMgr/m_Loading\n", screen.Replace("\r", ""));
 	}
 
-	// A7: both terms boxes must be checked; then the friends' scores come and rank in the lobby's weekly list.
+	// Both terms boxes must be checked; then the friends' scores come and rank in the lobby's weekly list.
 	[Fact]
 	public void TermsThenFriendsRankInLobby()
 	{
@@ -128,7 +128,7 @@ public class TitleTests
 		Assert.Contains("m_WeekListPanel/2/m_NameText  UILabel.text=\"2001\"", lobby);
 	}
 
-	// A8: the news banner opens its page with the user id; the arrow folds and unfolds it.
+	// The news banner opens its page with the user id; the arrow folds and unfolds it.
 	[Fact]
 	public void TitleBannerOpensNewsAndFolds()
 	{
@@ -139,7 +139,7 @@ public class TitleTests
 		Assert.Contains("m_BannerBtnUp/target  UISprite.spriteName=\"btn_news_up_normal\"", screens[2]);
 	}
 
-	// A8: a banner switched off stays hidden and its button opens nothing.
+	// A banner switched off stays hidden and its button opens nothing.
 	[Fact]
 	public void BannerSwitchedOffOpensNothing()
 	{
@@ -149,7 +149,7 @@ public class TitleTests
 		Assert.DoesNotContain("OpenURL", output);
 	}
 
-	// A9: an account without a nickname picks one before the lobby: a bad one is refused, a good one is kept.
+	// An account without a nickname picks one before the lobby: a bad one is refused, a good one is kept.
 	[Fact]
 	public void FirstNicknameThenLobby()
 	{
@@ -167,7 +167,7 @@ public class TitleTests
 		Assert.Contains("m_NameText  UILabel.text=\"Hero1\"", screens[4]);
 	}
 
-	// A10: a Cyronex login without the Kakao sign-in fails and its state log goes to the server.
+	// A Cyronex login without the Kakao sign-in fails and its state log goes to the server.
 	[Fact]
 	public void FailedSignInReportsLoginError()
 	{
@@ -176,7 +176,7 @@ public class TitleTests
 		Assert.DoesNotContain("TitleMgr/m_StartBtn", Play.Screens(output).Last());
 	}
 
-	// A11: after a pause the client reconnects behind box 707 and sends again what was asked meanwhile (the friend sync).
+	// After a pause the client reconnects behind box 707 and sends again what was asked meanwhile (the friend sync).
 	[Fact]
 	public void PauseReconnectsAndReplays()
 	{
