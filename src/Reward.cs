@@ -174,10 +174,6 @@ public class Reward : MonoBehaviour
 
             for (int i = strCount.Length - 1; i > -1 && strCount.Length - i - 1 < m_TotalCount.Length; --i)
             {
-                if (strCount.Length <= i)
-                {
-                    continue;
-                }
                 m_TotalCount[strCount.Length - i - 1].gameObject.SetActive(true);
                 m_TotalCount[strCount.Length - i - 1].spriteName = "ff_fight_text_score_num_type2_" + strCount[i];
                 m_TotalCount[strCount.Length - i - 1].MakePixelPerfect();
@@ -252,10 +248,6 @@ public class Reward : MonoBehaviour
 
             for (int i = strCount.Length - 1; i > -1 && strCount.Length - i - 1 < m_TotalCount.Length; --i)
             {
-                if (strCount.Length <= i)
-                {
-                    continue;
-                }
                 m_TotalCount[strCount.Length - i - 1].gameObject.SetActive(true);
                 m_TotalCount[strCount.Length - i - 1].spriteName = "ff_fight_text_score_num_type2_" + strCount[i];
                 m_TotalCount[strCount.Length - i - 1].MakePixelPerfect();
