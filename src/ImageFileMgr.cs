@@ -24,9 +24,9 @@ public class ImageFileMgr : MonoBehaviour
     /// <returns></returns>
     public static IEnumerator LoadPhotoFile(Material Mat, string FileName, int iVer, byte byType)
     {
-        // The request URL comes only from the table; FileName and iVer are not used to build it,
-        // so FileName serves only as the cache key.
-        string strPath = TableManager.instance.url;			// 웹상의 이미지 URL
+        // The file is asked for by its name in the web folder, with its version in the query so that
+        // a new version is not served from an older copy.
+        string strPath = TableManager.instance.url + TableManager.instance.TablePath + FileName + "?ver=" + iVer;			// 웹상의 이미지 URL
         using (WWW www = new WWW(strPath))
         {
             yield return www;														// 다운로드 완료시까지 대기
