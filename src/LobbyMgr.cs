@@ -2510,7 +2510,7 @@ public class LobbyMgr : MonoBehaviour {
 	/// </summary>
 	public void CloseTournamentPanel()
 	{
-		if( null != m_PanelList[20] )
+		if( null == m_PanelList[20] || false == m_PanelList[20].activeSelf )
 			return ;
 		
 		m_PanelList[20].GetComponent<TournamentPanel>().BtnClose();
