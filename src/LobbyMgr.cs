@@ -2386,15 +2386,14 @@ public class LobbyMgr : MonoBehaviour {
 			if( null == info )
 				continue;
 
-			// This entry is written before temptotalnum is advanced for the current member.
-			m_GuildMyMemberNumList.Add( info.m_strMemberNickName, temptotalnum );
-
 			// Seeds the comparison score from the first member, so the top score keeps number 1.
 			if( 0 == tempscore )
 				tempscore = info.m_iGuildMemberPoint;
 
 			if( tempscore != info.m_iGuildMemberPoint )
 				++temptotalnum;
+
+			m_GuildMyMemberNumList.Add( info.m_strMemberNickName, temptotalnum );
 
 			GuildRanking tempinfo = new GuildRanking();
 			tempinfo.m_iNumber = temptotalnum;

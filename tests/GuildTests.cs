@@ -16,16 +16,21 @@ public class GuildTests
 	static string Label(string path, string text) => path + "  UILabel.text=\"" + text + "\"";
 	static int Count(string output, string line) => output.Split('\n').Count(l => l == line);
 
-	// The lobby's guild line shows the guild's level, rank and notice from the login on, before the panel is first opened.
+	// The lobby's guild line shows the guild's level, rank and notice from the login on, before the panel is first opened; a member
+	// searched in My guild keeps the rank the list gives (Kenji, second by points).
 	[Fact]
 	public void PanelShowsMyGuildMembersAndAllGuilds()
 	{
-		string o = As("tora", "send LobbyMgr GuildBtn true", "wait 1", "show", "send LobbyMgr BtnMyGuild", "wait 2", "show", "send m_PanelList19 BtnAll true", "wait 2", "show");
+		string o = As("tora", "send LobbyMgr GuildBtn true", "wait 1", "show", "send LobbyMgr BtnMyGuild", "wait 2", "show",
+			"send m_PanelList19/m_InputSearch OnInput Kenji", "send m_PanelList19 BtnSearch", "wait 2", "show", "send m_PanelList19 BtnAll true", "wait 2", "show");
 		string line = Play.Screens(o)[0];
+		string row = Panel + "m_ListPanel0/GuildListItemMy(Clone)/";
+		Assert.Equal(new[] { "Kenji" }, Play.Labels(Play.Screens(o)[2], row + "m_TextName").Select(l => l.Split('"')[1]));
+		Assert.Equal(new[] { "UISprite.spriteName=\"num_main_ranking_b_2\"" }, Play.Labels(Play.Screens(o)[2], row + "m_ImgRank1"));
 		Assert.Contains(Label("LobbyMgr/m_TextGuildLevelValue", "Lv.2"), line);
 		Assert.Contains(Label("LobbyMgr/m_TextGuildRankValue", "1th"), line);
 		Assert.Contains(Label("LobbyMgr/m_TextGuildNoticeValue", "Train at nine."), line);
-		string my = o.Substring(0, o.LastIndexOf("\nscene "));
+		string my = Play.Screens(o)[1];
 		Assert.Contains(Label(Panel + "m_TextTitleName", "Tigers"), my);
 		Assert.Contains(Label(Panel + "m_TextUserCountValue", "3 members"), my);
 		foreach (string nick in new[] { "Tora", "Kenji", "Mina" })
