@@ -62,6 +62,9 @@ public class LobbySocialTests
 		Assert.Equal(new[] { "200", "100" }, Labels(shows[1], "LastScoreListItem(Clone)/m_ScoreText").Select(l => l.Split('"')[1]));	// the player's 0 is left out
 		Assert.Equal(2, Labels(shows[2], "FriendListUI(Clone)/m_NameText").Length);
 		Assert.Contains("m_VsListPanel/ZListUI(Clone)", shows[2]);
+		// on a tie a friend with a region comes before one with none (both 0 points: 2000000 has no region, Tora 101)
+		string tie = Play.Run(new Player.Options { Friends = "2000000,tora" }, Play.Lobby.Then("show"));
+		Assert.Equal(new[] { "Player", "Tora", "2000000" }, new[] { "100000", "100001", "100002" }.Select(row => Labels(tie, "m_WeekListPanel/" + row + "/m_NameText")[0].Split('"')[1]));
 	}
 
 	[Fact]

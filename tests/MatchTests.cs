@@ -120,10 +120,10 @@ public class MatchTests
 	{
 		string o = Play.Run(Friends, Play.Lobby.Then("send LobbyMgr VsTab true", "wait 2", "send FriendListUI(Clone) PracticeVsBtn", "wait 1", "show",
 			"send MessageBoxA(Clone) Btn1", "wait 3", "show").Then(PickAndFight));
-		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000002Message 203.\"", Play.Screens(o)[0]);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000001Message 203.\"", Play.Screens(o)[0]);
 		Assert.StartsWith("Room", Play.Screens(o)[1]);
 		Assert.Matches("^L?Scene\\d", Play.Screens(o)[2]);
-		Assert.Contains("TagetUI/m_PlayerName  UILabel.text=\"2000002\"", Play.Screens(o)[2]);   // the friend challenged
+		Assert.Contains("TagetUI/m_PlayerName  UILabel.text=\"2000001\"", Play.Screens(o)[2]);   // the friend challenged
 	}
 
 	// After a battle (given up), a second battle challenge to the same friend within 30 s is refused (box 725); a practice one is not.
@@ -136,7 +136,7 @@ public class MatchTests
 			"send MessageBoxA(Clone) Btn1", "send FriendListUI(Clone) PracticeVsBtn", "wait 1", "show"));
 		Assert.StartsWith("LobbyScene", Play.Screens(o)[0]);
 		Assert.Matches("MessageBoxA\\(Clone\\)/m_Text  UILabel.text=\"\\d+Message 725.\"", Play.Screens(o)[0]);
-		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000002Message 203.\"", Play.Screens(o)[1]);
+		Assert.Contains("MessageBoxA(Clone)/m_Text  UILabel.text=\"2000001Message 203.\"", Play.Screens(o)[1]);
 	}
 
 	[Fact]
