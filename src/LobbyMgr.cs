@@ -498,15 +498,17 @@ public class LobbyMgr : MonoBehaviour {
 		if( string.Empty == findster )	return 0;
 		
 		// A nickname that lacks string 427 comes before one that holds it.
-		if( 0 > b.Value.m_Nickname.IndexOf( findster ) && 0 <= a.Value.m_Nickname.IndexOf( findster ) ) return 1;
-		if( 0 > a.Value.m_Nickname.IndexOf( findster ) && 0 <= b.Value.m_Nickname.IndexOf( findster ) ) return -1;
+		bool bLackA = 0 > a.Value.m_Nickname.IndexOf( findster );
+		bool bLackB = 0 > b.Value.m_Nickname.IndexOf( findster );
+		if( bLackB && !bLackA ) return 1;
+		if( bLackA && !bLackB ) return -1;
 		
 		
-		if( MyInfoMgr.instance.FriendScoreList.ContainsKey(a.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[a.Value.m_ID].m_Region
-		   && !( MyInfoMgr.instance.FriendScoreList.ContainsKey(b.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[b.Value.m_ID].m_Region ) )
+		bool bNoRegionA = MyInfoMgr.instance.FriendScoreList.ContainsKey(a.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[a.Value.m_ID].m_Region;
+		bool bNoRegionB = MyInfoMgr.instance.FriendScoreList.ContainsKey(b.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[b.Value.m_ID].m_Region;
+		if( bNoRegionA && !bNoRegionB )
 			return 1;
-		if( MyInfoMgr.instance.FriendScoreList.ContainsKey(b.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[b.Value.m_ID].m_Region
-		   && !( MyInfoMgr.instance.FriendScoreList.ContainsKey(a.Value.m_ID) && 0 == MyInfoMgr.instance.FriendScoreList[a.Value.m_ID].m_Region ) )
+		if( bNoRegionB && !bNoRegionA )
 			return -1;
 		
 		return 0;
@@ -546,18 +548,18 @@ public class LobbyMgr : MonoBehaviour {
 		
 		if( string.Empty == findster )	return 0;
 
-		if( true == MyInfoMgr.instance.App_FriendList.ContainsKey(b.strID) && 0 > MyInfoMgr.instance.App_FriendList[b.strID].m_Nickname.IndexOf( findster )
-		   && !( true == MyInfoMgr.instance.App_FriendList.ContainsKey(a.strID) && 0 > MyInfoMgr.instance.App_FriendList[a.strID].m_Nickname.IndexOf( findster ) ) ) return 1;
-		if( true == MyInfoMgr.instance.App_FriendList.ContainsKey(a.strID) &&  0 > MyInfoMgr.instance.App_FriendList[a.strID].m_Nickname.IndexOf( findster )
-		   && !( true == MyInfoMgr.instance.App_FriendList.ContainsKey(b.strID) && 0 > MyInfoMgr.instance.App_FriendList[b.strID].m_Nickname.IndexOf( findster ) ) ) return -1;
+		bool bLackA = true == MyInfoMgr.instance.App_FriendList.ContainsKey(a.strID) && 0 > MyInfoMgr.instance.App_FriendList[a.strID].m_Nickname.IndexOf( findster );
+		bool bLackB = true == MyInfoMgr.instance.App_FriendList.ContainsKey(b.strID) && 0 > MyInfoMgr.instance.App_FriendList[b.strID].m_Nickname.IndexOf( findster );
+		if( bLackB && !bLackA ) return 1;
+		if( bLackA && !bLackB ) return -1;
 
 
 
-		if( MyInfoMgr.instance.FriendScoreList.ContainsKey(a.strID) && 0 == MyInfoMgr.instance.FriendScoreList[a.strID].m_Region
-		   && !( MyInfoMgr.instance.FriendScoreList.ContainsKey(b.strID) && 0 == MyInfoMgr.instance.FriendScoreList[b.strID].m_Region ) )
+		bool bNoRegionA = MyInfoMgr.instance.FriendScoreList.ContainsKey(a.strID) && 0 == MyInfoMgr.instance.FriendScoreList[a.strID].m_Region;
+		bool bNoRegionB = MyInfoMgr.instance.FriendScoreList.ContainsKey(b.strID) && 0 == MyInfoMgr.instance.FriendScoreList[b.strID].m_Region;
+		if( bNoRegionA && !bNoRegionB )
 			return 1;
-		if( MyInfoMgr.instance.FriendScoreList.ContainsKey(b.strID) && 0 == MyInfoMgr.instance.FriendScoreList[b.strID].m_Region
-		   && !( MyInfoMgr.instance.FriendScoreList.ContainsKey(a.strID) && 0 == MyInfoMgr.instance.FriendScoreList[a.strID].m_Region ) )
+		if( bNoRegionB && !bNoRegionA )
 			return -1;
 				
 		return 0;		
